@@ -1,0 +1,1415 @@
+using System;
+using antlr.collections;
+
+/// <summary>
+/// This code inspects the AST tree and creates C# code.
+/// </summary>
+public partial class WScriptEmitter : antlr.TreeParser {
+
+  public void classType(AST _t) {
+    AST  classType_AST_in = _t;
+    AST f = null;
+    AST k = null;
+    AST r = null;
+    AST s = null;
+    AST t = null;
+
+    try {      // for error handling
+      {
+        AST __t2 = _t;
+        f = (_t == ASTNULL) ? null : _t;
+        match(_t,CLASSDECL);
+        _t = _t.getFirstChild();
+        k = _t;
+        match(_t,IDENT);
+        _t = _t.getNextSibling();
+        r = _t;
+        match(_t,CLASS);
+        _t = _t.getNextSibling();
+        if ( 0 == inputState.guessing ) {
+          baseClass = "object";
+          if (getMainClassName().Equals(k.getText())) {
+            baseClass = WLSuperClass;
+          }
+        }
+        {
+          if (_t == null) _t = ASTNULL;
+          switch ( _t.Type )
+          {
+          case 33:
+          case 34:
+          case 35:
+          {
+            break;
+          }
+          case IDENT:
+          {
+            s = _t;
+            match(_t,IDENT);
+            _t = _t.getNextSibling();
+            if ( 0 == inputState.guessing ) {
+              baseClass = getCasedSymbol(s.getText());
+            }
+            break;
+          }
+          case CONSTRUCTOR:
+          case END:
+          {
+            break;
+          }
+          default:
+          {
+            throw new antlr.NoViableAltException(_t);
+          }
+          }
+        }
+        if ( 0 == inputState.guessing ) {
+          if(!WScriptParser.noGlobal || !getMainClassName().Equals(k.getText())) {
+            printNewLine("#region "+getCasedSymbol(k.getText()));
+            dumpHidden(f);
+            dumpHidden(r);
+            if(baseClass != null && baseClass.ToLower() == "tobject") baseClass = "object";
+            print("public class ");
+            print(k);
+            tabs++;
+            if(baseClass!="object") print(" : "+baseClass+" ");
+            printNewLine("{");
+          }
+          currentClassName = getCasedSymbol(k.getText());
+        }
+        {
+          // ( ... )*
+          for (;;) {
+            if (_t == null) _t = ASTNULL;
+            if ((_t.Type == CONSTRUCTOR))
+            {
+              constructorPreDefinition(_t);
+              _t = retTree_;
+            }
+            else
+            {
+              break;
+            }
+          }
+        }    // ( ... )*
+        {
+          // ( ... )*
+          bool moreDeclarations = true;
+          while (moreDeclarations) {
+            if (_t == null) _t = ASTNULL;
+            switch ( _t.Type )
+            {
+              case 33:
+              {
+                privateDeclarations(_t);
+                _t = retTree_;
+                break;
+              }
+              case 34:
+              {
+                protectedDeclarations(_t);
+                _t = retTree_;
+                break;
+              }
+              case 35:
+              {
+                publicDeclarations(_t);
+                _t = retTree_;
+                break;
+              }
+              default:
+              {
+                moreDeclarations = false;
+                break;
+              }
+            }
+          }
+        }    // ( ... )*
+        t = _t;
+        match(_t,END);
+        _t = _t.getNextSibling();
+        if ( 0==inputState.guessing ) {
+          printNewLine("");
+          
+          dumpHidden(t);
+        }
+        classTypePart(_t);
+        _t = retTree_;
+        if ( 0 == inputState.guessing ) {
+          if(!WScriptParser.noGlobal || !getMainClassName().Equals(k.getText())) {
+            tabs--;
+            printNewLine("");
+            print("} //end class ");print(k);
+            printNewLine("");
+            printNewLine("#endregion "+getCasedSymbol(k.getText()));
+            printNewLine("");
+          }
+        }
+        _t = __t2;
+        _t = _t.getNextSibling();
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  public void classMemberDeclarations(AST _t) {
+    AST  classMemberDeclarations_AST_in = _t;
+    AST f = null;
+    
+    try {      // for error handling
+      {
+        AST __t13 = _t;
+        f = (_t == ASTNULL) ? null : _t;
+        match(_t,7);
+        _t = _t.getFirstChild();
+        {
+          // ( ... )*
+          for (;;) {
+            if (_t == null) _t = ASTNULL;
+            if (tokenSet_0_.member(_t.Type))
+            {
+              if ( 0==inputState.guessing ) {
+                System.Console.WriteLine("processing classMember");
+              }
+              
+              procedureOrFunctionDeclaration(_t);
+              _t = retTree_;
+            }
+            else if (_t.Type == SCALARTYPE)
+            {
+              enumDeclaration(_t);
+              _t = retTree_;
+            }
+            else if (_t.Type == RECORD)
+            {
+              recordDeclaration(_t);
+              _t = retTree_;
+            }
+            else if (_t.Type == PROPERTYDECL)
+            {
+              propertyDeclaration(_t);
+              _t = retTree_;
+            }
+            else if (tokenSet_1_.member(_t.Type))
+            {
+              declarationStatement(_t);
+              _t = retTree_;
+            }
+            else
+            {
+              break;
+            }
+          }
+        }      // ( ... )*
+        if ( 0==inputState.guessing ) {
+          printCSIncludes();
+        }
+        
+        _t = __t13;
+        _t = _t.getNextSibling();
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  public void procedureOrFunctionDeclaration(AST _t) {
+    AST  procedureOrFunctionDeclaration_AST_in = _t;
+    inFunctionDeclaration = true;
+    
+    try {      // for error handling
+      {
+        if (_t == null) _t = ASTNULL;
+        switch ( _t.Type )
+        {
+        case 134:
+        {
+          procedureDeclaration(_t);
+          _t = retTree_;
+          break;
+        }
+        case 137:
+        {
+          functionDeclaration(_t);
+          _t = retTree_;
+          break;
+        }
+        case CONSTRUCTOR:
+        {
+          constructorDeclaration(_t);
+          _t = retTree_;
+          break;
+        }
+        case 139:
+        {
+          destructorDeclaration(_t);
+          _t = retTree_;
+          break;
+        }
+        default:
+        {
+          throw new antlr.NoViableAltException(_t);
+        }
+        }
+      }
+      if ( 0==inputState.guessing ) {
+        inFunctionDeclaration = false;
+        
+        localSymbolTable.Clear();
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Print a enumeration declaration.
+  /// </summary>
+  public void enumDeclaration(AST _t) {
+    AST  enumDeclaration_AST_in = _t;
+    AST f = null;
+    AST k = null;
+
+    try {      // for error handling
+      {
+        AST __t429 = _t;
+        f = (_t == ASTNULL) ? null : _t;
+        match(_t,SCALARTYPE);
+        _t = _t.getFirstChild();
+        k = _t;
+        match(_t,IDENT);
+        _t = _t.getNextSibling();
+        if ( 0 == inputState.guessing ) {
+          dumpHidden(f);
+          print("enum ");print(k);print(" {");
+          inEnumDeclaration = true;
+        }
+        identifierList(_t);
+        _t = retTree_;
+        if ( 0 == inputState.guessing ) {
+          print("}");
+          inEnumDeclaration = false;
+        }
+        _t = __t429;
+        _t = _t.getNextSibling();
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Print the record declaration.
+  /// </summary>
+  public void recordDeclaration(AST _t) {
+    AST  recordDeclaration_AST_in = _t;
+    AST f = null;
+    AST k = null;
+
+    try {      // for error handling
+      {
+        AST __t433 = _t;
+        f = (_t == ASTNULL) ? null : _t;
+        match(_t,RECORD);
+        _t = _t.getFirstChild();
+        k = _t;
+        match(_t,IDENT);
+        _t = _t.getNextSibling();
+        if ( 0==inputState.guessing ) {
+          dumpHidden(f);
+          
+          print(" struct ");
+          print(k);
+          tabs++;
+          WriteLine(" {");
+        }
+        fieldList(_t);
+        _t = retTree_;
+        if ( 0==inputState.guessing ) {
+          tabs--;
+          WriteLine("");
+          print("}");
+        }
+        _t = __t433;
+        _t = _t.getNextSibling();
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  public void propertyDeclaration(AST _t) {
+    AST  propertyDeclaration_AST_in = _t;
+    AST f = null;
+    AST k = null;
+    AST r = null;
+    AST s = null;
+    AST t = null;
+    AST af = null;
+    AST ag = null;
+    AST ah = null;
+
+    try {      // for error handling
+      {
+        AST __t437 = _t;
+        f = (_t == ASTNULL) ? null : _t;
+        match(_t,PROPERTYDECL);
+        _t = _t.getFirstChild();
+        if ( 0==inputState.guessing ) {
+          
+          dumpHidden(f);
+          mute = true;
+          
+        }
+        {
+          if (_t == null) _t = ASTNULL;
+          switch ( _t.Type )
+          {
+          case CLASS:
+          {
+            k = _t;
+            match(_t,CLASS);
+            _t = _t.getNextSibling();
+            if ( 0==inputState.guessing ) {
+              
+              dumpHidden(k);
+              print("static ");
+              
+            }
+            break;
+          }
+          case IDENT:
+          {
+            break;
+          }
+          default:
+          {
+            throw new antlr.NoViableAltException(_t);
+          }
+          }
+        }
+        r = (_t == ASTNULL) ? null : _t;
+        identifier(_t);
+        _t = retTree_;
+        {
+          if (_t == null) _t = ASTNULL;
+          switch ( _t.Type )
+          {
+          case IDENT:
+          case 66:
+          case 87:
+          case 118:
+          case 119:
+          case 120:
+          case 121:
+          case 122:
+          case 123:
+          case 124:
+          case RECORD:
+          case 126:
+          {
+            break;
+          }
+          case LBRACK:
+          {
+            AST tmp1_AST_in = _t;
+            match(_t,LBRACK);
+            _t = _t.getNextSibling();
+            s = (_t == ASTNULL) ? null : _t;
+            identifier(_t);
+            _t = retTree_;
+            AST tmp2_AST_in = _t;
+            match(_t,COLON);
+            _t = _t.getNextSibling();
+            t = (_t == ASTNULL) ? null : _t;
+            type(_t);
+            _t = retTree_;
+            AST tmp3_AST_in = _t;
+            match(_t,RBRACK);
+            _t = _t.getNextSibling();
+            break;
+          }
+          default:
+          {
+            throw new antlr.NoViableAltException(_t);
+          }
+          }
+        }
+        af = (_t == ASTNULL) ? null : _t;
+        type(_t);
+        _t = retTree_;
+        if ( 0==inputState.guessing ) {
+          
+          mute = false;
+          print(af);
+          print(" ");
+          print(r);
+          if(s!=null) {
+            print("[");
+            print(t);
+            print(" ");
+            print(s);
+            print("]");
+          }
+          tabs++;
+          printNewLine("{");
+          
+        }
+        {
+          if (_t == null) _t = ASTNULL;
+          switch ( _t.Type )
+          {
+          case PROPERTYREADVAR:
+          {
+            AST tmp4_AST_in = _t;
+            match(_t,PROPERTYREADVAR);
+            _t = _t.getNextSibling();
+            ag = _t;
+            match(_t,IDENT);
+            _t = _t.getNextSibling();
+            if ( 0==inputState.guessing ) {
+              print("get ");
+              print("{ ");
+              print("return ");
+              print(ag);
+              if (isFunctionCall(ag.getText())) print("()");
+              if(s!=null) {
+                print("(");
+                print(s);
+                print(")");
+              }
+              print("; ");
+              printNewLine("}");
+            }
+            break;
+          }
+          case 3:
+          case PROPERTYWRITEVAR:
+          {
+            break;
+          }
+          default:
+          {
+            throw new antlr.NoViableAltException(_t);
+          }
+          }
+        }
+        {
+          if (_t == null) _t = ASTNULL;
+          switch ( _t.Type )
+          {
+          case PROPERTYWRITEVAR:
+          {
+            AST tmp5_AST_in = _t;
+            match(_t,PROPERTYWRITEVAR);
+            _t = _t.getNextSibling();
+            ah = _t;
+            match(_t,IDENT);
+            _t = _t.getNextSibling();
+            if ( 0==inputState.guessing ) {
+              print("set ");
+              print("{ ");
+              print(ah);
+              if (s != null)
+              {
+                print("(");
+                print(s);
+                print(")");
+                
+              }
+              if (isFunctionCall(ah.getText()))
+              {
+                print("(value);");
+                
+              }
+              else
+              {
+                print(" = value; ");
+                
+              }
+              printNewLine("}");
+            }
+            break;
+          }
+          case 3:
+          {
+            break;
+          }
+          default:
+          {
+            throw new antlr.NoViableAltException(_t);
+          }
+          }
+        }
+        if ( 0==inputState.guessing ) {
+          tabs--;
+          printNewLine("");
+          printNewLine("}");
+          
+        }
+        _t = __t437;
+        _t = _t.getNextSibling();
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  public void declarationStatement(AST _t) {
+    AST  declarationStatement_AST_in = _t;
+
+    try {      // for error handling
+      {
+        if (_t == null) _t = ASTNULL;
+        switch ( _t.Type )
+        {
+        case SCALARTYPE:
+        {
+          if ( 0==inputState.guessing ) {
+            if(!inFunctionDeclaration) print("public ");
+          }
+          enumDeclaration(_t);
+          _t = retTree_;
+          if ( 0==inputState.guessing ) {
+            printNewLine("");
+          }
+          break;
+        }
+        case RECORD:
+        {
+          if ( 0==inputState.guessing ) {
+            if(!inFunctionDeclaration) print("public ");
+          }
+          recordDeclaration(_t);
+          _t = retTree_;
+          if ( 0==inputState.guessing ) {
+            printNewLine("");
+          }
+          break;
+        }
+        case CONST:
+        {
+          if ( 0==inputState.guessing ) {
+            if(!inFunctionDeclaration) print("public ");
+          }
+          constantDefinitionPart(_t);
+          _t = retTree_;
+          if ( 0==inputState.guessing ) {
+            printNewLine(";");
+          }
+          break;
+        }
+        case 116:
+        {
+          if ( 0==inputState.guessing ) {
+            if(!inFunctionDeclaration) print("public ");
+          }
+          typeDefinitionPart(_t);
+          _t = retTree_;
+          if ( 0==inputState.guessing ) {
+            if(displaySemi) print(";");
+            printNewLine("");
+            displaySemi = true;
+          }
+          break;
+        }
+        case 133:
+        {
+          if ( 0==inputState.guessing ) {
+            if(!inFunctionDeclaration) print("public ");
+          }
+          variableDeclarationPart(_t);
+          _t = retTree_;
+          if ( 0==inputState.guessing ) {
+            printNewLine(";");
+          }
+          break;
+        }
+        case 43:
+        {
+          scriptEntryPoint(_t);
+          _t = retTree_;
+          break;
+        }
+        case CS_INCLUDE:
+        {
+          csinclude(_t);
+          _t = retTree_;
+          break;
+        }
+        case 134:
+        case 137:
+        case CONSTRUCTOR:
+        case 139:
+        {
+          procedureAndFunctionDeclarationPart(_t);
+          _t = retTree_;
+          break;
+        }
+        default:
+        {
+          throw new antlr.NoViableAltException(_t);
+        }
+        }
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Pass through #csinclude statements
+  /// </summary>
+  /// <param name="_t"></param>
+  public void csinclude(AST _t) {
+    AST  csinclude_AST_in = _t;
+    AST f = null;
+
+    try {      // for error handling
+      f = _t;
+      match(_t,CS_INCLUDE);
+      _t = _t.getNextSibling();
+      if ( 0==inputState.guessing ) {
+        classCSIncludes[f.getText()] = f.getText();
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Pass through the identifier.
+  /// </summary>
+  public void identifier(AST _t) {
+    AST  identifier_AST_in = _t;
+    AST f = null;
+
+    try {      // for error handling
+      f = _t;
+      match(_t,IDENT);
+      _t = _t.getNextSibling();
+      if ( 0 == inputState.guessing ) {
+        print(f);
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// This is a placeholder to signify where a declaration used to be.
+  /// </summary>
+  public void placeholder(AST _t) {
+    AST  placeholder_AST_in = _t;
+    AST f = null;
+
+    try {      // for error handling
+      f = _t;
+      match(_t,PLACEHOLDER);
+      _t = _t.getNextSibling();
+      if ( 0==inputState.guessing ) {
+        displaySemi = false;
+        if(f.getText() != "class Global") {
+          print("// [declaration for ");
+          print(f);
+          printNewLine(" used to be here] ");
+          
+        }
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Prints a block, equivalent to compoundStatement
+  /// </summary>
+  /// <param name="_t"></param>
+  public void block(AST  _t)
+  {
+    
+    try {      // for error handling
+      compoundStatement(_t);
+      _t = retTree_;
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  public void compoundStatement(AST  _t)
+  {
+    
+    try {      // for error handling
+      statements(_t);
+      _t = retTree_;
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Print a group of statements.
+  /// </summary>
+  public void statements(AST _t) {
+    AST  statements_AST_in = _t;
+    AST f = null;
+    AST k = null;
+
+    try {      // for error handling
+      {
+        AST __t521 = _t;
+        f = (_t == ASTNULL) ? null : _t;
+        match(_t,4);
+        _t = _t.getFirstChild();
+        if ( 0 == inputState.guessing ) {
+          tabs++;
+          printNewLine("{");
+          dumpHidden(f);
+          scoper.incScope();
+        }
+        {
+          // ( ... )*
+          for (;;) {
+            if (_t == null) _t = ASTNULL;
+            if ((tokenSet_2_.member(_t.Type)))
+            {
+              k = (_t == ASTNULL) ? null : _t;
+              statement(_t);
+              _t = retTree_;
+              if ( 0==inputState.guessing ) {
+                comment(k);
+              }
+            }
+            else
+            {
+              break;
+            }
+          }
+        }    // ( ... )*
+        if ( 0 == inputState.guessing ) {
+          tabs--;
+          printNewLine("");
+          printNewLine("}");
+          scoper.decScope();
+        }
+        
+        _t = __t521;
+        _t = _t.getNextSibling();
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Print a statement.
+  /// May be is a simple statement with an optional label, or a structured statement.
+  /// </summary>
+  public void statement(AST _t) {
+    AST  statement_AST_in = _t;
+    AST f = null;
+    AST k = null;
+
+    try {      // for error handling
+      {
+        if (_t == null) _t = ASTNULL;
+        switch ( _t.Type )
+        {
+        case COLON:
+        {
+          AST __t573 = _t;
+          f = (_t == ASTNULL) ? null : _t;
+          match(_t,COLON);
+          _t = _t.getFirstChild();
+          if ( 0 == inputState.guessing ) {
+            dumpHidden(f);
+          }
+          label(_t);
+          _t = retTree_;
+          if ( 0 == inputState.guessing ) {
+            print(":");
+          }
+          unlabelledStatement(_t);
+          _t = retTree_;
+          _t = __t573;
+          _t = _t.getNextSibling();
+          break;
+        }
+        case 4:
+        case 9:
+        case 10:
+        case SCALARTYPE:
+        case PLACEHOLDER:
+        case EMPTYSTATEMENT:
+        case SCRIPT_INIT:
+        case 43:
+        case VAR2:
+        case 49:
+        case CS_INCLUDE:
+        case 51:
+        case ASSIGN:
+        case 89:
+        case 90:
+        case 91:
+        case 95:
+        case 97:
+        case 100:
+        case 102:
+        case 104:
+        case 106:
+        case 109:
+        case CONST:
+        case 116:
+        case RECORD:
+        case 133:
+        case 134:
+        case 137:
+        case CONSTRUCTOR:
+        case 139:
+        {
+          k = (_t == ASTNULL) ? null : _t;
+          unlabelledStatement(_t);
+          _t = retTree_;
+          if ( 0==inputState.guessing ) {
+            dumpHidden(k);
+          }
+          break;
+        }
+        default:
+        {
+          throw new antlr.NoViableAltException(_t);
+        }
+        }
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Pass-through a label.
+  /// </summary>
+  public void label(AST _t) {
+    AST  label_AST_in = _t;
+    AST f = null;
+
+    try {      // for error handling
+      f = _t;
+      match(_t,NUM_INT);
+      _t = _t.getNextSibling();
+      if ( 0 == inputState.guessing ) {
+        print(f);
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Print an unlabelled statement.
+  /// 
+  /// Unlabelled statements include simple statements, structured statements and
+  /// declarations.
+  /// </summary>
+  public void unlabelledStatement(AST _t) {
+    AST  unlabelledStatement_AST_in = _t;
+
+    try {      // for error handling
+      if (_t == null) _t = ASTNULL;
+      switch ( _t.Type )
+      {
+      case PLACEHOLDER:
+      {
+        placeholder(_t);
+        _t = retTree_;
+        break;
+      }
+      case SCALARTYPE:
+      case 43:
+      case CS_INCLUDE:
+      case CONST:
+      case 116:
+      case RECORD:
+      case 133:
+      case 134:
+      case 137:
+      case CONSTRUCTOR:
+      case 139:
+      {
+        declarationStatement(_t);
+        _t = retTree_;
+        break;
+      }
+      case 4:
+      case 95:
+      case 97:
+      case 100:
+      case 102:
+      case 104:
+      case 106:
+      case 109:
+      {
+        structuredStatement(_t);
+        _t = retTree_;
+        break;
+      }
+      case VAR2:
+      {
+        AST __t582 = _t;
+        AST tmp6_AST_in = _t;
+        match(_t,VAR2);
+        _t = _t.getFirstChild();
+        {
+          if (_t == null) _t = ASTNULL;
+          switch ( _t.Type )
+          {
+          case SCALARTYPE:
+          case 43:
+          case CS_INCLUDE:
+          case CONST:
+          case 116:
+          case RECORD:
+          case 133:
+          case 134:
+          case 137:
+          case CONSTRUCTOR:
+          case 139:
+          {
+            declarationStatement(_t);
+            _t = retTree_;
+            break;
+          }
+          case 3:
+          case 49:
+          case ASSIGN:
+          {
+            break;
+          }
+          default:
+          {
+            throw new antlr.NoViableAltException(_t);
+          }
+          }
+        }
+        {
+          if (_t == null) _t = ASTNULL;
+          switch ( _t.Type )
+          {
+          case 49:
+          case ASSIGN:
+          {
+            assignmentStatement(_t);
+            _t = retTree_;
+            break;
+          }
+          case 3:
+          {
+            break;
+          }
+          default:
+          {
+            throw new antlr.NoViableAltException(_t);
+          }
+          }
+        }
+        if ( 0==inputState.guessing ) {
+          printNewLine(";");
+        }
+        _t = __t582;
+        _t = _t.getNextSibling();
+        break;
+      }
+      default:
+      {
+        bool synPredMatched586 = false;
+        if (_t.Type == EMPTYSTATEMENT)
+        {
+          AST __t586 = _t;
+          synPredMatched586 = true;
+          inputState.guessing++;
+          try {
+            match(_t,EMPTYSTATEMENT);
+            _t = _t.getNextSibling();
+          }
+          catch (antlr.RecognitionException) {
+            synPredMatched586 = false;
+          }
+          _t = __t586;
+          inputState.guessing--;
+        }
+        if ( synPredMatched586 )
+        {
+          AST tmp7_AST_in = _t;
+          match(_t,EMPTYSTATEMENT);
+          _t = _t.getNextSibling();
+        }
+        else if ((tokenSet_3_.member(_t.Type)))
+        {
+          simpleStatement(_t);
+          _t = retTree_;
+          if ( 0==inputState.guessing ) {
+            printNewLine(";");
+          }
+        }
+        else
+        {
+          throw new antlr.NoViableAltException(_t);
+        }
+        break;
+      }
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Print a label declaration part.
+  /// </summary>
+  public void labelDeclarationPart(AST _t) {
+    AST  labelDeclarationPart_AST_in = _t;
+    AST f = null;
+
+    try {      // for error handling
+      {
+        AST __t518 = _t;
+        f = (_t == ASTNULL) ? null : _t;
+        match(_t,LABEL);
+        _t = _t.getFirstChild();
+        if ( 0==inputState.guessing ) {
+          dumpHidden(f);
+        }
+        {
+          int _cnt519 = 0;
+          // ( ... )+
+          for (;;) {
+            if (_t == null) _t = ASTNULL;
+            if ((_t.Type == NUM_INT))
+            {
+              label(_t);
+              _t = retTree_;
+            }
+            else
+            {
+              if ( _cnt519 >= 1 ) { break; } else {throw new antlr.NoViableAltException(_t);}
+            }
+            
+            _cnt519++;
+          }
+        }    // ( ... )+
+        _t = __t518;
+        _t = _t.getNextSibling();
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+  
+  /// <summary>
+  /// Print a simple statement.
+  /// A simple statement is an empty statement, a procedure call or an assignment.
+  /// </summary>
+  public void simpleStatement(AST _t) {
+    AST  simpleStatement_AST_in = _t;
+
+    try {      // for error handling
+      {
+        if (_t == null) _t = ASTNULL;
+        switch ( _t.Type )
+        {
+        case 9:
+        case 10:
+        {
+          procedureStatement(_t);
+          _t = retTree_;
+          break;
+        }
+        case SCRIPT_INIT:
+        {
+          initStatement(_t);
+          _t = retTree_;
+          break;
+        }
+        case EMPTYSTATEMENT:
+        {
+          emptyStatement(_t);
+          _t = retTree_;
+          break;
+        }
+        case 49:
+        case ASSIGN:
+        {
+          assignmentStatement(_t);
+          _t = retTree_;
+          break;
+        }
+        case 89:
+        {
+          gotoStatement(_t);
+          _t = retTree_;
+          break;
+        }
+        case 90:
+        {
+          raiseStatement(_t);
+          _t = retTree_;
+          break;
+        }
+        case 91:
+        {
+          returnStatement(_t);
+          _t = retTree_;
+          break;
+        }
+        case 51:
+        {
+          setoptvar(_t);
+          _t = retTree_;
+          break;
+        }
+        default:
+        {
+          throw new antlr.NoViableAltException(_t);
+        }
+        }
+      }
+    }
+    catch (antlr.RecognitionException ex) {
+      if (0 == inputState.guessing)
+      {
+        reportError(ex);
+        if ( null != _t ) 
+        {
+          _t = _t.getNextSibling();
+        }
+      }
+      else
+      {
+        throw;
+      }
+    }
+    retTree_ = _t;
+  }
+}
