@@ -311,8 +311,8 @@ public partial class WScriptParser : antlr.LLkParser
 		
 		switch ( LA(1) )
 		{
-		case IDENTIFIER:
-		case STANDARD_TYPE_IDENTIFIER:
+		case IDENT:
+		case POUND:
 		{
 			identifier();
 			if (0 == inputState.guessing)
@@ -496,16 +496,16 @@ public partial class WScriptParser : antlr.LLkParser
 		
 		switch ( LA(1) )
 		{
-		case IDENTIFIER:
+		case IDENT:
 		case 60:
 		case LBRACK:
 		case LBRACK2:
 		case NIL:
 		case 88:
-		case UNSIGNED_INTEGER:
-		case UNSIGNED_REAL:
+		case NUM_INT:
+		case NUM_REAL:
 		case CHR:
-		case STANDARD_TYPE_IDENTIFIER:
+		case POUND:
 		case STRING_LITERAL:
 		case CHAR:
 		case BOOL:
@@ -764,10 +764,10 @@ public partial class WScriptParser : antlr.LLkParser
 			break;
 		}
 		case NIL:
-		case UNSIGNED_INTEGER:
-		case UNSIGNED_REAL:
+		case NUM_INT:
+		case NUM_REAL:
 		case CHR:
-		case STANDARD_TYPE_IDENTIFIER:
+		case POUND:
 		case STRING_LITERAL:
 		{
 			unsignedConstant();
@@ -793,8 +793,8 @@ public partial class WScriptParser : antlr.LLkParser
 		
 		switch ( LA(1) )
 		{
-		case UNSIGNED_INTEGER:
-		case UNSIGNED_REAL:
+		case NUM_INT:
+		case NUM_REAL:
 		{
 			unsignedNumber();
 			if (0 == inputState.guessing)
@@ -814,7 +814,7 @@ public partial class WScriptParser : antlr.LLkParser
 			unsignedConstant_AST = (AST)currentAST.root;
 			break;
 		}
-		case STANDARD_TYPE_IDENTIFIER:
+		case POUND:
 		{
 			wsConstant();
 			if (0 == inputState.guessing)
@@ -942,7 +942,7 @@ public partial class WScriptParser : antlr.LLkParser
 		
 		switch ( LA(1) )
 		{
-		case UNSIGNED_INTEGER:
+		case NUM_INT:
 		{
 			unsignedInteger();
 			if (0 == inputState.guessing)
@@ -952,7 +952,7 @@ public partial class WScriptParser : antlr.LLkParser
 			unsignedNumber_AST = (AST)currentAST.root;
 			break;
 		}
-		case UNSIGNED_REAL:
+		case NUM_REAL:
 		{
 			unsignedReal();
 			if (0 == inputState.guessing)
@@ -1010,16 +1010,16 @@ public partial class WScriptParser : antlr.LLkParser
 		
 		switch ( LA(1) )
 		{
-		case IDENTIFIER:
+		case IDENT:
 		case 60:
 		case LBRACK:
 		case LBRACK2:
 		case NIL:
 		case 88:
-		case UNSIGNED_INTEGER:
-		case UNSIGNED_REAL:
+		case NUM_INT:
+		case NUM_REAL:
 		case CHR:
-		case STANDARD_TYPE_IDENTIFIER:
+		case POUND:
 		case STRING_LITERAL:
 		case CHAR:
 		case BOOL:
@@ -1121,16 +1121,16 @@ public partial class WScriptParser : antlr.LLkParser
 		
 		switch ( LA(1) )
 		{
-		case IDENTIFIER:
+		case IDENT:
 		case 60:
 		case LBRACK:
 		case LBRACK2:
 		case NIL:
 		case 88:
-		case UNSIGNED_INTEGER:
-		case UNSIGNED_REAL:
+		case NUM_INT:
+		case NUM_REAL:
 		case CHR:
-		case STANDARD_TYPE_IDENTIFIER:
+		case POUND:
 		case STRING_LITERAL:
 		case CHAR:
 		case BOOL:
@@ -1289,8 +1289,8 @@ public partial class WScriptParser : antlr.LLkParser
 		
 		switch ( LA(1) )
 		{
-		case IDENTIFIER:
-		case STANDARD_TYPE_IDENTIFIER:
+		case IDENT:
+		case POUND:
 		{
 			identifier();
 			if (0 == inputState.guessing)

@@ -1,4 +1,3 @@
-namespace ws2csdll {
 // $ANTLR 2.7.7 (20070730): "WScriptEmitter.g" -> "WScriptEmitter.cs"$
 
 using System;
@@ -970,5 +969,4 @@ public partial class WScriptEmitter : antlr.TreeParser
 		retTree_ = _t;
 	}
 	
-}
 }

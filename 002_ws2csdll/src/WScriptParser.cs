@@ -1,5 +1,3 @@
-namespace System.Data.SqlClient.TSql
-{
     using System;
     using System.Collections;
     using Console = System.Console;
@@ -1350,4 +1348,3 @@ namespace System.Data.SqlClient.TSql
         }
 
     }
-}

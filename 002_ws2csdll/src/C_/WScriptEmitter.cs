@@ -1,4 +1,3 @@
-namespace ws2csdll {
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -110,7 +109,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 _t = retTree_;
                 break;
             }
-            case CLASS_TYPE:
+            case CLASSDECL:
             {
                 classType(_t);
                 _t = retTree_;
@@ -151,15 +150,15 @@ public partial class WScriptEmitter : antlr.TreeParser
                 case IDENT:
                 case POINTER:
                 case DOTDOT:
-                case LITERAL_void:
-                case LITERAL_shortint:
-                case LITERAL_integer:
-                case LITERAL_smallint:
-                case LITERAL_longint:
+                case CHAR:
+                case BOOL:
+                case INTEGER:
+                case REAL:
+                case STRING:
                 case ARRAY:
                 case RECORD:
-                case LITERAL_variant:
-                case LITERAL_string:
+                case PACKED:
+                case SET:
                 {
                     type(_t);
                     _t = retTree_;
@@ -194,15 +193,15 @@ public partial class WScriptEmitter : antlr.TreeParser
                         break;
                     }
                     case IDENT:
-                    case LITERAL_void:
-                    case LITERAL_shortint:
-                    case LITERAL_integer:
-                    case LITERAL_smallint:
-                    case LITERAL_longint:
+                    case CHAR:
+                    case BOOL:
+                    case INTEGER:
+                    case REAL:
+                    case STRING:
                     case ARRAY:
                     case RECORD:
-                    case LITERAL_variant:
-                    case LITERAL_string:
+                    case PACKED:
+                    case SET:
                     {
                         break;
                     }
@@ -348,11 +347,11 @@ public partial class WScriptEmitter : antlr.TreeParser
             switch ( _t.Type )
             {
             case IDENT:
-            case LITERAL_void:
-            case LITERAL_shortint:
-            case LITERAL_integer:
-            case LITERAL_smallint:
-            case LITERAL_longint:
+            case CHAR:
+            case BOOL:
+            case INTEGER:
+            case REAL:
+            case STRING:
             {
                 typeIdentifier(_t);
                 _t = retTree_;
@@ -360,8 +359,8 @@ public partial class WScriptEmitter : antlr.TreeParser
             }
             case ARRAY:
             case RECORD:
-            case LITERAL_variant:
-            case LITERAL_string:
+            case PACKED:
+            case SET:
             {
                 structuredType(_t);
                 _t = retTree_;
@@ -540,11 +539,11 @@ public partial class WScriptEmitter : antlr.TreeParser
             switch ( _t.Type )
             {
             case IDENT:
-            case LITERAL_void:
-            case LITERAL_shortint:
-            case LITERAL_integer:
-            case LITERAL_smallint:
-            case LITERAL_longint:
+            case CHAR:
+            case BOOL:
+            case INTEGER:
+            case REAL:
+            case STRING:
             {
                 typeIdentifier(_t);
                 _t = retTree_;
@@ -552,8 +551,8 @@ public partial class WScriptEmitter : antlr.TreeParser
             }
             case ARRAY:
             case RECORD:
-            case LITERAL_variant:
-            case LITERAL_string:
+            case PACKED:
+            case SET:
             {
                 structuredType(_t);
                 _t = retTree_;
@@ -1009,7 +1008,7 @@ public partial class WScriptEmitter : antlr.TreeParser
         try {      // for error handling
             AST __t172 = _t;
             AST tmp76_AST_in = (AST)_t;
-            match(_t,CLASS_DEF);
+            match(_t,CLASSMEMBERS);
             _t = _t.getFirstChild();
             for (;;)
             {
@@ -1253,15 +1252,15 @@ public partial class WScriptEmitter : antlr.TreeParser
                 case IDENT:
                 case POINTER:
                 case DOTDOT:
-                case LITERAL_void:
-                case LITERAL_shortint:
-                case LITERAL_integer:
-                case LITERAL_smallint:
-                case LITERAL_longint:
+                case CHAR:
+                case BOOL:
+                case INTEGER:
+                case REAL:
+                case STRING:
                 case ARRAY:
                 case RECORD:
-                case LITERAL_variant:
-                case LITERAL_string:
+                case PACKED:
+                case SET:
                 {
                     break;
                 }
@@ -1313,7 +1312,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                     break;
                 }
                 case 3:
-                case LITERAL_exclude:
+                case IDLIST:
                 {
                     break;
                 }
@@ -1335,7 +1334,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 {
                     if (null == _t)
                         _t = ASTNULL;
-                    if ((_t.Type == LITERAL_exclude))
+                    if ((_t.Type == IDLIST))
                     {
                         if(0 == inputState.guessing)
                           {
@@ -1372,7 +1371,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                             break;
                         }
                         case 3:
-                        case LITERAL_exclude:
+                        case IDLIST:
                         {
                             break;
                         }
@@ -1555,15 +1554,15 @@ public partial class WScriptEmitter : antlr.TreeParser
                 break;
             }
             case IDENT:
-            case LITERAL_void:
-            case LITERAL_shortint:
-            case LITERAL_integer:
-            case LITERAL_smallint:
-            case LITERAL_longint:
+            case CHAR:
+            case BOOL:
+            case INTEGER:
+            case REAL:
+            case STRING:
             case ARRAY:
             case RECORD:
-            case LITERAL_variant:
-            case LITERAL_string:
+            case PACKED:
+            case SET:
             {
                 break;
             }
@@ -1597,4 +1596,3 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 	
 	}
-}

@@ -3,8 +3,6 @@ using antlr.collections;
 using antlr.collections.impl;
 using System;
 
-namespace ws2cs
-{
 	public partial class WScriptParser : antlr.LLkParser
 	{
 		// this method creates the first level of the AST, since it requires
@@ -1561,4 +1559,3 @@ namespace ws2cs
 				}
 		}
 		
-}

@@ -1,7 +1,5 @@
 // $ANTLR 2.7.6 (2005-12-22): "ws.emitter.g" -> "WScriptTreeParserSuper.cs"$
 
-namespace belraria_WSCRIPT.WScript2CS
-{
 	using System;
 	using Console = System.Console;
 	using System.Management;
@@ -922,4 +920,3 @@ namespace belraria_WSCRIPT.WScript2CS
 			retTree_ = _t;
 		}
 	}
-}

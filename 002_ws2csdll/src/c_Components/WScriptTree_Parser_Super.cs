@@ -45,7 +45,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			}
 			case IDENT:
 			case CHAR:
-			case BOOLEAN:
+			case BOOL:
 			case INTEGER:
 			case REAL:
 			case STRING:
@@ -360,7 +360,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				case 3:
 				case IDENT:
 				case CHAR:
-				case BOOLEAN:
+				case BOOL:
 				case INTEGER:
 				case REAL:
 				case STRING:
@@ -380,7 +380,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				switch ( _t.Type ) {
 				case IDENT:
 				case CHAR:
-				case BOOLEAN:
+				case BOOL:
 				case INTEGER:
 				case REAL:
 				case STRING:
@@ -527,7 +527,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				case 3:
 				case IDENT:
 				case CHAR:
-				case BOOLEAN:
+				case BOOL:
 				case INTEGER:
 				case REAL:
 				case STRING:
@@ -547,7 +547,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				switch ( _t.Type ) {
 				case IDENT:
 				case CHAR:
-				case BOOLEAN:
+				case BOOL:
 				case INTEGER:
 				case REAL:
 				case STRING:

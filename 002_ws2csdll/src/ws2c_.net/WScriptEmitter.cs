@@ -29,20 +29,20 @@ public 	partial class WScriptEmitter : TreeParser
 					_t = retTree_;
 					break;
 				}
-				case CODE:
+				case BLOCK:
 				{
 					compoundStatement(_t);
 					_t = retTree_;
 					break;
 				}
 				case IF:
-				case SWITCH:
+				case CASE:
 				{
 					conditionalStatement(_t);
 					_t = retTree_;
 					break;
 				}
-				case TRY:
+				case TRY_LIT:
 				{
 					tryExceptStatement(_t);
 					_t = retTree_;
@@ -429,7 +429,7 @@ public 	partial class WScriptEmitter : TreeParser
 		
 			try {      // for error handling
 				bool synPredMatched127 = false;
-				if (((_t.Type == SELF))) {
+				if (((_t.Type == PROC_CALL))) {
 					AST __t127 = _t;
 					synPredMatched127 = true;
 					inputState.guessing++;
@@ -437,7 +437,7 @@ public 	partial class WScriptEmitter : TreeParser
 						{
 							AST __t128 = _t;
 							AST tmp9_AST_in = (AST)_t;
-							match(_t,SELF);
+							match(_t,PROC_CALL);
 							_t = _t.getFirstChild();
 							AST tmp10_AST_in = (AST)_t;
 							match(_t,INHERITED);
@@ -456,7 +456,7 @@ public 	partial class WScriptEmitter : TreeParser
 					{
 					AST __t129 = _t;
 					AST tmp11_AST_in = (AST)_t;
-					match(_t,SELF);
+					match(_t,PROC_CALL);
 					_t = _t.getFirstChild();
 					inheritedNode = _t;
 					match(_t,INHERITED);
@@ -485,7 +485,7 @@ public 	partial class WScriptEmitter : TreeParser
 								match(_t,INSTANTIATION_CALL);
 								_t = _t.getFirstChild();
 								AST tmp13_AST_in = (AST)_t;
-								match(_t,SELF);
+								match(_t,PROC_CALL);
 								_t = _t.getNextSibling();
 								_t = __t132;
 								_t = _t.getNextSibling();
@@ -533,10 +533,10 @@ public 	partial class WScriptEmitter : TreeParser
 							break;
 						}
 						case 3:
-						case SELF:
+						case PROC_CALL:
 						case INSTANTIATION_CALL:
-						case ARRAY_INSTANTIATION:
-						case ARRAYINDEX:
+						case LBRACK2:
+						case LBRACK:
 						{
 							break;
 						}
@@ -555,15 +555,15 @@ public 	partial class WScriptEmitter : TreeParser
 							_t = ASTNULL;
 						switch ( _t.Type ) 
 						{
-						case ARRAYINDEX:
-						case ARRAY_INSTANTIATION:
+						case LBRACK:
+						case LBRACK2:
 						{
 							arrayArgs(_t);
 							_t = retTree_;
 							break;
 						}
 						case 3:
-						case SELF:
+						case PROC_CALL:
 						case INSTANTIATION_CALL:
 						{
 							break;
@@ -579,7 +579,7 @@ public 	partial class WScriptEmitter : TreeParser
 							_t = ASTNULL;
 						switch ( _t.Type ) 
 						{
-						case SELF:
+						case PROC_CALL:
 						case INSTANTIATION_CALL:
 						{
 							if(0==inputState.guessing)
@@ -647,10 +647,10 @@ public 	partial class WScriptEmitter : TreeParser
 							_t = __t142;
 							_t = _t.getNextSibling();
 						}
-						else if ((_t.Type == SELF)) {
+						else if ((_t.Type == PROC_CALL)) {
 							AST __t143 = _t;
 							callNode = _t==ASTNULL ? null : _t;
-							match(_t,SELF);
+							match(_t,PROC_CALL);
 							_t = _t.getFirstChild();
 							string id;
 							if(0==inputState.guessing)
@@ -695,10 +695,10 @@ public 	partial class WScriptEmitter : TreeParser
 								break;
 							}
 							case 3:
-							case SELF:
+							case PROC_CALL:
 							case INSTANTIATION_CALL:
-							case ARRAY_INSTANTIATION:
-							case ARRAYINDEX:
+							case LBRACK2:
+							case LBRACK:
 							{
 								break;
 							}
@@ -726,15 +726,15 @@ public 	partial class WScriptEmitter : TreeParser
 								_t = ASTNULL;
 							switch ( _t.Type ) 
 							{
-							case ARRAYINDEX:
-							case ARRAY_INSTANTIATION:
+							case LBRACK:
+							case LBRACK2:
 							{
 								arrayArgs(_t);
 								_t = retTree_;
 								break;
 							}
 							case 3:
-							case SELF:
+							case PROC_CALL:
 							case INSTANTIATION_CALL:
 							{
 								break;
@@ -750,7 +750,7 @@ public 	partial class WScriptEmitter : TreeParser
 								_t = ASTNULL;
 							switch ( _t.Type ) 
 							{
-							case SELF:
+							case PROC_CALL:
 							case INSTANTIATION_CALL:
 							{
 								if(0==inputState.guessing)

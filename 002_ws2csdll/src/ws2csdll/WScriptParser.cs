@@ -1,4 +1,3 @@
-namespace WindowScript {
 	#pragma warning disable 168, 219, 162
 	
 	
@@ -1351,10 +1350,10 @@ namespace WindowScript {
 			case IDENT:
 			case POUND:
 			case CHAR:
-			case BOOLEAN:
+			case BOOL:
 			case INTEGER:
 			case REAL:
-			case LITERAL_string:
+			case STRING:
 			{
 				typeIdentifier();
 				if (0 == inputState.guessing)
@@ -1367,7 +1366,7 @@ namespace WindowScript {
 			case ARRAY:
 			case RECORD:
 			case SET:
-			case FILE:
+			case PACKED:
 			{
 				structuredType();
 				if (0 == inputState.guessing)
@@ -1484,5 +1483,310 @@ namespace WindowScript {
 			return data;
 		}
 		
+		public static readonly antlr.collections.impl.BitSet tokenSet_0_ = new antlr.collections.impl.BitSet(mk_tokenSet_0_());
+		public static readonly antlr.collections.impl.BitSet tokenSet_1_ = new antlr.collections.impl.BitSet(mk_tokenSet_1_());
+		public static readonly antlr.collections.impl.BitSet tokenSet_2_ = new antlr.collections.impl.BitSet(mk_tokenSet_2_());
+		public static readonly antlr.collections.impl.BitSet tokenSet_3_ = new antlr.collections.impl.BitSet(mk_tokenSet_3_());
+		public static readonly antlr.collections.impl.BitSet tokenSet_4_ = new antlr.collections.impl.BitSet(mk_tokenSet_4_());
+		public static readonly antlr.collections.impl.BitSet tokenSet_5_ = new antlr.collections.impl.BitSet(mk_tokenSet_5_());
+		public static readonly antlr.collections.impl.BitSet tokenSet_6_ = new antlr.collections.impl.BitSet(mk_tokenSet_6_());
+		public static readonly antlr.collections.impl.BitSet tokenSet_7_ = new antlr.collections.impl.BitSet(mk_tokenSet_7_());
+		public static readonly antlr.collections.impl.BitSet tokenSet_8_ = new antlr.collections.impl.BitSet(mk_tokenSet_8_());
+		
+		private static long[] mk_tokenSet_9_()
+		{
+			// IDENT AT LBRACK LBRACK2 LPAREN PLUS MINUS NOT NIL INHERITED NUM_INT NUM_REAL STRING_LITERAL CHR POUND CHAR BOOL INTEGER REAL STRING
+			long[] data = { 3463268113447911424L, 562809215956049929L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_9_ = new antlr.collections.impl.BitSet(mk_tokenSet_9_());
+		
+		private static long[] mk_tokenSet_10_()
+		{
+			// EOF IDENT SEMI COLON DOT AT LBRACK COMMA RBRACK LBRACK2 RBRACK2 POINTER LPAREN RPAREN EQUAL NOT_EQUAL LESST LE GE GT IN AS PLUS MINUS OR STAR SLASH DIV MOD AND NOT NIL DOTDOT INHERITED END EXCEPT THEN ELSE OF DO UNTIL TO DOWNTO NUM_INT NUM_REAL STRING_LITERAL CHR POUND CHAR BOOL INTEGER REAL STRING READ WRITE
+			long[] data = { -355784370562269182L, 562838547371917311L, 24L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_10_ = new antlr.collections.impl.BitSet(mk_tokenSet_10_());
+		
+		private static long[] mk_tokenSet_11_()
+		{
+			// NIL NUM_INT NUM_REAL STRING_LITERAL CHR POUND
+			long[] data = { 0L, 4362862143209472L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_11_ = new antlr.collections.impl.BitSet(mk_tokenSet_11_());
+		
+		private static long[] mk_tokenSet_12_()
+		{
+			// EOF IDENT SEMI COLON COMMA RBRACK RBRACK2 LPAREN RPAREN EQUAL NOT_EQUAL LESST LE GE GT IN AS PLUS MINUS OR STAR SLASH DIV MOD AND DOTDOT END EXCEPT THEN ELSE OF DO UNTIL TO DOWNTO NUM_INT POUND READ WRITE
+			long[] data = { -4391009636686233598L, 2421868717932538L, 24L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_12_ = new antlr.collections.impl.BitSet(mk_tokenSet_12_());
+		
+		private static long[] mk_tokenSet_13_()
+		{
+			// IDENT POUND CHAR BOOL INTEGER REAL STRING
+			long[] data = { 4503599627370496L, 560698153607626752L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_13_ = new antlr.collections.impl.BitSet(mk_tokenSet_13_());
+		
+		private static long[] mk_tokenSet_14_()
+		{
+			// IDENT LPAREN NUM_INT POUND
+			long[] data = { 4503599627370496L, 2392537302040584L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_14_ = new antlr.collections.impl.BitSet(mk_tokenSet_14_());
+		
+		private static long[] mk_tokenSet_15_()
+		{
+			// EOF IDENT SEMI AT LPAREN INHERITED GOTO RAISE RETURNSTATEMENT ABORTSTATEMENT BEGIN END TRY_LIT EXCEPT IF ELSE CASE WHILE REPEAT UNTIL FOR WITH CONST NUM_INT POUND TYPE CLASS CHAR BOOL INTEGER REAL STRING VAR PROCEDURE_LIT FUNCTION_LIT CONSTRUCTOR DESTRUCTOR
+			long[] data = { 1229482698272145410L, 574463334795968520L, 3680L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_15_ = new antlr.collections.impl.BitSet(mk_tokenSet_15_());
+		
+		private static long[] mk_tokenSet_16_()
+		{
+			// EOF SEMI END EXCEPT ELSE UNTIL
+			long[] data = { 72057594037927938L, 2238751703040L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_16_ = new antlr.collections.impl.BitSet(mk_tokenSet_16_());
+		
+		private static long[] mk_tokenSet_17_()
+		{
+			// EOF CS_INCLUDE SET_OPTVAR IDENT SEMI AT LBRACK LBRACK2 LPAREN PLUS MINUS NOT NIL INHERITED GOTO RAISE RETURNSTATEMENT ABORTSTATEMENT BEGIN END TRY_LIT EXCEPT IF ELSE CASE WHILE REPEAT UNTIL FOR WITH CONST NUM_INT NUM_REAL STRING_LITERAL CHR POUND TYPE CLASS CHAR BOOL INTEGER REAL STRING VAR PROCEDURE_LIT FUNCTION_LIT CONSTRUCTOR DESTRUCTOR
+			long[] data = { 3538703407206367234L, 576433659639259145L, 3680L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_17_ = new antlr.collections.impl.BitSet(mk_tokenSet_17_());
+		
+		private static long[] mk_tokenSet_18_()
+		{
+			// SEMI END ELSE
+			long[] data = { 72057594037927936L, 35433480192L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_18_ = new antlr.collections.impl.BitSet(mk_tokenSet_18_());
+		
+		private static long[] mk_tokenSet_19_()
+		{
+			// IDENT DOT AT LBRACK RBRACK LBRACK2 RBRACK2 POINTER LPAREN EQUAL NOT_EQUAL LESST LE GE GT IN AS PLUS MINUS OR STAR SLASH DIV MOD AND NOT NIL DOTDOT INHERITED NUM_INT NUM_REAL STRING_LITERAL CHR POUND CHAR BOOL INTEGER REAL STRING
+			long[] data = { -5183643171103440896L, 562809215966511087L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_19_ = new antlr.collections.impl.BitSet(mk_tokenSet_19_());
+		
+		private static long[] mk_tokenSet_20_()
+		{
+			// IDENT COLON DOT AT LBRACK COMMA RBRACK LBRACK2 RBRACK2 POINTER LPAREN EQUAL NOT_EQUAL LESST LE GE GT IN AS PLUS MINUS OR STAR SLASH DIV MOD AND NOT NIL INHERITED NUM_INT NUM_REAL STRING_LITERAL CHR POUND CHAR BOOL INTEGER REAL STRING
+			long[] data = { -427841964600197120L, 562809215958122479L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_20_ = new antlr.collections.impl.BitSet(mk_tokenSet_20_());
+		
+		private static long[] mk_tokenSet_21_()
+		{
+			// EOF SEMI COLON COMMA RBRACK RBRACK2 RPAREN EQUAL DOTDOT END EXCEPT ELSE UNTIL READ WRITE
+			long[] data = { -4395513236313604094L, 2238760091698L, 24L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_21_ = new antlr.collections.impl.BitSet(mk_tokenSet_21_());
+		
+		private static long[] mk_tokenSet_22_()
+		{
+			// EOF IDENT SEMI COLON COMMA RBRACK RBRACK2 RPAREN EQUAL DOTDOT END EXCEPT ELSE UNTIL NUM_INT POUND READ WRITE
+			long[] data = { -4391009636686233598L, 2394776062132274L, 24L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_22_ = new antlr.collections.impl.BitSet(mk_tokenSet_22_());
+		
+		private static long[] mk_tokenSet_23_()
+		{
+			// IDENT NUM_INT POUND
+			long[] data = { 4503599627370496L, 2392537302040576L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_23_ = new antlr.collections.impl.BitSet(mk_tokenSet_23_());
+		
+		private static long[] mk_tokenSet_24_()
+		{
+			// EOF IDENT SEMI COLON DOT AT LBRACK COMMA RBRACK LBRACK2 RBRACK2 POINTER LPAREN RPAREN EQUAL NOT_EQUAL LESST LE GE GT IN AS PLUS MINUS OR STAR SLASH DIV MOD AND NOT NIL DOTDOT INHERITED END EXCEPT ELSE UNTIL NUM_INT NUM_REAL STRING_LITERAL CHR POUND CHAR BOOL INTEGER REAL STRING READ WRITE
+			long[] data = { -355784370562269182L, 562811454718214143L, 24L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_24_ = new antlr.collections.impl.BitSet(mk_tokenSet_24_());
+		
+		private static long[] mk_tokenSet_25_()
+		{
+			// IDENT EQUAL NUM_INT POUND
+			long[] data = { 4503599627370496L, 2392537302040608L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_25_ = new antlr.collections.impl.BitSet(mk_tokenSet_25_());
+		
+		private static long[] mk_tokenSet_26_()
+		{
+			// IDENT AT LBRACK LBRACK2 POINTER LPAREN PLUS MINUS NOT NIL INHERITED NUM_INT NUM_REAL STRING_LITERAL CHR POUND CHAR BOOL INTEGER REAL STRING PACKED ARRAY RECORD SET
+			long[] data = { 3463268113447911424L, 9209720500507402253L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_26_ = new antlr.collections.impl.BitSet(mk_tokenSet_26_());
+		
+		private static long[] mk_tokenSet_27_()
+		{
+			// IDENT POUND FUNCTION_LIT
+			long[] data = { 4503599627370496L, 2251799813685248L, 512L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_27_ = new antlr.collections.impl.BitSet(mk_tokenSet_27_());
+		
+		private static long[] mk_tokenSet_28_()
+		{
+			// IDENT POUND PROCEDURE_LIT
+			long[] data = { 4503599627370496L, 2251799813685248L, 64L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_28_ = new antlr.collections.impl.BitSet(mk_tokenSet_28_());
+		
+		private static long[] mk_tokenSet_29_()
+		{
+			// CLASS PROCEDURE_LIT FUNCTION_LIT CONSTRUCTOR DESTRUCTOR
+			long[] data = { 0L, 9007199254740992L, 3648L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_29_ = new antlr.collections.impl.BitSet(mk_tokenSet_29_());
+		
+		private static long[] mk_tokenSet_30_()
+		{
+			// EOF IDENT SEMI BEGIN END EXCEPT ELSE UNTIL POUND CLASS PRIVATE PROTECTED PUBLIC PROPERTY VAR PROCEDURE_LIT VIRTUAL OVERRIDE FUNCTION_LIT CONSTRUCTOR DESTRUCTOR
+			long[] data = { 76561193665298434L, -9212110798497775616L, 4071L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_30_ = new antlr.collections.impl.BitSet(mk_tokenSet_30_());
+		
+		private static long[] mk_tokenSet_31_()
+		{
+			// EOF CS_INCLUDE SET_OPTVAR IDENT SEMI COLON AT LBRACK COMMA LBRACK2 LPAREN PLUS MINUS NOT NIL INHERITED GOTO RAISE RETURNSTATEMENT ABORTSTATEMENT BEGIN END TRY_LIT EXCEPT IF ELSE CASE WHILE REPEAT UNTIL FOR WITH CONST NUM_INT NUM_REAL STRING_LITERAL CHR POUND TYPE CLASS CHAR BOOL INTEGER REAL STRING PRIVATE PROTECTED PUBLIC PROPERTY VAR PROCEDURE_LIT FUNCTION_LIT CONSTRUCTOR DESTRUCTOR
+			long[] data = { 8294504613709611010L, -8646938377215516663L, 3687L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_31_ = new antlr.collections.impl.BitSet(mk_tokenSet_31_());
+		
+		private static long[] mk_tokenSet_32_()
+		{
+			// IDENT DOT NUM_INT POUND
+			long[] data = { 580964351930793984L, 2392537302040576L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_32_ = new antlr.collections.impl.BitSet(mk_tokenSet_32_());
+		
+		private static long[] mk_tokenSet_33_()
+		{
+			// IDENT SEMI LPAREN NUM_INT POUND
+			long[] data = { 76561193665298432L, 2392537302040584L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_33_ = new antlr.collections.impl.BitSet(mk_tokenSet_33_());
+		
+		private static long[] mk_tokenSet_34_()
+		{
+			// EOF IDENT SEMI COMMA RBRACK RBRACK2 RPAREN EQUAL END EXCEPT ELSE UNTIL NUM_INT POUND READ WRITE
+			long[] data = { -4535124824762089470L, 2394776053743666L, 24L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_34_ = new antlr.collections.impl.BitSet(mk_tokenSet_34_());
+		
+		private static long[] mk_tokenSet_35_()
+		{
+			// EOF IDENT SEMI RBRACK RPAREN EQUAL END EXCEPT ELSE UNTIL NUM_INT POUND READ WRITE
+			long[] data = { -9146810843189477374L, 2394776053743664L, 24L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_35_ = new antlr.collections.impl.BitSet(mk_tokenSet_35_());
+		
+		private static long[] mk_tokenSet_36_()
+		{
+			// EOF IDENT SEMI DOT AT LBRACK RBRACK LBRACK2 RBRACK2 POINTER LPAREN RPAREN EQUAL NOT_EQUAL LESST LE GE GT IN AS PLUS MINUS OR STAR SLASH DIV MOD AND NOT NIL DOTDOT INHERITED END EXCEPT ELSE CASE OF UNTIL NUM_INT NUM_REAL STRING_LITERAL CHR POUND CHAR BOOL INTEGER REAL STRING ARRAY RECORD SET READ WRITE
+			long[] data = { -5111585577065512958L, 8633262193124573183L, 24L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_36_ = new antlr.collections.impl.BitSet(mk_tokenSet_36_());
+		
+		private static long[] mk_tokenSet_37_()
+		{
+			// SEMI RPAREN END
+			long[] data = { 72057594037927936L, 1073741840L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_37_ = new antlr.collections.impl.BitSet(mk_tokenSet_37_());
+		
+		private static long[] mk_tokenSet_38_()
+		{
+			// IDENT COLON NUM_INT POUND
+			long[] data = { 148618787703226368L, 2392537302040576L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_38_ = new antlr.collections.impl.BitSet(mk_tokenSet_38_());
+		
+		private static long[] mk_tokenSet_39_()
+		{
+			// IDENT OF NUM_INT POUND
+			long[] data = { 4503599627370496L, 2392674740994048L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_39_ = new antlr.collections.impl.BitSet(mk_tokenSet_39_());
+		
+		private static long[] mk_tokenSet_40_()
+		{
+			// IDENT SEMI RPAREN BEGIN END POUND CLASS PRIVATE PROTECTED PUBLIC PROPERTY VAR PROCEDURE_LIT VIRTUAL OVERRIDE FUNCTION_LIT CONSTRUCTOR DESTRUCTOR
+			long[] data = { 76561193665298432L, -9212113036175736816L, 4071L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_40_ = new antlr.collections.impl.BitSet(mk_tokenSet_40_());
+		
+		private static long[] mk_tokenSet_41_()
+		{
+			// IDENT BEGIN END POUND CLASS PRIVATE PROTECTED PUBLIC PROPERTY VAR PROCEDURE_LIT VIRTUAL OVERRIDE FUNCTION_LIT CONSTRUCTOR DESTRUCTOR
+			long[] data = { 4503599627370496L, -9212113036175736832L, 4071L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_41_ = new antlr.collections.impl.BitSet(mk_tokenSet_41_());
+		
+		private static long[] mk_tokenSet_42_()
+		{
+			// IDENT POUND CLASS PROPERTY PROCEDURE_LIT FUNCTION_LIT CONSTRUCTOR DESTRUCTOR
+			long[] data = { 4503599627370496L, 11258999068426240L, 3652L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_42_ = new antlr.collections.impl.BitSet(mk_tokenSet_42_());
+		
+		private static long[] mk_tokenSet_43_()
+		{
+			// IDENT COLON COMMA NUM_INT POUND PROCEDURE_LIT FUNCTION_LIT
+			long[] data = { 4760304806130614272L, 2392537302040576L, 576L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_43_ = new antlr.collections.impl.BitSet(mk_tokenSet_43_());
+		
+		private static long[] mk_tokenSet_44_()
+		{
+			// IDENT COLON COMMA NUM_INT POUND
+			long[] data = { 4760304806130614272L, 2392537302040576L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_44_ = new antlr.collections.impl.BitSet(mk_tokenSet_44_());
+		
+		private static long[] mk_tokenSet_45_()
+		{
+			// IDENT SEMI COLON LPAREN NUM_INT POUND
+			long[] data = { 220676381741154304L, 2392537302040584L, 0L, 0L};
+			return data;
+		}
+		public static readonly antlr.collections.impl.BitSet tokenSet_45_ = new antlr.collections.impl.BitSet(mk_tokenSet_45_());
+		
 	}
-}

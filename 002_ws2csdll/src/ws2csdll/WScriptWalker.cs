@@ -1,4 +1,3 @@
-using DotNetScripter.antlr;
 using antlr;
 using System;
 
@@ -947,7 +946,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				privatePublicDefinitions_AST = (antlr.collections.AST)currentAST.root;
 				break;
 			}
-			case FUNCTION:
+			case FUNCTION_LIT:
 			{
 				functionPreDefinition(_t);
 				_t = retTree_;
@@ -957,7 +956,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				privatePublicDefinitions_AST = (antlr.collections.AST)currentAST.root;
 				break;
 			}
-			case PROCEDURE:
+			case PROCEDURE_LIT:
 			{
 				procedurePreDefinition(_t);
 				_t = retTree_;

@@ -192,6 +192,55 @@ public partial class WScriptParser : antlr.LLkParser {
 
 	private string translateFile = null;
 
+	// Options set by Main from the command line.
+	public static bool verbose = true;
+	public static bool showTree = false;
+	public static bool showASTs = false;
+	public static bool hasExceptions = false;
+	public static bool splashShown = false;
+	public static bool noGlobal = false;
+	public static bool addQSEntryPoint = false;
+	public static string inputDirName = ".";
+	public static string outputDirName = "output";
+	public static string csincludeDirName = ".";
+
+	// switches between the main lexer and the lexers of included files.
+	public static TokenStreamSelector selector = new TokenStreamSelector();
+
+	// in this order: of two access types the tree parser keeps the lower.
+	public enum AccessTypes {
+		Unknown,
+		Private,
+		Protected,
+		Public
+	}
+
+	public static AccessTypes currentAccessType = AccessTypes.Unknown;
+
+	// Symbols found while translating: class name (lower case) -> StringCollection of lower case names.
+	public static Hashtable globalPublicSymbols = new Hashtable();
+	public static Hashtable globalPublicFunctions = new Hashtable();
+	// "CLASS.NAME" (upper case) -> AccessTypes.
+	public static Hashtable functionAccessTypes = new Hashtable();
+	public static Hashtable propertyAccessTypes = new Hashtable();
+	public static Hashtable varAccessTypes = new Hashtable();
+	// "class.name" (lower case) -> type name.
+	public static Hashtable functionResultTypes = new Hashtable();
+	public static Hashtable varTypes = new Hashtable();
+	// enum type (lower case) -> enum type name; enum value (lower case) -> enum type name.
+	public static Hashtable enumTypes = new Hashtable();
+	public static Hashtable enumTypeValues = new Hashtable();
+
+	// Word tables loaded from ws2cs.xml by XMLPropertyParser (keys lower case unless said).
+	public static Hashtable casedSymbols = new Hashtable();       // name -> name as spelled
+	public static Hashtable casedFunctions = new Hashtable();     // name -> name as spelled
+	public static Hashtable wlproperties = new Hashtable();       // name -> name as spelled
+	public static Hashtable replaceKeywords = new Hashtable();    // word -> C# replacement
+	public static Hashtable booleanSymbols = new Hashtable();     // name -> name as spelled
+	public static Hashtable booleanFunctions = new Hashtable();   // name -> name as spelled
+	public static Hashtable baseIndexers = new Hashtable();       // array name as written -> lower bound
+	public static Hashtable functionIncludes = new Hashtable();   // function as spelled -> .cs include name
+
 	public static void init(){
 	    XMLPropertyParser ini = new XMLPropertyParser();
 	    ini.loadProperties();
@@ -326,6 +375,9 @@ public partial class WScriptParser : antlr.LLkParser {
 		// now we look for the file or the directory.
 		System.IO.DirectoryInfo dir = (System.IO.DirectoryInfo)currentFile;
 		System.IO.FileSystemInfo[] fileList = dir.GetFileSystemInfos(name);
+		if(fileList.Length == 0){
+			fileList = dir.GetFileSystemInfos(name + ".ws");
+		}
 		if(fileList.Length == 0){
 			fileList = dir.GetDirectories();
 		}
@@ -736,6 +788,9 @@ public partial class WScriptParser : antlr.LLkParser {
 	public WScriptParser(antlr.ParserSharedInputState state) : base(state,2) {
 		initialize();
 	}
+	
+	// the vocabulary's names, the same for the parser and both tree walkers
+	public static readonly string[] tokenNames_ = WScriptTreeParserSuper.tokenNames_;
 	
 	protected void initialize() {
 		tokenNames = tokenNames_;
