@@ -337,6 +337,9 @@ public partial class WScriptParser : antlr.LLkParser {
 			if(previousFileName != null){
 				currentFileName = previousFileName;
 			}
+		}catch(antlr.RecognitionException e){
+			parser.reportError(e);
+			hasExceptions = true;
 		}catch(Exception e){
 			Console.Error.WriteLine(e);
 			hasExceptions = true;
