@@ -67,7 +67,7 @@ repeat Bar := Bar + 1 until Bar >= 3;
 		Assert.Contains("Name = (string)(\"a'b\" + \"\\n\");", cs);
 		Assert.Contains("switch (Bar) { case 1: case 2: Print(\"low\"); break; default: if (/**3..9*/ ( Bar >= 3 && Bar <= 9)) { Print(\"mid\"); } else { Print(\"high\"); } break;", cs);
 		Assert.Contains("while( (Bar > 0)) Bar = (int)(Bar - 1);", cs);
-		Assert.Contains("do { Bar = (int)(Bar + 1); } while ((Bar >= 3));", cs);
+		Assert.Contains("do { Bar = (int)(Bar + 1); } while (!((Bar >= 3)));", cs);
 	}
 
 	[Fact]

@@ -47,70 +47,13 @@ public class WScriptLexer : antlr.TokenStream {
 		this.reader = reader;
 	}
 
-	/** the keyword literals of the vocabulary: the lower-case entries of tokenNames_ */
+	/** the keyword literals of the vocabulary: the lower-case entries of tokenNames_ ("\"begin\"", "\"exit\"", ...) */
 	private static Hashtable makeKeywords() {
 		Hashtable k = new Hashtable();
-		k["program"] = WScriptParser.PROGRAM;
-		k["in"] = WScriptParser.IN;
-		k["as"] = WScriptParser.AS;
-		k["or"] = WScriptParser.OR;
-		k["div"] = WScriptParser.DIV;
-		k["mod"] = WScriptParser.MOD;
-		k["and"] = WScriptParser.AND;
-		k["not"] = WScriptParser.NOT;
-		k["nil"] = WScriptParser.NIL;
-		k["inherited"] = WScriptParser.INHERITED;
-		k["goto"] = WScriptParser.GOTO;
-		k["raise"] = WScriptParser.RAISE;
-		k["exit"] = WScriptParser.RETURNSTATEMENT;
-		k["abort"] = WScriptParser.ABORTSTATEMENT;
-		k["begin"] = WScriptParser.BEGIN;
-		k["end"] = WScriptParser.END;
-		k["try"] = WScriptParser.TRY_LIT;
-		k["except"] = WScriptParser.EXCEPT;
-		k["if"] = WScriptParser.IF;
-		k["then"] = WScriptParser.THEN;
-		k["else"] = WScriptParser.ELSE;
-		k["case"] = WScriptParser.CASE;
-		k["of"] = WScriptParser.OF;
-		k["while"] = WScriptParser.WHILE;
-		k["do"] = WScriptParser.DO;
-		k["repeat"] = WScriptParser.REPEAT;
-		k["until"] = WScriptParser.UNTIL;
-		k["for"] = WScriptParser.FOR;
-		k["to"] = WScriptParser.TO;
-		k["downto"] = WScriptParser.DOWNTO;
-		k["with"] = WScriptParser.WITH;
-		k["const"] = WScriptParser.CONST;
-		k["chr"] = WScriptParser.CHR;
-		k["type"] = WScriptParser.TYPE;
-		k["class"] = WScriptParser.CLASS;
-		k["char"] = WScriptParser.CHAR;
-		k["bool"] = WScriptParser.BOOL;
-		k["integer"] = WScriptParser.INTEGER;
-		k["real"] = WScriptParser.REAL;
-		k["string"] = WScriptParser.STRING;
-		k["packed"] = WScriptParser.PACKED;
-		k["array"] = WScriptParser.ARRAY;
-		k["record"] = WScriptParser.RECORD;
-		k["private"] = WScriptParser.PRIVATE;
-		k["protected"] = WScriptParser.PROTECTED;
-		k["public"] = WScriptParser.PUBLIC;
-		k["property"] = WScriptParser.PROPERTY;
-		k["read"] = WScriptParser.READ;
-		k["write"] = WScriptParser.WRITE;
-		k["var"] = WScriptParser.VAR;
-		k["procedure"] = WScriptParser.PROCEDURE_LIT;
-		k["virtual"] = WScriptParser.VIRTUAL;
-		k["override"] = WScriptParser.OVERRIDE;
-		k["function"] = WScriptParser.FUNCTION_LIT;
-		k["constructor"] = WScriptParser.CONSTRUCTOR;
-		k["destructor"] = WScriptParser.DESTRUCTOR;
-		k["ws_label"] = WScriptParser.LABEL;
-		k["unit"] = WScriptParser.UNIT;
-		k["interface"] = WScriptParser.INTERFACE;
-		k["uses"] = WScriptParser.USES;
-		k["implementation"] = WScriptParser.IMPLEMENTATION;
+		for (int t = 0; t < WScriptParser.tokenNames_.Length; t++) {
+			string name = WScriptParser.tokenNames_[t].Trim('"');
+			if (Char.IsLetter(name[0]) && name == name.ToLower()) k[name] = t;
+		}
 		return k;
 	}
 

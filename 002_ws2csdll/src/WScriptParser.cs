@@ -355,8 +355,11 @@
                 {
                     if (utilAST2==null)
                         caseListElements1_AST = (antlr.collections.AST)astFactory.dupList(utilAST3);
-                    else
-                        caseListElements1_AST.setNextSibling(astFactory.dupList(utilAST3));
+                    else {
+                        antlr.collections.AST last = caseListElements1_AST;
+                        while (last.getNextSibling() != null) last = last.getNextSibling();
+                        last.setNextSibling(astFactory.dupList(utilAST3));
+                    }
                     
 		    antlr.collections.AST __t39 = utilAST3;
 		    int _cnt39=0;

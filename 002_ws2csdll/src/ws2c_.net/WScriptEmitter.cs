@@ -985,7 +985,7 @@ public 	partial class WScriptEmitter : TreeParser
 					if (buf.Length > 3 && buf[3].Length > 0) print(buf[3] + ","); else print("0,");
 					if (buf.Length > 4 && buf[4].Length > 0) print(buf[4]); else print("0");
 					print(");");
-					print(" /** {#"); print(optVarNode); WriteLine("} **/");
+					print(" /** {#" + optVarNode.getText()); WriteLine("} **/");
 				}
 			}
 			catch (RecognitionException ex) {

@@ -1013,13 +1013,13 @@ public void ifStatement(antlr.collections.AST _t) {
 			_t = retTree_;
 			if ( 0 == inputState.guessing )
 			{
-				print(" while (");
+				print(" while (!(");
 			}
 			expression(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing )
 			{
-				print(");");
+				print("));");
 			}
 			_t = __t147;
 			_t = _t.getNextSibling();
