@@ -22,7 +22,6 @@ public class WScriptLexer : antlr.TokenStream {
 	public const int COMMENT_ML2 = WScriptParser.COMMENT_ML2;
 
 	private const char EOF_CHAR = '\uFFFF';
-	private const int MAX_INCLUDE_DEPTH = 16;
 
 	/** the file name put on every token (and named by errors) */
 	public string lexerFileName;
@@ -75,10 +74,7 @@ public class WScriptLexer : antlr.TokenStream {
 		if (name == null || name.Trim().Length == 0) return null;
 		string fileName = name.Trim().Replace('\\', '/');
 		if (!fileName.ToLower().EndsWith(".cs")) fileName += ".cs";
-		string dirName = WScriptParser.csincludeDirName;
-		if (dirName == null || dirName.Length == 0) dirName = WScriptParser.inputDirName;
-		if (dirName == null || dirName.Length == 0) dirName = ".";
-		DirectoryInfo dir = new DirectoryInfo(dirName);
+		DirectoryInfo dir = new DirectoryInfo(WScriptParser.csincludeDirName);
 		if (!dir.Exists) return null;
 		FileInfo direct = new FileInfo(Path.Combine(dir.FullName, fileName));
 		if (direct.Exists) return direct;
@@ -86,18 +82,12 @@ public class WScriptLexer : antlr.TokenStream {
 	}
 
 	private static FileInfo findCSFile(string lowerName, DirectoryInfo dir) {
-		try {
-			foreach (FileInfo f in dir.GetFiles()) {
-				if (f.Name.ToLower().Equals(lowerName)) return f;
-			}
-			DirectoryInfo[] subDirs = dir.GetDirectories();
-			Array.Sort(subDirs, (a, b) => String.CompareOrdinal(a.Name, b.Name));
-			foreach (DirectoryInfo d in subDirs) {
-				FileInfo f = findCSFile(lowerName, d);
-				if (f != null) return f;
-			}
-		} catch (UnauthorizedAccessException) {
-		} catch (IOException) {
+		foreach (FileInfo f in dir.GetFiles()) {
+			if (f.Name.ToLower().Equals(lowerName)) return f;
+		}
+		foreach (DirectoryInfo d in dir.GetDirectories()) {
+			FileInfo f = findCSFile(lowerName, d);
+			if (f != null) return f;
 		}
 		return null;
 	}
@@ -182,10 +172,9 @@ public class WScriptLexer : antlr.TokenStream {
 
 	/** the real EOF for the main file; for an include, back to the including file */
 	private Token endOfFile() {
-		TokenStreamSelector selector = WScriptParser.selector;
-		if (includeDepth > 0 && selector != null && selector.getCurrentStream() == this) {
-			selector.pop();
-			selector.retry();
+		if (includeDepth > 0 && WScriptParser.selector.getCurrentStream() == this) {
+			WScriptParser.selector.pop();
+			WScriptParser.selector.retry();
 		}
 		return makeToken(WScriptParser.EOF, "");
 	}
@@ -262,7 +251,6 @@ public class WScriptLexer : antlr.TokenStream {
 	private Token include(string name) {
 		if (getCSInclude(name) != null) return makeToken(WScriptParser.CS_INCLUDE, name);
 		string inputDir = WScriptParser.inputDirName;
-		if (inputDir == null || inputDir.Length == 0) inputDir = ".";
 		string wsName = name.Replace('\\', '/');
 		if (!wsName.ToLower().EndsWith(".ws")) wsName += ".ws";
 		FileSystemInfo found = new FileInfo(Path.Combine(inputDir, wsName));
@@ -274,17 +262,12 @@ public class WScriptLexer : antlr.TokenStream {
 				+ WScriptParser.csincludeDirName + "', no " + wsName + " under '" + inputDir + "'");
 			return null;
 		}
-		if (includeDepth >= MAX_INCLUDE_DEPTH) throw error("includes nested too deep at '" + name + "'");
-		TokenStreamSelector selector = WScriptParser.selector;
-		if (selector == null || selector.getCurrentStream() != this) {
-			throw error("cannot include '" + name + "' here: this lexer is not read through WScriptParser.selector");
-		}
 		WScriptLexer lexer = new WScriptLexer(new StringReader(File.ReadAllText(found.FullName)));
 		lexer.lexerFileName = found.Name;
 		lexer.tokenClass = tokenClass;
 		lexer.includeDepth = includeDepth + 1;
-		selector.push(lexer);
-		selector.retry();
+		WScriptParser.selector.push(lexer);
+		WScriptParser.selector.retry();
 		return null;
 	}
 

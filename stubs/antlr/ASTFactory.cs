@@ -29,11 +29,6 @@ namespace antlr
 			tmp.child = child;
 			return tmp;
 		}
-
-		public override string ToString()
-		{
-			return "[" + (root == null ? "null" : root.getText()) + "," + (child == null ? "null" : child.getText()) + "]";
-		}
 	}
 
 	public class ASTFactory

@@ -7,13 +7,11 @@ namespace antlr
 		public const int INVALID_TYPE = 0;
 		public const int EOF_TYPE = 1;
 		public const int NULL_TREE_LOOKAHEAD = 3;
-		public const int MIN_USER_TYPE = 4;
 
 		protected int type_ = INVALID_TYPE;
 
 		public Token() { }
 		public Token(int t) { type_ = t; }
-		public Token(int t, string txt) { type_ = t; setText(txt); }
 
 		public int Type
 		{
@@ -45,7 +43,6 @@ namespace antlr
 
 		public CommonToken() { }
 		public CommonToken(int t, string txt) : base(t) { text = txt; }
-		public CommonToken(string s) { text = s; }
 
 		public override string getText() { return text; }
 		public override void setText(string s) { text = s; }
@@ -67,9 +64,6 @@ namespace antlr
 	{
 		protected CommonHiddenStreamToken hiddenBefore;
 		protected CommonHiddenStreamToken hiddenAfter;
-
-		public CommonHiddenStreamToken() { }
-		public CommonHiddenStreamToken(int t, string txt) : base(t, txt) { }
 
 		public CommonHiddenStreamToken getHiddenAfter() { return hiddenAfter; }
 		public CommonHiddenStreamToken getHiddenBefore() { return hiddenBefore; }

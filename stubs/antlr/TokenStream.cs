@@ -24,13 +24,6 @@ namespace antlr
 
 		public TokenStream getCurrentStream() { return input; }
 
-		public TokenStream getStream(string sname)
-		{
-			TokenStream stream = (TokenStream)inputStreamNames[sname];
-			if (stream == null) throw new ArgumentException("TokenStream " + sname + " not found");
-			return stream;
-		}
-
 		public Token nextToken()
 		{
 			while (true)
@@ -53,12 +46,6 @@ namespace antlr
 			select(stream);
 		}
 
-		public void push(string sname)
-		{
-			streamStack.Push(input);
-			select(sname);
-		}
-
 		/// <summary>Abandons the current token and makes nextToken() ask the selected stream again.</summary>
 		public void retry()
 		{
@@ -67,7 +54,11 @@ namespace antlr
 
 		public void select(TokenStream stream) { input = stream; }
 
-		public void select(string sname) { input = getStream(sname); }
+		public void select(string sname)
+		{
+			input = (TokenStream)inputStreamNames[sname];
+			if (input == null) throw new ArgumentException("TokenStream " + sname + " not found");
+		}
 	}
 
 	/// <summary>
@@ -91,8 +82,6 @@ namespace antlr
 
 		/// <summary>After a real token: the first hidden token behind it; after a hidden one: the next of its run.</summary>
 		public CommonHiddenStreamToken getHiddenAfter(CommonHiddenStreamToken t) { return t.getHiddenAfter(); }
-		/// <summary>Before a real token: the first hidden token of the run in front of it.</summary>
-		public CommonHiddenStreamToken getHiddenBefore(CommonHiddenStreamToken t) { return t.getHiddenBefore(); }
 		/// <summary>The first hidden token of the stream, before any real token.</summary>
 		public CommonHiddenStreamToken getInitialHiddenToken() { return firstHidden; }
 

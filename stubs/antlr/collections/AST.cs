@@ -23,7 +23,6 @@ namespace antlr.collections
 		void setText(string text);
 		void setType(int ttype);
 		string ToStringList();
-		string ToStringTree();
 	}
 }
 
@@ -117,9 +116,6 @@ namespace antlr
 		protected int line;
 		protected int column;
 
-		public CommonAST() { }
-		public CommonAST(Token tok) { initialize(tok); }
-
 		public override int Type
 		{
 			get { return ttype; }
@@ -159,9 +155,6 @@ namespace antlr
 	{
 		protected CommonHiddenStreamToken hiddenBefore;
 		protected CommonHiddenStreamToken hiddenAfter;
-
-		public CommonASTWithHiddenTokens() { }
-		public CommonASTWithHiddenTokens(Token tok) : base(tok) { }
 
 		public CommonHiddenStreamToken getHiddenAfter() { return hiddenAfter; }
 		public CommonHiddenStreamToken getHiddenBefore() { return hiddenBefore; }
