@@ -47,18 +47,8 @@ public class XMLPropertyParser {
 
 			loadMap(root, "replaceKeywords", WScriptParser.replaceKeywords, true);
 			loadMap(root, "baseIndexers", WScriptParser.baseIndexers, false);
+			// looked up by the function name as it is spelled.
 			loadMap(root, "functionIncludes", WScriptParser.functionIncludes, false);
-			// looked up by the function name as casedSymbols spells it.
-			Hashtable includes = new Hashtable(WScriptParser.functionIncludes);
-			WScriptParser.functionIncludes.Clear();
-			foreach(DictionaryEntry e in includes){
-				string name = (string)e.Key;
-				string cased = (string)WScriptParser.casedSymbols[name.ToLower()];
-				if(cased != null){
-					name = cased;
-				}
-				WScriptParser.functionIncludes[name] = e.Value;
-			}
 		}catch(Exception ex){
 			Console.Error.WriteLine("error occured reading settings file " + fileName + ": " + ex.Message);
 		}
