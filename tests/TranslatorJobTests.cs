@@ -71,6 +71,55 @@ repeat Bar := Bar + 1 until Bar >= 3;
 	}
 
 	[Fact]
+	public void ClassesBecomeCSharpClassesWithFieldsPropertiesAndInheritedCalls() {
+		Ws2csRun r = new Ws2csRun();
+		r.write("Classes.ws", @"type TB = class
+private
+  FCount: integer;
+public
+  constructor Create(A: integer);
+  procedure Run(X: integer); virtual;
+  property Count: integer read FCount write FCount;
+end;
+type TC = class(TB)
+public
+  constructor Create(A: integer);
+  procedure Run(X: integer); override;
+end;
+constructor TB.Create(A: integer);
+begin
+  FCount := A;
+end;
+procedure TB.Run(X: integer);
+begin
+  Print(IntToStr(X));
+end;
+constructor TC.Create(A: integer);
+begin
+  inherited Create(A * 2);
+end;
+procedure TC.Run(X: integer);
+begin
+  inherited Run(X + 1);
+  Print('c');
+end;
+var C: TC;
+C := TC.Create(4);
+C.Run(C.Count);
+");
+		r.doFile("Classes");
+		string cs = flat(r.cs("Classes.ws"));
+		Assert.DoesNotContain("ANTLR", r.errors);
+		Assert.Contains("#region private private int FCount = 0; #endregion private", cs);
+		Assert.Contains("// public Create (int A) // public virtual void Run(int X) public int Count{ get { return FCount; } set { FCount = value; } }", cs);
+		Assert.Contains("// public Create (int A) // public override void Run(int X) #endregion public", cs);
+		Assert.Contains("public TB (int A){ FCount = (int)A; } public void Run(int X){ WSTL.C.Print(IntToStr(X));", cs);
+		Assert.Contains("public TC (int A):base((A * 2)){", cs);
+		Assert.Contains("public void Run(int X){ base.Run((X + 1)); WSTL.C.Print(\"c\");", cs);
+		Assert.Contains("C = new TC(4); C.Run(C.Count);", cs);
+	}
+
+	[Fact]
 	public void FolderTranslatesEachScriptAndASyntaxErrorDoesNotStopTheNext() {
 		Ws2csRun r = new Ws2csRun();
 		r.write(Path.Combine("batch", "a.ws"), "var A: integer;\nA := 1;\n");

@@ -79,7 +79,9 @@ public class WindowTests : IDisposable {
 	public void TranslateShowsTheLicenceRefusalInDarkRed() {
 		string ws = Path.Combine(dir, "t.ws");
 		File.WriteAllText(ws, "var Bar: integer;\n");
+		WScriptParser.superclass = null;
 		withForm(delegate(MainForm f) {
+			Assert.Equal("Script", WScriptParser.superclass);
 			f.scriptList.Items.Add(new WSInfo { name = "t", path = ws });
 			f.scriptList.SelectedIndex = 0;
 			f.translateButton.PerformClick();

@@ -75,6 +75,7 @@ namespace WSTL {
 			oldError = Console.Error;
 			Console.SetOut(new TextBoxWriter(output, false));
 			Console.SetError(new TextBoxWriter(output, true));
+			WScriptParser.init();
 			listScripts();
 		}
 

@@ -766,7 +766,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                     switch ( _t.Type )
                     {
                     case VARDECL:
-                    case PROPERTY:
+                    case PROPERTYDECL:
                     {
                         
                         if(0 == inputState.guessing)
@@ -855,7 +855,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                     switch ( _t.Type )
                     {
                     case VARDECL:
-                    case PROPERTY:
+                    case PROPERTYDECL:
                     {
                         
                         if(0 == inputState.guessing)
@@ -944,7 +944,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                     switch ( _t.Type )
                     {
                     case VARDECL:
-                    case PROPERTY:
+                    case PROPERTYDECL:
                     {
                         
                         if(0 == inputState.guessing)
@@ -1065,7 +1065,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                   }
                 break;
             }
-            case PROPERTY:
+            case PROPERTYDECL:
             {
                 propertyDeclaration(_t);
                 _t = retTree_;

@@ -714,6 +714,7 @@ public 	partial class WScriptEmitter : TreeParser
 								id = null;
 								if (callNode.getFirstChild() != null) id = callNode.getFirstChild().getText().ToLower();
 								if (displayProcedureBrackets 
+									&& (bool)utilStack.Peek()
 									&& !paramlist 
 									&& !inAssignmentLHS 
 									&& !"break".Equals(id)

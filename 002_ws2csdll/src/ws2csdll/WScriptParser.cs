@@ -66,7 +66,8 @@
 					{
 						AST tmp283_AST = null;
 						tmp283_AST = (AST) astFactory.create(LT(1));
-						astFactory.makeASTRoot(currentAST, tmp283_AST);
+						tmp283_AST.setNextSibling(currentAST.root.getFirstChild());
+						currentAST.root.setFirstChild(tmp283_AST);
 						match(VIRTUAL);
 						match(SEMI);
 						break;
@@ -102,7 +103,8 @@
 					{
 						AST tmp284_AST = null;
 						tmp284_AST = (AST) astFactory.create(LT(1));
-						astFactory.makeASTRoot(currentAST, tmp284_AST);
+						tmp284_AST.setNextSibling(currentAST.root.getFirstChild());
+						currentAST.root.setFirstChild(tmp284_AST);
 						match(OVERRIDE);
 						match(SEMI);
 						break;
@@ -452,7 +454,8 @@
 					{
 						AST tmp299_AST = null;
 						tmp299_AST = (AST) astFactory.create(LT(1));
-						astFactory.makeASTRoot(currentAST, tmp299_AST);
+						tmp299_AST.setNextSibling(currentAST.root.getFirstChild());
+						currentAST.root.setFirstChild(tmp299_AST);
 						match(VIRTUAL);
 						match(SEMI);
 						break;
@@ -488,7 +491,8 @@
 					{
 						AST tmp300_AST = null;
 						tmp300_AST = (AST) astFactory.create(LT(1));
-						astFactory.makeASTRoot(currentAST, tmp300_AST);
+						tmp300_AST.setNextSibling(currentAST.root.getFirstChild());
+						currentAST.root.setFirstChild(tmp300_AST);
 						match(OVERRIDE);
 						match(SEMI);
 						break;

@@ -581,7 +581,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			_t = _t.getNextSibling();
 			if (_t == null) _t = ASTNULL;
 			switch ( _t.Type ) {
-			case LPAREN:
+			case ARGDECLS:
 			{
 				formalParameterList(_t);
 				_t = retTree_;
@@ -936,7 +936,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 		try {      // for error handling
 			if (_t == null) _t = ASTNULL;
 			switch ( _t.Type ) {
-			case VAR:
+			case VARDECL:
 			{
 				variableDeclaration(_t);
 				_t = retTree_;
@@ -986,7 +986,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				privatePublicDefinitions_AST = (antlr.collections.AST)currentAST.root;
 				break;
 			}
-			case PROPERTY:
+			case PROPERTYDECL:
 			{
 				propertyDeclaration(_t);
 				_t = retTree_;

@@ -506,7 +506,6 @@ public 	partial class WScriptParser : LLkParser
 		{
 			v1 = LT(1);
 			v1_AST = (AST)astFactory.create(v1);
-			astFactory.makeASTRoot(ref currentAST, v1_AST);
 			match(VIRTUAL);
 			match(SEMI);
 		}
@@ -523,7 +522,6 @@ public 	partial class WScriptParser : LLkParser
 		{
 			ov1 = LT(1);
 			ov1_AST = (AST)astFactory.create(ov1);
-			astFactory.makeASTRoot(ref currentAST, ov1_AST);
 			match(OVERRIDE);
 			match(SEMI);
 			break;
@@ -562,7 +560,6 @@ public 	partial class WScriptParser : LLkParser
 		{
 			v2 = LT(1);
 			v2_AST = (AST)astFactory.create(v2);
-			astFactory.makeASTRoot(ref currentAST, v2_AST);
 			match(VIRTUAL);
 			match(SEMI);
 			break;

@@ -458,7 +458,7 @@ inputState.guessing--;
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing ) {
 					
-					v = s;
+					v = (AST)astFactory.make(new ASTArray(3).add(s).add(p_AST).add(u));
 					
 					if (((AST)u.getFirstChild()).getText() != null && ((AST)u.getFirstChild()).getText().ToLower().StartsWith("create")) {
 						if (baseConstructorParams != null) {
@@ -475,6 +475,7 @@ inputState.guessing--;
 						v.getFirstChild() : v;
 					currentAST.advanceChildToEnd();
 				}
+				procedureStatement_AST = (AST)currentAST.root;
 			}
 			else {
 				bool synPredMatched179 = false;

@@ -784,6 +784,8 @@ inputState.guessing--;
 			if (0 == inputState.guessing) {
 				
 									print("");
+									printBase = false;
+									displayProcedureBrackets = true;
 								
 			}
 			_t = __t76;
