@@ -26,6 +26,7 @@ public class TranslationRuleTests {
 			"var F: float;\n" +
 			"var S, T: string;\n" +
 			"var Ok: boolean;\n" +
+			"var M: array[0..9, 0..9] of integer;\n" +
 			"function Twice(X: integer; Y: float): float;\n" +
 			"begin\n  Result := X * Y;\nend;\n" +
 			"procedure Show(Msg: string; N: integer);\n" +
@@ -35,7 +36,9 @@ public class TranslationRuleTests {
 			"Show('a', 1);\n" +
 			"Hello;\n" +
 			"F := Twice(A, 2.5);\n" +
-			"A := BarCount;\n"));
+			"A := BarCount;\n" +
+			"M[A, B] := 1;\n" +
+			"A := M[A, B + 1];\n"));
 		Assert.Contains("publicintA,B=0;", c);
 		Assert.Contains("publicdoubleF=0.0;", c);
 		Assert.Contains("publicstringS,T=null;", c);
@@ -46,6 +49,31 @@ public class TranslationRuleTests {
 		Assert.Contains("Show(\"a\",1);Hello();", c);
 		Assert.Contains("Twice(A,2.5);", c);
 		Assert.Contains("BarCount();", c);
+		Assert.Contains("M[A,B]=1;", c);
+		Assert.Contains("A=(int)M[A,(B+1)];", c);
+	}
+
+	/// <summary>A class function becomes static, an indexed property passes its index to its accessors, and a method defined after a procedure is kept.</summary>
+	[Fact]
+	public void ClassFunctionsAndIndexedProperties() {
+		string c = code(translate(
+			"type TL = class\n" +
+			"private\n" +
+			"  FItems: integer;\n" +
+			"  function GetItem(Index: integer): integer;\n" +
+			"  procedure SetItem(Index: integer; V: integer);\n" +
+			"public\n" +
+			"  class function Make(N: integer): integer;\n" +
+			"  property Items[Index: integer]: integer read GetItem write SetItem;\n" +
+			"end;\n" +
+			"function TL.GetItem(Index: integer): integer;\n" +
+			"begin\n  Result := FItems + Index;\nend;\n" +
+			"procedure TL.SetItem(Index: integer; V: integer);\n" +
+			"begin\n  FItems := V;\nend;\n" +
+			"class function TL.Make(N: integer): integer;\n" +
+			"begin\n  Result := N;\nend;\n"));
+		Assert.Contains("get{returnGetItem(Index);}set{SetItem(Index,value);}", c);
+		Assert.Contains("privatevoidSetItem(intIndex,intV){FItems=(int)V;}publicstaticintMake(intN){intfnResult=0;fnResult=N;returnfnResult;}", c);
 	}
 
 	[Fact]
@@ -74,10 +102,11 @@ public class TranslationRuleTests {
 			"  3..9: B := 5;\n" +
 			"  10: B := 6;\n" +
 			"  11..12, 20: B := 7;\n" +
+			"  13..14, 16..17: B := 9;\n" +
 			"else\n  B := 8;\n" +
 			"end;\n"));
 		Assert.Contains("switch(A){case1:case2:B=(int)4;break;case10:B=(int)6;break;case20:B=(int)7;break;default:", c);
-		Assert.Contains("default:if((A>=3&&A<=9)){B=(int)5;}elseif((A>=11&&A<=12)){B=(int)7;}else{B=(int)8;}break;}", c);
+		Assert.Contains("default:if((A>=3&&A<=9)){B=(int)5;}elseif((A>=11&&A<=12)){B=(int)7;}elseif((A>=13&&A<=14)||(A>=16&&A<=17)){B=(int)9;}else{B=(int)8;}break;}", c);
 	}
 
 	[Fact]

@@ -154,6 +154,7 @@ C.Run(C.Count);
 		WScriptParser.verbose = false;
 		string cs = r.translate("var A: integer;\nA := 1;\n");
 		Assert.Contains("#region main entry point", cs);
+		Assert.Contains("Tws s = new Tws();", cs.Substring(cs.IndexOf("public static void Main(){")));
 		Assert.DoesNotContain("namespace", cs);
 		Assert.DoesNotContain("public Tws (){", cs);
 		Assert.Equal("", r.output.Trim());
@@ -173,6 +174,9 @@ C.Run(C.Count);
 		r.capture(delegate {
 			e = Assert.Throws<LicenseException>(delegate { WScriptParser.processFile(path, r.dir, r.dir, r.dir); });
 			Assert.Throws<LicenseException>(delegate { WScriptParser.processString("t.ws", "var A: integer;\n", r.dir, r.dir, r.dir); });
+			// no folders given: the defaults apply, and the check still refuses
+			Assert.Throws<LicenseException>(delegate { WScriptParser.processFile("t.ws", "", null, ""); });
+			Assert.Throws<LicenseException>(delegate { WScriptParser.processString("t.ws", "var A: integer;\n", null, "", null); });
 		});
 		Assert.Contains("not licensed on this machine", e.Message);
 		Assert.Contains(WScriptParser.licenseKey(), e.Message);

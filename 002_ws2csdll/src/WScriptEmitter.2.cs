@@ -51,6 +51,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 				{
 					if (_t==null) _t=ASTNULL;
 					if ((tokenSet_5_.member(_t.Type))) {
+						if (_cnt275 > 0 && 0==inputState.guessing) print(", ");
 						expression(_t);
 						_t = retTree_;
 					}
@@ -187,6 +188,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 					{
 						if (_t==null) _t=ASTNULL;
 						if ((tokenSet_5_.member(_t.Type))) {
+							if (_cnt299 > 0 && 0==inputState.guessing) print(", ");
 							expression(_t);
 							_t = retTree_;
 						}
@@ -256,6 +258,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 						{
 							if (_t==null) _t=ASTNULL;
 							if ((tokenSet_5_.member(_t.Type))) {
+								if (_cnt304 > 0 && 0==inputState.guessing) print(", ");
 								expression(_t);
 								_t = retTree_;
 							}
@@ -325,6 +328,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 							{
 								if (_t==null) _t=ASTNULL;
 								if ((tokenSet_5_.member(_t.Type))) {
+									if (_cnt309 > 0 && 0==inputState.guessing) print(", ");
 									expression(_t);
 									_t = retTree_;
 								}
@@ -824,6 +828,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 				{
 					if (_t==null) _t=ASTNULL;
 					if ((tokenSet_5_.member(_t.Type))) {
+						if (_cnt285 > 0 && 0==inputState.guessing) print(", ");
 						expression(_t);
 						_t = retTree_;
 					}
@@ -860,6 +865,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 				{
 					if (_t==null) _t=ASTNULL;
 					if ((tokenSet_5_.member(_t.Type))) {
+						if (_cnt288 > 0 && 0==inputState.guessing) print(", ");
 						expression(_t);
 						_t = retTree_;
 					}

@@ -765,6 +765,7 @@ public partial class WScriptEmitter : antlr.TreeParser
 		printNewLine("// create system configuration");
 		printNewLine("// add code to set symbol");
 		printNewLine("// create instance of trading system");
+		printNewLine(getMainClassName() + " s = new " + getMainClassName() + "();");
 		printNewLine("");
 		printNewLine("s.Init();");
 		printNewLine("// run trading system");
@@ -784,8 +785,8 @@ public partial class WScriptEmitter : antlr.TreeParser
 			return true;    
 		}else {    // now search table for class-based symbol
 		 	string varKey = (currentClassName + "." + varName).ToLower(); 
-			if (WScriptParser.varTypes.Contains(varName)){
-				if (((string)WScriptParser.varTypes[varName]) == "boolean") {
+			if (WScriptParser.varTypes.Contains(varKey)){
+				if (((string)WScriptParser.varTypes[varKey]) == "boolean") {
 					return true;
 				}
 			}

@@ -913,9 +913,13 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 	
 				classMemberDeclsAST = getClassMemberAST(functionProcedureClassName);
 				procedureDefinition_AST.setNextSibling(b2_AST);
+				if ( classMemberDeclsAST==null ) {
+					throw new antlr.RecognitionException("procedure '"+procedureDefinition_AST.getFirstChild().getText()+"' declared out of context - are you creating a procedure within a procedure? ws2cs doesn't handle that well. Please change your WealthScript code to declare '"+procedureDefinition_AST.getFirstChild().getText()+"' as a separate procedure.");
+				}
 				classMemberDeclsAST.addChild(procedureDefinition_AST);
 				string functionDeclName = "procedure "+procedureDefinition_AST.getFirstChild().getText();
 				procedureDeclaration_AST=astFactory.make( (new ASTArray(1)).add(astFactory.create(PLACEHOLDER,functionDeclName)));
+				if ( inUserDefinedClass ) procedureDeclaration_AST = null; // among a class's parts: no placeholder, the class holds the procedure
 	
 				currentAST.root = procedureDeclaration_AST;
 				currentAST.child = procedureDeclaration_AST!=null &&procedureDeclaration_AST.getFirstChild()!=null ?
@@ -1034,6 +1038,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 		}
 		catch (RecognitionException ex) {
+			if (!(utilStack.Peek() is bool)) functionProcedureClassName = (string)utilStack.Pop();
+			inFunctionDeclaration = (bool)utilStack.Pop();
 			if (0 == inputState.guessing) {
 				reportError(ex);
 				if (_t != null) {_t = _t.getNextSibling();}

@@ -38,7 +38,7 @@ namespace WSTL {
 			if (is_error) textbox.SelectionColor = Color.DarkRed;
 			else textbox.SelectionColor = Color.Black;
 			textbox.AppendText(s);
-			if (s.Contains("\n")) numLines++;
+			numLines += s.Split('\n').Length - 1;
 		}
 		public override void Write(char[] data, int start, int count) {
 			sb.Length = 0;
@@ -47,7 +47,7 @@ namespace WSTL {
 			if (is_error) textbox.SelectionColor = Color.DarkRed;
 			else textbox.SelectionColor = Color.Black;
 			textbox.AppendText(s);
-			if (s.Contains("\n")) numLines++;
+			numLines += s.Split('\n').Length - 1;
 		}
 	}
 

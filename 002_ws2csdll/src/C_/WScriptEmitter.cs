@@ -176,6 +176,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                       	    dumpHidden(rt);
                       	    
                       	    print("//typedef public ");
+                      	    for (ft = rt.getFirstChild(); ft.getNextSibling() != null; ft = ft.getNextSibling()){}
                       	    print(ft);
                       	    print(" ");
                       	    print(i2);
@@ -217,7 +218,9 @@ public partial class WScriptEmitter : antlr.TreeParser
                       }
                     
                     ft = (_t == ASTNULL) ? null : (AST)_t;
+                    mute = true; // printed above
                     resultType(_t);
+                    mute = false;
                     _t = retTree_;
                     _t = __t68;
                     _t = _t.getNextSibling();
@@ -1336,6 +1339,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                         _t = ASTNULL;
                     if ((_t.Type == IDLIST))
                     {
+                        i1 = null;
                         if(0 == inputState.guessing)
                           {
                           	    print(", ");
@@ -1537,6 +1541,7 @@ public partial class WScriptEmitter : antlr.TreeParser
             
             if(0 == inputState.guessing)
               {
+              	    for (resulttype = i; resulttype.getNextSibling() != null; resulttype = resulttype.getNextSibling()){}
               	    print(resulttype);
               	    print(" ");
               	    print(i);
@@ -1572,7 +1577,9 @@ public partial class WScriptEmitter : antlr.TreeParser
             }
              }
             resulttype = (_t == ASTNULL) ? null : (AST)_t;
+            mute = true; // printed above
             resultType(_t);
+            mute = false;
             _t = retTree_;
             
             if(0 == inputState.guessing)

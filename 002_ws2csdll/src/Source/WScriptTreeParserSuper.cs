@@ -577,7 +577,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 					typeDefinition_AST = (AST)currentAST.root;
 					
 					classDeclsAST.addChild(classType2_AST);
-					string debug = "class " + classType2_AST.getFirstChild().getText();
+					string debug = "class " + (classType2_AST == null ? "" : classType2_AST.getFirstChild().getText());
 					typeDefinition_AST =  (AST)astFactory.make( (new antlr.collections.impl.ASTArray(1)).add(astFactory.create(PLACEHOLDER, debug)));
 					currentAST.root = typeDefinition_AST;
 					if ( typeDefinition_AST!=null &&typeDefinition_AST.getFirstChild()!=null )
@@ -1014,6 +1014,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
+				inUserDefinedClass = savedInUserDefinedClass;
 				reportError(ex);
 				if (null != _t)
 				{

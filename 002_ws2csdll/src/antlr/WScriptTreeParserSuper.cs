@@ -268,6 +268,7 @@
 		AST initCallAST = null;
 		protected int level = 0;
 		System.Collections.Hashtable csimports = new System.Collections.Hashtable();
+		System.Collections.Hashtable csincludesRead = new System.Collections.Hashtable(); // C# includes being read, so one that includes itself stops
 				
 				public void addClassVar(string className,string varName) {
 			addClassVar(className,varName,false);
@@ -409,6 +410,7 @@
 		
 		
 		void addCSInclude(string fileName) {
+			if (csincludesRead.Contains(fileName)) return;
 			string className = getMainClassName().ToLower();
 			if (functionProcedureClassName != null) className = functionProcedureClassName.ToLower();
 			AST classDeclAST = getClassMemberAST(className);
@@ -421,6 +423,7 @@
 			FileInfo fileInfo = WScriptLexer.getCSInclude(fileName);
 			
 			if (fileInfo == null) return;
+			csincludesRead[fileName] = fileName;
 			
 			FileStream reader  = fileInfo.OpenRead();
 			StreamReader sreader = new StreamReader(reader);
@@ -437,6 +440,8 @@
 				}
 				inline = sreader.ReadLine();
 			}
+			sreader.Close();
+			csincludesRead.Remove(fileName);
 			
 		}
 
@@ -633,6 +638,7 @@
 					setFunctionAccessType("Execute",WScriptParser.AccessTypes.Protected);
 					currentClassName = cur;
 
+					if (blk == null) blk = astFactory.make( (new ASTArray(1)).add(astFactory.create(BLOCK)));
 					utilAST.setNextSibling(blk);
 					initCallAST.setNextSibling(blk.getFirstChild());
 					blk.setFirstChild(initCallAST);

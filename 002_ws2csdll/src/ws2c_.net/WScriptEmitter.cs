@@ -658,7 +658,7 @@ public 	partial class WScriptEmitter : TreeParser
 								id = null;
 								if (callNode.getFirstChild() != null) id = callNode.getFirstChild().getText().ToLower();
 								if (inArithmeticExpression && isBooleanFunction(id)) print("BoolToInt(");
-								if(isBaseType(callNode.getFirstChild()) && callNode.getFirstChild().getNextSibling().Type == ARGLIST) print("(");
+								if(isBaseType(callNode.getFirstChild()) && callNode.getFirstChild().getNextSibling() != null && callNode.getFirstChild().getNextSibling().Type == ARGLIST) print("(");
 								
 							}
 							specialVariable(_t);
@@ -670,7 +670,7 @@ public 	partial class WScriptEmitter : TreeParser
 								utilStack.Push(displayProcedureBrackets);
 								displayProcedureBrackets = true;
 								inProcedureStatement = false;
-								if(isBaseType(callNode.getFirstChild()) && callNode.getFirstChild().getNextSibling().Type == ARGLIST) print(")");
+								if(isBaseType(callNode.getFirstChild()) && callNode.getFirstChild().getNextSibling() != null && callNode.getFirstChild().getNextSibling().Type == ARGLIST) print(")");
 								if (id != null && isWLProperty(id)) displayProcedureBrackets = false; // implisit method call
 								if (id != null) {
 									if ("insert".Equals(id))

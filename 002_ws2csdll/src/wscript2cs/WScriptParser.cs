@@ -406,7 +406,7 @@ public 	partial class WScriptParser : LLkParser
 						if (c_AST != null)
 						{
 							c_AST.setNextSibling(t_AST.getFirstChild());
-							c_AST.setFirstChild(c_AST);
+							t_AST.setFirstChild(c_AST);
 						}
 						functionDefinition_AST = t_AST;
 						currentAST.root = functionDefinition_AST;

@@ -417,8 +417,8 @@ public partial class WScriptParser : antlr.LLkParser {
 		  csincludeDirName = csincludeDir;
 		}
 		
-		System.IO.DirectoryInfo defaultDir = new System.IO.DirectoryInfo(inputDir);
-		System.IO.DirectoryInfo defaultDirOutput = new System.IO.DirectoryInfo(outputDir);
+		System.IO.DirectoryInfo defaultDir = new System.IO.DirectoryInfo(inputDirName);
+		System.IO.DirectoryInfo defaultDirOutput = new System.IO.DirectoryInfo(outputDirName);
 		
 		processFile(fileName, defaultDir, defaultDirOutput);
 	}
@@ -429,7 +429,7 @@ public partial class WScriptParser : antlr.LLkParser {
 		
 		// the File/Directory to eventually pass in to doFile().
 		System.IO.FileSystemInfo fileOrDir = null;
-		if(fileName.ToLower().IndexOf("\\") > 0 || fileName.ToLower().IndexOf("/") > 0){
+		if(fileName.ToLower().IndexOf("\\") >= 0 || fileName.ToLower().IndexOf("/") >= 0){
 		    // we got an absolute-ish path.
 		    System.IO.FileInfo absoluteFile = new System.IO.FileInfo(fileName);
 		    if(absoluteFile.Exists){
@@ -478,8 +478,8 @@ public partial class WScriptParser : antlr.LLkParser {
 		  csincludeDirName = csincludeDir;
 		}
 		
-		System.IO.DirectoryInfo defaultDir = new System.IO.DirectoryInfo(inputDir);
-		System.IO.DirectoryInfo defaultDirOutput = new System.IO.DirectoryInfo(outputDir);
+		System.IO.DirectoryInfo defaultDir = new System.IO.DirectoryInfo(inputDirName);
+		System.IO.DirectoryInfo defaultDirOutput = new System.IO.DirectoryInfo(outputDirName);
 		
 		processString(fileName, s, defaultDir, defaultDirOutput);
 	}
@@ -652,6 +652,7 @@ public partial class WScriptParser : antlr.LLkParser {
 				consume();
 				}
 		} catch (antlr.TokenStreamException e_) {
+			throw;
 		}
     }
   

@@ -823,7 +823,7 @@ public void ifStatement(antlr.collections.AST _t) {
 						if ( 0 == inputState.guessing )
 						{
 							
-							print(" || ");
+							print(") || ");
 							
 						}
 						caseRange(_t);

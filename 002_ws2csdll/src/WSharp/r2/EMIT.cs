@@ -538,7 +538,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
               print("{ ");
               print("return ");
               print(ag);
-              if (isFunctionCall(ag.getText())) print("()");
+              if (isFunctionCall(ag.getText()) && s == null) print("()");
               if(s!=null) {
                 print("(");
                 print(s);
@@ -580,12 +580,12 @@ public partial class WScriptEmitter : antlr.TreeParser {
               {
                 print("(");
                 print(s);
-                print(")");
+                print(isFunctionCall(ah.getText()) ? ", " : ")");
                 
               }
               if (isFunctionCall(ah.getText()))
               {
-                print("(value);");
+                print(s == null ? "(value);" : "value);");
                 
               }
               else
@@ -620,6 +620,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
     catch (antlr.RecognitionException ex) {
       if (0 == inputState.guessing)
       {
+        mute = false;
         reportError(ex);
         if ( null != _t ) 
         {
