@@ -24,8 +24,7 @@ namespace WSTL {
 		}
 		public override Encoding Encoding {
 			get {
-				UnicodeEncoding uen = new UnicodeEncoding();
-				return uen;
+				return new UnicodeEncoding();
 			}
 		}
 		public override void Write(char ch) {
