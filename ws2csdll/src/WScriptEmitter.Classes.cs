@@ -36,9 +36,9 @@ public partial class WScriptEmitter : antlr.TreeParser {
           if (_t == null) _t = ASTNULL;
           switch ( _t.Type )
           {
-          case 33:
-          case 34:
-          case 35:
+          case PRIVATEDECL:
+          case PROTECTEDDECL:
+          case PUBLICDECL:
           {
             break;
           }
@@ -99,19 +99,19 @@ public partial class WScriptEmitter : antlr.TreeParser {
             if (_t == null) _t = ASTNULL;
             switch ( _t.Type )
             {
-              case 33:
+              case PRIVATEDECL:
               {
                 privateDeclarations(_t);
                 _t = retTree_;
                 break;
               }
-              case 34:
+              case PROTECTEDDECL:
               {
                 protectedDeclarations(_t);
                 _t = retTree_;
                 break;
               }
-              case 35:
+              case PUBLICDECL:
               {
                 publicDeclarations(_t);
                 _t = retTree_;
@@ -249,13 +249,13 @@ public partial class WScriptEmitter : antlr.TreeParser {
         if (_t == null) _t = ASTNULL;
         switch ( _t.Type )
         {
-        case 134:
+        case PROCEDURE_LIT:
         {
           procedureDeclaration(_t);
           _t = retTree_;
           break;
         }
-        case 137:
+        case FUNCTION_LIT:
         {
           functionDeclaration(_t);
           _t = retTree_;
@@ -267,7 +267,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
           _t = retTree_;
           break;
         }
-        case 139:
+        case DESTRUCTOR:
         {
           destructorDeclaration(_t);
           _t = retTree_;
@@ -462,17 +462,17 @@ public partial class WScriptEmitter : antlr.TreeParser {
           switch ( _t.Type )
           {
           case IDENT:
-          case 66:
-          case 87:
-          case 118:
-          case 119:
-          case 120:
-          case 121:
-          case 122:
-          case 123:
-          case 124:
+          case POINTER:
+          case DOTDOT:
+          case CHAR:
+          case BOOL:
+          case INTEGER:
+          case REAL:
+          case STRING:
+          case PACKED:
+          case ARRAY:
           case RECORD:
-          case 126:
+          case SET:
           {
             break;
           }
@@ -549,7 +549,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
             }
             break;
           }
-          case 3:
+          case NULL_TREE_LOOKAHEAD:
           case PROPERTYWRITEVAR:
           {
             break;
@@ -597,7 +597,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
             }
             break;
           }
-          case 3:
+          case NULL_TREE_LOOKAHEAD:
           {
             break;
           }
@@ -679,7 +679,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
           }
           break;
         }
-        case 116:
+        case TYPE:
         {
           if ( 0==inputState.guessing ) {
             if(!inFunctionDeclaration) print("public ");
@@ -693,7 +693,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
           }
           break;
         }
-        case 133:
+        case VAR:
         {
           if ( 0==inputState.guessing ) {
             if(!inFunctionDeclaration) print("public ");
@@ -705,7 +705,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
           }
           break;
         }
-        case 43:
+        case SCRIPT_ENTRY_POINT:
         {
           scriptEntryPoint(_t);
           _t = retTree_;
@@ -717,10 +717,10 @@ public partial class WScriptEmitter : antlr.TreeParser {
           _t = retTree_;
           break;
         }
-        case 134:
-        case 137:
+        case PROCEDURE_LIT:
+        case FUNCTION_LIT:
         case CONSTRUCTOR:
-        case 139:
+        case DESTRUCTOR:
         {
           procedureAndFunctionDeclarationPart(_t);
           _t = retTree_;
@@ -1006,37 +1006,37 @@ public partial class WScriptEmitter : antlr.TreeParser {
           _t = _t.getNextSibling();
           break;
         }
-        case 4:
-        case 9:
-        case 10:
+        case BLOCK:
+        case PROC_CALL:
+        case INSTANTIATION_CALL:
         case SCALARTYPE:
         case PLACEHOLDER:
         case EMPTYSTATEMENT:
         case SCRIPT_INIT:
-        case 43:
+        case SCRIPT_ENTRY_POINT:
         case VAR2:
-        case 49:
+        case MULTIASSIGN:
         case CS_INCLUDE:
-        case 51:
+        case SET_OPTVAR:
         case ASSIGN:
-        case 89:
-        case 90:
-        case 91:
-        case 95:
-        case 97:
-        case 100:
-        case 102:
-        case 104:
-        case 106:
-        case 109:
+        case GOTO:
+        case RAISE:
+        case RETURNSTATEMENT:
+        case TRY_LIT:
+        case IF:
+        case CASE:
+        case WHILE:
+        case REPEAT:
+        case FOR:
+        case WITH:
         case CONST:
-        case 116:
+        case TYPE:
         case RECORD:
-        case 133:
-        case 134:
-        case 137:
+        case VAR:
+        case PROCEDURE_LIT:
+        case FUNCTION_LIT:
         case CONSTRUCTOR:
-        case 139:
+        case DESTRUCTOR:
         {
           k = (_t == ASTNULL) ? null : _t;
           unlabelledStatement(_t);
@@ -1122,29 +1122,29 @@ public partial class WScriptEmitter : antlr.TreeParser {
         break;
       }
       case SCALARTYPE:
-      case 43:
+      case SCRIPT_ENTRY_POINT:
       case CS_INCLUDE:
       case CONST:
-      case 116:
+      case TYPE:
       case RECORD:
-      case 133:
-      case 134:
-      case 137:
+      case VAR:
+      case PROCEDURE_LIT:
+      case FUNCTION_LIT:
       case CONSTRUCTOR:
-      case 139:
+      case DESTRUCTOR:
       {
         declarationStatement(_t);
         _t = retTree_;
         break;
       }
-      case 4:
-      case 95:
-      case 97:
-      case 100:
-      case 102:
-      case 104:
-      case 106:
-      case 109:
+      case BLOCK:
+      case TRY_LIT:
+      case IF:
+      case CASE:
+      case WHILE:
+      case REPEAT:
+      case FOR:
+      case WITH:
       {
         structuredStatement(_t);
         _t = retTree_;
@@ -1161,23 +1161,23 @@ public partial class WScriptEmitter : antlr.TreeParser {
           switch ( _t.Type )
           {
           case SCALARTYPE:
-          case 43:
+          case SCRIPT_ENTRY_POINT:
           case CS_INCLUDE:
           case CONST:
-          case 116:
+          case TYPE:
           case RECORD:
-          case 133:
-          case 134:
-          case 137:
+          case VAR:
+          case PROCEDURE_LIT:
+          case FUNCTION_LIT:
           case CONSTRUCTOR:
-          case 139:
+          case DESTRUCTOR:
           {
             declarationStatement(_t);
             _t = retTree_;
             break;
           }
-          case 3:
-          case 49:
+          case NULL_TREE_LOOKAHEAD:
+          case MULTIASSIGN:
           case ASSIGN:
           {
             break;
@@ -1192,14 +1192,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
           if (_t == null) _t = ASTNULL;
           switch ( _t.Type )
           {
-          case 49:
+          case MULTIASSIGN:
           case ASSIGN:
           {
             assignmentStatement(_t);
             _t = retTree_;
             break;
           }
-          case 3:
+          case NULL_TREE_LOOKAHEAD:
           {
             break;
           }
@@ -1340,8 +1340,8 @@ public partial class WScriptEmitter : antlr.TreeParser {
         if (_t == null) _t = ASTNULL;
         switch ( _t.Type )
         {
-        case 9:
-        case 10:
+        case PROC_CALL:
+        case INSTANTIATION_CALL:
         {
           procedureStatement(_t);
           _t = retTree_;
@@ -1359,32 +1359,32 @@ public partial class WScriptEmitter : antlr.TreeParser {
           _t = retTree_;
           break;
         }
-        case 49:
+        case MULTIASSIGN:
         case ASSIGN:
         {
           assignmentStatement(_t);
           _t = retTree_;
           break;
         }
-        case 89:
+        case GOTO:
         {
           gotoStatement(_t);
           _t = retTree_;
           break;
         }
-        case 90:
+        case RAISE:
         {
           raiseStatement(_t);
           _t = retTree_;
           break;
         }
-        case 91:
+        case RETURNSTATEMENT:
         {
           returnStatement(_t);
           _t = retTree_;
           break;
         }
-        case 51:
+        case SET_OPTVAR:
         {
           setoptvar(_t);
           _t = retTree_;

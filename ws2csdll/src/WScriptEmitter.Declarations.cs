@@ -252,7 +252,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                         _t = retTree_;
                         break;
                     }
-                    case 3:
+                    case NULL_TREE_LOOKAHEAD:
                     {
                         break;
                     }
@@ -707,7 +707,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 _t = retTree_;
                 break;
             }
-            case 3:
+            case NULL_TREE_LOOKAHEAD:
             {
                 break;
             }
@@ -1314,7 +1314,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                     _t = retTree_;
                     break;
                 }
-                case 3:
+                case NULL_TREE_LOOKAHEAD:
                 case IDLIST:
                 {
                     break;
@@ -1374,7 +1374,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                             _t = retTree_;
                             break;
                         }
-                        case 3:
+                        case NULL_TREE_LOOKAHEAD:
                         case IDLIST:
                         {
                             break;

@@ -593,8 +593,8 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				_t = _t.getNextSibling();
 				break;
 			}
-			case 9:
-			case 10:
+			case PROC_CALL:
+			case INSTANTIATION_CALL:
 			{
 				procedureNode = _t==ASTNULL ? null : (AST)_t;
 				procedureStatement(_t);
@@ -614,7 +614,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				}
 				break;
 			}
-			case 126:
+			case SET:
 			{
 				setNode = _t==ASTNULL ? null : (AST)_t;
 				@set(_t);
@@ -664,7 +664,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				_t = _t.getNextSibling();
 				break;
 			}
-			case 113:
+			case STRING_LITERAL:
 			{
 				stringNode = _t==ASTNULL ? null : (AST)_t;
 				stringlit(_t);
@@ -735,7 +735,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 		
 		try {      // for error handling
 			bool synPredMatched455 = false;
-			if ((_t.Type == 9)) {
+			if ((_t.Type == PROC_CALL)) {
 				AST __t455 = _t;
 				synPredMatched455 = true;
 				inputState.guessing++;
@@ -776,7 +776,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				_t = __t457;
 				_t = _t.getNextSibling();
 			}
-			else if ((_t.Type == 9)) {
+			else if ((_t.Type == PROC_CALL)) {
 				AST __t458 = _t;
 				AST tmp220_AST_in = (AST)_t;
 				qualifiedNode = _t==ASTNULL ? null :(AST)_t;
@@ -792,16 +792,16 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				{
 					if (_t == null) _t = ASTNULL;
 					switch ( _t.Type ) {
-					case 22:
+					case ARGLIST:
 					{
 						parameterList(_t);
 						_t = retTree_;
 						break;
 					}
-					case 3:
-					case 9:
-					case 61:
-					case 64:
+					case NULL_TREE_LOOKAHEAD:
+					case PROC_CALL:
+					case LBRACK:
+					case LBRACK2:
 					{
 						break;
 					}
@@ -818,15 +818,15 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				{
 					if (_t == null) _t = ASTNULL;
 					switch ( _t.Type ) {
-					case 61:
-					case 64:
+					case LBRACK:
+					case LBRACK2:
 					{
 						arrayArgs(_t);
 						_t = retTree_;
 						break;
 					}
-					case 3:
-					case 9:
+					case NULL_TREE_LOOKAHEAD:
+					case PROC_CALL:
 					{
 						break;
 					}
@@ -839,7 +839,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				{
 					if (_t == null) _t = ASTNULL;
 					switch ( _t.Type ) {
-					case 9:
+					case PROC_CALL:
 					{
 						if (0 == inputState.guessing)
 						{
@@ -849,7 +849,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 						_t = retTree_;
 						break;
 					}
-					case 3:
+					case NULL_TREE_LOOKAHEAD:
 					{
 						break;
 					}

@@ -654,11 +654,11 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 				_t = _t.getNextSibling();
 				break;
 			}
-			case 9:
-			case 10:
-			case 37:
-			case 39:
-			case 40:
+			case PROC_CALL:
+			case INSTANTIATION_CALL:
+			case WS_CONSTANT:
+			case UPLUS:
+			case UMINUS:
 			case IDENT:
 			case DOT:
 			case AT:
@@ -666,28 +666,28 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			case LBRACK2:
 			case POINTER:
 			case LPAREN:
-			case 69:
-			case 70:
-			case 71:
-			case 72:
-			case 73:
-			case 74:
-			case 75:
-			case 76:
-			case 77:
-			case 78:
-			case 79:
-			case 80:
-			case 81:
-			case 82:
-			case 83:
-			case 84:
-			case 85:
-			case 86:
+			case EQUAL:
+			case NOT_EQUAL:
+			case LESST:
+			case LE:
+			case GE:
+			case GT:
+			case IN:
+			case AS:
+			case PLUS:
+			case MINUS:
+			case OR:
+			case STAR:
+			case SLASH:
+			case DIV:
+			case MOD:
+			case AND:
+			case NOT:
+			case NIL:
 			case NUM_INT:
 			case NUM_REAL:
 			case STRING_LITERAL:
-			case 114:
+			case CHR:
 			case SET:
 			{
 				expression(_t);
@@ -1058,7 +1058,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -1188,13 +1188,13 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 		try {      // for error handling
 			if (null == _t) _t = ASTNULL;
 			switch ( _t.Type ) {
-			case 97:
+			case IF:
 			{
 				ifStatement(_t);
 				_t = retTree_;
 				break;
 			}
-			case 100:
+			case CASE:
 			{
 				caseStatement(_t);
 				_t = retTree_;
@@ -1229,19 +1229,19 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 		try {      // for error handling
 			if (null == _t) _t = ASTNULL;
 			switch ( _t.Type ) {
-			case 102:
+			case WHILE:
 			{
 				whileStatement(_t);
 				_t = retTree_;
 				break;
 			}
-			case 104:
+			case REPEAT:
 			{
 				repeatStatement(_t);
 				_t = retTree_;
 				break;
 			}
-			case 106:
+			case FOR:
 			{
 				forStatement(_t);
 				_t = retTree_;

@@ -532,7 +532,7 @@ public 	partial class WScriptEmitter : TreeParser
 							_t = retTree_;
 							break;
 						}
-						case 3:
+						case NULL_TREE_LOOKAHEAD:
 						case PROC_CALL:
 						case INSTANTIATION_CALL:
 						case LBRACK2:
@@ -562,7 +562,7 @@ public 	partial class WScriptEmitter : TreeParser
 							_t = retTree_;
 							break;
 						}
-						case 3:
+						case NULL_TREE_LOOKAHEAD:
 						case PROC_CALL:
 						case INSTANTIATION_CALL:
 						{
@@ -590,7 +590,7 @@ public 	partial class WScriptEmitter : TreeParser
 							_t = retTree_;
 							break;
 						}
-						case 3:
+						case NULL_TREE_LOOKAHEAD:
 						{
 							break;
 						}
@@ -694,7 +694,7 @@ public 	partial class WScriptEmitter : TreeParser
 								}
 								break;
 							}
-							case 3:
+							case NULL_TREE_LOOKAHEAD:
 							case PROC_CALL:
 							case INSTANTIATION_CALL:
 							case LBRACK2:
@@ -734,7 +734,7 @@ public 	partial class WScriptEmitter : TreeParser
 								_t = retTree_;
 								break;
 							}
-							case 3:
+							case NULL_TREE_LOOKAHEAD:
 							case PROC_CALL:
 							case INSTANTIATION_CALL:
 							{
@@ -762,7 +762,7 @@ public 	partial class WScriptEmitter : TreeParser
 								_t = retTree_;
 								break;
 							}
-							case 3:
+							case NULL_TREE_LOOKAHEAD:
 							{
 								break;
 							}

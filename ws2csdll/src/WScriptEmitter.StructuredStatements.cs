@@ -33,38 +33,38 @@ public void ifStatement(antlr.collections.AST _t) {
 			{
 				if (_t == null) _t = ASTNULL;
 				switch ( _t.Type ) {
-				case 4:
-				case 9:
-				case 10:
-				case 11:
+				case BLOCK:
+				case PROC_CALL:
+				case INSTANTIATION_CALL:
+				case SCALARTYPE:
 				case PLACEHOLDER:
-				case 41:
-				case 42:
+				case EMPTYSTATEMENT:
+				case SCRIPT_INIT:
 				case SCRIPT_ENTRY_POINT:
-				case 48:
-				case 49:
-				case 50:
-				case 51:
+				case VAR2:
+				case MULTIASSIGN:
+				case CS_INCLUDE:
+				case SET_OPTVAR:
 				case COLON:
 				case ASSIGN:
-				case 89:
-				case 90:
-				case 91:
-				case 95:
+				case GOTO:
+				case RAISE:
+				case RETURNSTATEMENT:
+				case TRY_LIT:
 				case IF:
 				case CASE:
 				case WHILE:
 				case REPEAT:
 				case FOR:
-				case 109:
+				case WITH:
 				case CONST:
 				case TYPE:
-				case 125:
+				case RECORD:
 				case VAR:
-				case 134:
-				case 137:
-				case 138:
-				case 139:
+				case PROCEDURE_LIT:
+				case FUNCTION_LIT:
+				case CONSTRUCTOR:
+				case DESTRUCTOR:
 				{
 					if ( 0 == inputState.guessing )
 					{
@@ -74,7 +74,7 @@ public void ifStatement(antlr.collections.AST _t) {
 					_t = retTree_;
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -181,7 +181,7 @@ public void ifStatement(antlr.collections.AST _t) {
 				if (_t == null) _t = ASTNULL;
 				switch ( _t.Type )
 				{
-				case 4:
+				case BLOCK:
 				{
 					if ( 0 == inputState.guessing )
 					{
@@ -191,7 +191,7 @@ public void ifStatement(antlr.collections.AST _t) {
 					_t = retTree_;
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -286,41 +286,41 @@ public void ifStatement(antlr.collections.AST _t) {
 							if (_t == null) _t = ASTNULL;
 							switch ( _t.Type )
 							{
-							case 9:
-							case 10:
+							case PROC_CALL:
+							case INSTANTIATION_CALL:
 							case WS_CONSTANT:
-							case 39:
-							case 40:
+							case UPLUS:
+							case UMINUS:
 							case IDENT:
-							case 59:
-							case 60:
-							case 61:
-							case 64:
-							case 66:
-							case 67:
-							case 69:
-							case 70:
-							case 71:
-							case 72:
-							case 73:
-							case 74:
-							case 75:
-							case 76:
+							case DOT:
+							case AT:
+							case LBRACK:
+							case LBRACK2:
+							case POINTER:
+							case LPAREN:
+							case EQUAL:
+							case NOT_EQUAL:
+							case LESST:
+							case LE:
+							case GE:
+							case GT:
+							case IN:
+							case AS:
 							case PLUS:
 							case MINUS:
-							case 79:
-							case 80:
-							case 81:
-							case 82:
-							case 83:
-							case 84:
-							case 85:
-							case 86:
+							case OR:
+							case STAR:
+							case SLASH:
+							case DIV:
+							case MOD:
+							case AND:
+							case NOT:
+							case NIL:
 							case NUM_INT:
 							case NUM_REAL:
 							case STRING_LITERAL:
 							case CHR:
-							case 126:
+							case SET:
 							{
 								break;
 							}
@@ -418,7 +418,7 @@ public void ifStatement(antlr.collections.AST _t) {
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}

@@ -127,13 +127,13 @@ public partial class WScriptEmitter : antlr.TreeParser
                 _t = ASTNULL;
             switch ( _t.Type )
             {
-            case 20:
+            case ARGDECLS:
             {
                 formalParameterList(_t);
                 _t = retTree_;
                 break;
             }
-            case 3:
+            case NULL_TREE_LOOKAHEAD:
             {
                 break;
             }
@@ -287,13 +287,13 @@ public partial class WScriptEmitter : antlr.TreeParser
                 _t = ASTNULL;
             switch ( _t.Type )
             {
-            case 20:
+            case ARGDECLS:
             {
                 formalParameterList(_t);
                 _t = retTree_;
                 break;
             }
-            case 3:
+            case NULL_TREE_LOOKAHEAD:
             {
                 break;
             }
@@ -358,7 +358,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                     _t = retTree_;
                     break;
                 }
-                case 3:
+                case NULL_TREE_LOOKAHEAD:
                 {
                     break;
                 }
@@ -427,7 +427,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 break;
             }
             case ARRAY:
-            case 125:
+            case RECORD:
             case SET:
             {
                 unpackedStructuredType(_t);
@@ -470,7 +470,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 _t = retTree_;
                 break;
             }
-            case 125:
+            case RECORD:
             {
                 recordType(_t);
                 _t = retTree_;
@@ -1051,7 +1051,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                         _t = ASTNULL;
                     switch ( _t.Type )
                     {
-                    case 47:
+                    case RUN_WS_PRELUDE:
                     {
                         {
                         runwsprelude(_t);
@@ -1178,7 +1178,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                     _t = ASTNULL;
                 switch ( _t.Type )
                 {
-                case 47:
+                case RUN_WS_PRELUDE:
                 {
                     {
                     runwsprelude(_t);
@@ -1318,13 +1318,13 @@ public partial class WScriptEmitter : antlr.TreeParser
                     _t = ASTNULL;
                 switch ( _t.Type )
                 {
-                case 20:
+                case ARGDECLS:
                 {
                     formalParameterList(_t);
                     _t = retTree_;
                     break;
                 }
-                case 3:
+                case NULL_TREE_LOOKAHEAD:
                 {
                     break;
                 }
@@ -1351,7 +1351,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                     _t = ASTNULL;
                 switch ( _t.Type )
                 {
-                case 47:
+                case RUN_WS_PRELUDE:
                 {
                     {
                     runwsprelude(_t);
@@ -1473,13 +1473,13 @@ public partial class WScriptEmitter : antlr.TreeParser
                     _t = ASTNULL;
                 switch ( _t.Type )
                 {
-                case 20:
+                case ARGDECLS:
                 {
                     formalParameterList(_t);
                     _t = retTree_;
                     break;
                 }
-                case 3:
+                case NULL_TREE_LOOKAHEAD:
                 {
                     break;
                 }

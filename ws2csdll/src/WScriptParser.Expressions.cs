@@ -39,11 +39,11 @@ public partial class WScriptParser : antlr.LLkParser
 				break;
 			}
 			case EOF:
-			case 56:
-			case 94:
-			case 96:
-			case 99:
-			case 105:
+			case SEMI:
+			case END:
+			case EXCEPT:
+			case ELSE:
+			case UNTIL:
 			{
 				break;
 			}
@@ -92,11 +92,11 @@ public partial class WScriptParser : antlr.LLkParser
 				break;
 			}
 			case EOF:
-			case 56:
-			case 94:
-			case 96:
-			case 99:
-			case 105:
+			case SEMI:
+			case END:
+			case EXCEPT:
+			case ELSE:
+			case UNTIL:
 			{
 				break;
 			}
@@ -272,25 +272,25 @@ public partial class WScriptParser : antlr.LLkParser
 				break;
 			}
 			case EOF:
-			case 56:
-			case 57:
+			case SEMI:
+			case COLON:
 			case COMMA:
 			case RBRACK:
 			case RBRACK2:
 			case RPAREN:
 			case EQUAL:
 			case DOTDOT:
-			case 94:
-			case 96:
-			case 98:
-			case 99:
-			case 101:
-			case 103:
-			case 105:
-			case 107:
-			case 108:
-			case 131:
-			case 132:
+			case END:
+			case EXCEPT:
+			case THEN:
+			case ELSE:
+			case OF:
+			case DO:
+			case UNTIL:
+			case TO:
+			case DOWNTO:
+			case READ:
+			case WRITE:
 			{
 				break;
 			}
@@ -497,11 +497,11 @@ public partial class WScriptParser : antlr.LLkParser
 		switch ( LA(1) )
 		{
 		case IDENT:
-		case 60:
+		case AT:
 		case LBRACK:
 		case LBRACK2:
 		case NIL:
-		case 88:
+		case INHERITED:
 		case NUM_INT:
 		case NUM_REAL:
 		case CHR:
@@ -1011,11 +1011,11 @@ public partial class WScriptParser : antlr.LLkParser
 		switch ( LA(1) )
 		{
 		case IDENT:
-		case 60:
+		case AT:
 		case LBRACK:
 		case LBRACK2:
 		case NIL:
-		case 88:
+		case INHERITED:
 		case NUM_INT:
 		case NUM_REAL:
 		case CHR:
@@ -1122,11 +1122,11 @@ public partial class WScriptParser : antlr.LLkParser
 		switch ( LA(1) )
 		{
 		case IDENT:
-		case 60:
+		case AT:
 		case LBRACK:
 		case LBRACK2:
 		case NIL:
-		case 88:
+		case INHERITED:
 		case NUM_INT:
 		case NUM_REAL:
 		case CHR:

@@ -364,7 +364,7 @@ using System;
 					statement_AST = (AST)currentAST.root;
 					break;
 				}
-				case 1:
+				case EOF:
 				case IDENT:
 				case SEMI:
 				case AT:
@@ -372,34 +372,34 @@ using System;
 				case INHERITED:
 				case GOTO:
 				case RAISE:
-				case 91:
-				case 92:
+				case RETURNSTATEMENT:
+				case ABORTSTATEMENT:
 				case BEGIN:
-				case 94:
-				case 95:
-				case 96:
-				case 97:
-				case 99:
-				case 100:
-				case 102:
-				case 104:
-				case 105:
-				case 106:
-				case 109:
-				case 110:
+				case END:
+				case TRY_LIT:
+				case EXCEPT:
+				case IF:
+				case ELSE:
+				case CASE:
+				case WHILE:
+				case REPEAT:
+				case UNTIL:
+				case FOR:
+				case WITH:
+				case CONST:
 				case POUND:
-				case 116:
-				case 117:
-				case 118:
-				case 119:
-				case 120:
-				case 121:
-				case 122:
-				case 133:
-				case 134:
-				case 137:
-				case 138:
-				case 139:
+				case TYPE:
+				case CLASS:
+				case CHAR:
+				case BOOL:
+				case INTEGER:
+				case REAL:
+				case STRING:
+				case VAR:
+				case PROCEDURE_LIT:
+				case FUNCTION_LIT:
+				case CONSTRUCTOR:
+				case DESTRUCTOR:
 				{
 					unlabelledStatement();
 					if (0 == inputState.guessing)
@@ -446,14 +446,14 @@ using System;
 			
 			switch ( LA(1) )
 			{
-				case 133:
-				case 134:
-				case 137:
-				case 138:
-				case 139:
-				case 110:
-				case 116:
-				case 117:
+				case VAR:
+				case PROCEDURE_LIT:
+				case FUNCTION_LIT:
+				case CONSTRUCTOR:
+				case DESTRUCTOR:
+				case CONST:
+				case TYPE:
+				case CLASS:
 				{
 					declarationStatement();
 					if (0 == inputState.guessing)
@@ -463,26 +463,26 @@ using System;
 					unlabelledStatement_AST = (AST)currentAST.root;
 					break;
 				}
-				case 1:
+				case EOF:
 				case SEMI:
-				case 105:
+				case UNTIL:
 				case IDENT:
 				case AT:
 				case LPAREN:
 				case INHERITED:
 				case GOTO:
 				case RAISE:
-				case 91:
-				case 92:
-				case 94:
-				case 96:
-				case 99:
+				case RETURNSTATEMENT:
+				case ABORTSTATEMENT:
+				case END:
+				case EXCEPT:
+				case ELSE:
 				case POUND:
-				case 118:
-				case 119:
-				case 120:
-				case 121:
-				case 122:
+				case CHAR:
+				case BOOL:
+				case INTEGER:
+				case REAL:
+				case STRING:
 				{
 					simpleStatement();
 					if (0 == inputState.guessing)
@@ -493,13 +493,13 @@ using System;
 					break;
 				}
 				case BEGIN:
-				case 95:
-				case 97:
-				case 100:
-				case 102:
-				case 104:
-				case 106:
-				case 109:
+				case TRY_LIT:
+				case IF:
+				case CASE:
+				case WHILE:
+				case REPEAT:
+				case FOR:
+				case WITH:
 				{
 					structuredStatement();
 					if (0 == inputState.guessing)
@@ -541,7 +541,7 @@ using System;
 			
 			switch ( LA(1) )
 			{
-				case 116:
+				case TYPE:
 				{
 					typeDefinitionPart();
 					if (0 == inputState.guessing)
@@ -551,7 +551,7 @@ using System;
 					declarationStatement_AST = (AST)currentAST.root;
 					break;
 				}
-				case 110:
+				case CONST:
 				{
 					constantDefinitionPart();
 					if (0 == inputState.guessing)
@@ -561,7 +561,7 @@ using System;
 					declarationStatement_AST = (AST)currentAST.root;
 					break;
 				}
-				case 133:
+				case VAR:
 				{
 					variableDeclarationPart();
 					if (0 == inputState.guessing)
@@ -571,11 +571,11 @@ using System;
 					declarationStatement_AST = (AST)currentAST.root;
 					break;
 				}
-				case 117:
-				case 134:
-				case 137:
-				case 138:
-				case 139:
+				case CLASS:
+				case PROCEDURE_LIT:
+				case FUNCTION_LIT:
+				case CONSTRUCTOR:
+				case DESTRUCTOR:
 				{
 					procedureAndFunctionDeclarationPart();
 					if (0 == inputState.guessing)
@@ -724,8 +724,8 @@ using System;
 					simpleStatement_AST = (AST)currentAST.root;
 					break;
 				}
-				case 91:
-				case 92:
+				case RETURNSTATEMENT:
+				case ABORTSTATEMENT:
 				{
 					returnStatement();
 					if (0 == inputState.guessing)
@@ -735,12 +735,12 @@ using System;
 					simpleStatement_AST = (AST)currentAST.root;
 					break;
 				}
-				case 1:
+				case EOF:
 				case SEMI:
-				case 94:
-				case 96:
-				case 99:
-				case 105:
+				case END:
+				case EXCEPT:
+				case ELSE:
+				case UNTIL:
 				{
 					emptyStatement();
 					if (0 == inputState.guessing)
@@ -773,8 +773,8 @@ using System;
 							structuredStatement_AST = (AST)currentAST.root;
 							break;
 						}
-						case 97:
-						case 100:
+						case IF:
+						case CASE:
 						{
 							conditionalStatement();
 							if (0 == inputState.guessing)
@@ -784,9 +784,9 @@ using System;
 							structuredStatement_AST = (AST)currentAST.root;
 							break;
 						}
-						case 102:
-						case 104:
-						case 106:
+						case WHILE:
+						case REPEAT:
+						case FOR:
 						{
 							repetetiveStatement();
 							if (0 == inputState.guessing)
@@ -796,7 +796,7 @@ using System;
 							structuredStatement_AST = (AST)currentAST.root;
 							break;
 						}
-						case 95:
+						case TRY_LIT:
 						{
 							tryExceptStatement();
 							if (0 == inputState.guessing)
@@ -806,7 +806,7 @@ using System;
 							structuredStatement_AST = (AST)currentAST.root;
 							break;
 						}
-						case 109:
+						case WITH:
 						{
 							withStatement();
 							if (0 == inputState.guessing)

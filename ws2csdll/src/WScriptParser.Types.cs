@@ -35,14 +35,14 @@ public 	partial class WScriptParser : LLkParser
 		case END:
 		case POUND:
 		case CLASS:
-		case 127:
-		case 128:
-		case 129:
-		case 130:
+		case PRIVATE:
+		case PROTECTED:
+		case PUBLIC:
+		case PROPERTY:
 		case PROCEDURE_LIT:
-		case 137:
+		case FUNCTION_LIT:
 		case CONSTRUCTOR:
-		case 139:
+		case DESTRUCTOR:
 		{
 			break;
 		}
@@ -76,7 +76,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				switch ( LA(1) )
 				{
-				case 127:
+				case PRIVATE:
 				{
 					privateDeclarations();
 					if (0 == inputState.guessing)
@@ -85,7 +85,7 @@ public 	partial class WScriptParser : LLkParser
 					}
 					break;
 				}
-				case 128:
+				case PROTECTED:
 				{
 					protectedDeclarations();
 					if (0 == inputState.guessing)
@@ -94,7 +94,7 @@ public 	partial class WScriptParser : LLkParser
 					}
 					break;
 				}
-				case 129:
+				case PUBLIC:
 				{
 					publicDeclarations();
 					if (0 == inputState.guessing)
@@ -116,11 +116,11 @@ public 	partial class WScriptParser : LLkParser
 		case IDENT:
 		case POUND:
 		case CLASS:
-		case 130:
+		case PROPERTY:
 		case PROCEDURE_LIT:
-		case 137:
+		case FUNCTION_LIT:
 		case CONSTRUCTOR:
-		case 139:
+		case DESTRUCTOR:
 		{
 			defaultPublicDeclarations();
 			if (0 == inputState.guessing)
@@ -193,24 +193,24 @@ public 	partial class WScriptParser : LLkParser
 		switch ( LA(1) )
 		{
 		case IDENT:
-		case 60:
+		case AT:
 		case LBRACK:
 		case LBRACK2:
 		case LPAREN:
-		case 77:
-		case 78:
-		case 85:
-		case 86:
-		case 88:
-		case 111:
-		case 112:
-		case 113:
-		case 114:
+		case PLUS:
+		case MINUS:
+		case NOT:
+		case NIL:
+		case INHERITED:
+		case NUM_INT:
+		case NUM_REAL:
+		case STRING_LITERAL:
+		case CHR:
 		case POUND:
-		case 118:
-		case 119:
-		case 120:
-		case 121:
+		case CHAR:
+		case BOOL:
+		case INTEGER:
+		case REAL:
 		case STRING:
 		{
 			simpleType();
@@ -278,7 +278,7 @@ public 	partial class WScriptParser : LLkParser
 			match(CLASS);
 			break;
 		}
-		case 137:
+		case FUNCTION_LIT:
 		{
 			break;
 		}
@@ -322,23 +322,23 @@ public 	partial class WScriptParser : LLkParser
 		case Token.EOF_TYPE:
 		case IDENT:
 		case SEMI:
-		case 93:
+		case BEGIN:
 		case END:
-		case 96:
-		case 99:
+		case EXCEPT:
+		case ELSE:
 		case UNTIL:
 		case POUND:
 		case CLASS:
-		case 127:
-		case 128:
-		case 129:
-		case 130:
-		case 133:
+		case PRIVATE:
+		case PROTECTED:
+		case PUBLIC:
+		case PROPERTY:
+		case VAR:
 		case PROCEDURE_LIT:
 		case VIRTUAL:
-		case 137:
+		case FUNCTION_LIT:
 		case CONSTRUCTOR:
-		case 139:
+		case DESTRUCTOR:
 		{
 			break;
 		}
@@ -360,22 +360,22 @@ public 	partial class WScriptParser : LLkParser
 		case Token.EOF_TYPE:
 		case IDENT:
 		case SEMI:
-		case 93:
+		case BEGIN:
 		case END:
-		case 96:
-		case 99:
+		case EXCEPT:
+		case ELSE:
 		case UNTIL:
 		case POUND:
 		case CLASS:
-		case 127:
-		case 128:
-		case 129:
-		case 130:
-		case 133:
+		case PRIVATE:
+		case PROTECTED:
+		case PUBLIC:
+		case PROPERTY:
+		case VAR:
 		case PROCEDURE_LIT:
-		case 137:
+		case FUNCTION_LIT:
 		case CONSTRUCTOR:
-		case 139:
+		case DESTRUCTOR:
 		{
 			break;
 		}
@@ -529,23 +529,23 @@ public 	partial class WScriptParser : LLkParser
 		case Token.EOF_TYPE:
 		case IDENT:
 		case SEMI:
-		case 93:
+		case BEGIN:
 		case END:
-		case 96:
-		case 99:
+		case EXCEPT:
+		case ELSE:
 		case UNTIL:
 		case POUND:
 		case CLASS:
-		case 127:
-		case 128:
-		case 129:
-		case 130:
-		case 133:
+		case PRIVATE:
+		case PROTECTED:
+		case PUBLIC:
+		case PROPERTY:
+		case VAR:
 		case PROCEDURE_LIT:
 		case VIRTUAL:
-		case 137:
+		case FUNCTION_LIT:
 		case CONSTRUCTOR:
-		case 139:
+		case DESTRUCTOR:
 		{
 			break;
 		}
@@ -567,22 +567,22 @@ public 	partial class WScriptParser : LLkParser
 		case Token.EOF_TYPE:
 		case IDENT:
 		case SEMI:
-		case 93:
+		case BEGIN:
 		case END:
-		case 96:
-		case 99:
+		case EXCEPT:
+		case ELSE:
 		case UNTIL:
 		case POUND:
 		case CLASS:
-		case 127:
-		case 128:
-		case 129:
-		case 130:
-		case 133:
+		case PRIVATE:
+		case PROTECTED:
+		case PUBLIC:
+		case PROPERTY:
+		case VAR:
 		case PROCEDURE_LIT:
-		case 137:
+		case FUNCTION_LIT:
 		case CONSTRUCTOR:
-		case 139:
+		case DESTRUCTOR:
 		{
 			break;
 		}
@@ -801,8 +801,8 @@ public 	partial class WScriptParser : LLkParser
 			}
 			break;
 		}
-		case 111:
-		case 112:
+		case NUM_INT:
+		case NUM_REAL:
 		{
 			{
 				unsignedNumber();

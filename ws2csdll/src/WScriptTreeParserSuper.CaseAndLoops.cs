@@ -60,7 +60,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (_t == null) _t=ASTNULL;
 			switch ( _t.Type )
 			{
-			case 4:
+			case BLOCK:
 			{
 				statements(_t);
 				_t = retTree_;
@@ -70,7 +70,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				}
 				break;
 			}
-			case 3:
+			case NULL_TREE_LOOKAHEAD:
 			{
 				break;
 			}
@@ -579,40 +579,40 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				if (_t == null) _t=ASTNULL;
 				switch ( _t.Type )
 				{
-				case 9:
+				case PROC_CALL:
 				case WS_CONSTANT:
-				case 39:
-				case 40:
+				case UPLUS:
+				case UMINUS:
 				case IDENT:
-				case 59:
-				case 60:
-				case 61:
-				case 64:
-				case 66:
-				case 67:
-				case 69:
-				case 70:
-				case 71:
-				case 72:
-				case 73:
-				case 74:
-				case 75:
-				case 76:
+				case DOT:
+				case AT:
+				case LBRACK:
+				case LBRACK2:
+				case POINTER:
+				case LPAREN:
+				case EQUAL:
+				case NOT_EQUAL:
+				case LESST:
+				case LE:
+				case GE:
+				case GT:
+				case IN:
+				case AS:
 				case PLUS:
 				case MINUS:
-				case 79:
-				case 80:
-				case 81:
-				case 82:
-				case 83:
-				case 84:
-				case 85:
-				case 86:
+				case OR:
+				case STAR:
+				case SLASH:
+				case DIV:
+				case MOD:
+				case AND:
+				case NOT:
+				case NIL:
 				case NUM_INT:
 				case NUM_REAL:
 				case STRING_LITERAL:
 				case CHR:
-				case 126:
+				case SET:
 				{
 					expression(_t);
 					_t = retTree_;
@@ -622,7 +622,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -690,40 +690,40 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				if (_t == null) _t=ASTNULL;
 				switch ( _t.Type )
 				{
-				case 9:
+				case PROC_CALL:
 				case WS_CONSTANT:
-				case 39:
-				case 40:
+				case UPLUS:
+				case UMINUS:
 				case IDENT:
-				case 59:
-				case 60:
-				case 61:
-				case 64:
-				case 66:
-				case 67:
-				case 69:
-				case 70:
-				case 71:
-				case 72:
-				case 73:
-				case 74:
-				case 75:
-				case 76:
+				case DOT:
+				case AT:
+				case LBRACK:
+				case LBRACK2:
+				case POINTER:
+				case LPAREN:
+				case EQUAL:
+				case NOT_EQUAL:
+				case LESST:
+				case LE:
+				case GE:
+				case GT:
+				case IN:
+				case AS:
 				case PLUS:
 				case MINUS:
-				case 79:
-				case 80:
-				case 81:
-				case 82:
-				case 83:
-				case 84:
-				case 85:
-				case 86:
+				case OR:
+				case STAR:
+				case SLASH:
+				case DIV:
+				case MOD:
+				case AND:
+				case NOT:
+				case NIL:
 				case NUM_INT:
 				case NUM_REAL:
 				case STRING_LITERAL:
 				case CHR:
-				case 126:
+				case SET:
 				{
 					expression(_t);
 					_t = retTree_;
@@ -733,7 +733,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}

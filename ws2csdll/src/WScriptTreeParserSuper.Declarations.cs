@@ -445,40 +445,40 @@ public partial class WScriptTreeParserSuper : TreeParser
 			if (_t==null) _t = ASTNULL;
 			switch ( _t.Type )
 			{
-			case 9:
-			case 37:
-			case 39:
-			case 40:
+			case PROC_CALL:
+			case WS_CONSTANT:
+			case UPLUS:
+			case UMINUS:
 			case IDENT:
-			case 59:
-			case 60:
-			case 61:
-			case 64:
-			case 66:
-			case 67:
+			case DOT:
+			case AT:
+			case LBRACK:
+			case LBRACK2:
+			case POINTER:
+			case LPAREN:
 			case EQUAL:
-			case 70:
-			case 71:
-			case 72:
-			case 73:
-			case 74:
-			case 75:
-			case 76:
-			case 77:
-			case 78:
-			case 79:
-			case 80:
-			case 81:
-			case 82:
-			case 83:
-			case 84:
-			case 85:
+			case NOT_EQUAL:
+			case LESST:
+			case LE:
+			case GE:
+			case GT:
+			case IN:
+			case AS:
+			case PLUS:
+			case MINUS:
+			case OR:
+			case STAR:
+			case SLASH:
+			case DIV:
+			case MOD:
+			case AND:
+			case NOT:
 			case NIL:
-			case 111:
-			case 112:
-			case 113:
-			case 114:
-			case 126:
+			case NUM_INT:
+			case NUM_REAL:
+			case STRING_LITERAL:
+			case CHR:
+			case SET:
 			{
 				break;
 			}
@@ -787,17 +787,17 @@ public partial class WScriptTreeParserSuper : TreeParser
 						{
 						case SCALARTYPE:
 						case IDENT:
-						case 66:
-						case 87:
-						case 118:
-						case 119:
-						case 120:
-						case 121:
-						case 122:
-						case 123:
-						case 124:
+						case POINTER:
+						case DOTDOT:
+						case CHAR:
+						case BOOL:
+						case INTEGER:
+						case REAL:
+						case STRING:
+						case PACKED:
+						case ARRAY:
 						case RECORD:
-						case 126:
+						case SET:
 						{
 							type(_t);
 							_t = retTree_;
@@ -806,7 +806,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 							}
 							break;
 						}
-						case 137:
+						case FUNCTION_LIT:
 						{
 							functionDefinition(_t);
 							_t = retTree_;
@@ -815,7 +815,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 							}
 							break;
 						}
-						case 134:
+						case PROCEDURE_LIT:
 						{
 							procedureDefinition(_t);
 							_t = retTree_;
@@ -914,9 +914,9 @@ public partial class WScriptTreeParserSuper : TreeParser
 				_t = _t.getNextSibling();
 				break;
 			}
-			case 33:
-			case 34:
-			case 35:
+			case PRIVATEDECL:
+			case PROTECTEDDECL:
+			case PUBLICDECL:
 			case END:
 			case CONSTRUCTOR:
 			{
@@ -958,7 +958,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 				if (_t==null) _t = ASTNULL;
 				switch ( _t.Type )
 				{
-				case 33:
+				case PRIVATEDECL:
 				{
 					privateDeclarations(_t);
 					_t = retTree_;
@@ -967,7 +967,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 					}
 					break;
 				}
-				case 34:
+				case PROTECTEDDECL:
 				{
 					protectedDeclarations(_t);
 					_t = retTree_;
@@ -976,7 +976,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 					}
 					break;
 				}
-				case 35:
+				case PUBLICDECL:
 				{
 					publicDeclarations(_t);
 					_t = retTree_;
@@ -1048,7 +1048,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			if (_t==null) _t = ASTNULL;
 			switch ( _t.Type )
 			{
-			case 36:
+			case FIELD:
 			{
 				fixedPart(_t);
 				_t = retTree_;
@@ -1058,7 +1058,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 				if (_t==null) _t = ASTNULL;
 				switch ( _t.Type )
 				{
-				case 100:
+				case CASE:
 				{
 					variantPart(_t);
 					_t = retTree_;
@@ -1067,7 +1067,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -1078,7 +1078,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 				}
 				break;
 			}
-			case 100:
+			case CASE:
 			{
 				variantPart(_t);
 				_t = retTree_;

@@ -357,7 +357,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				case IDENT:
 				case CHAR:
 				case BOOL:
@@ -397,7 +397,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -524,7 +524,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				case IDENT:
 				case CHAR:
 				case BOOL:
@@ -565,7 +565,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -801,7 +801,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -908,7 +908,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}

@@ -22,7 +22,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                 _t = ASTNULL;
 
             switch ( _t.Type ) {
-            case 69:
+            case EQUAL:
                 {
                     AST __t2 = _t;
                     AST tmp1_AST_in = (AST)_t;
@@ -54,7 +54,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 70:
+            case NOT_EQUAL:
                 {
                     AST __t3 = _t;
                     AST tmp3_AST_in = (AST)_t;
@@ -86,7 +86,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 71:
+            case LESST:
                 {
                     AST __t4 = _t;
                     AST tmp5_AST_in = (AST)_t;
@@ -118,7 +118,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 72:
+            case LE:
                 {
                     AST __t5 = _t;
                     AST tmp7_AST_in = (AST)_t;
@@ -150,7 +150,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 73:
+            case GE:
                 {
                     AST __t6 = _t;
                     AST tmp9_AST_in = (AST)_t;
@@ -182,7 +182,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 74:
+            case GT:
                 {
                     AST __t7 = _t;
                     AST tmp11_AST_in = (AST)_t;
@@ -214,7 +214,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 75:
+            case IN:
                 {
                     AST __t8 = _t;
                     AST tmp13_AST_in = (AST)_t;
@@ -246,7 +246,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 77:
+            case PLUS:
                 {
                     AST __t9 = _t;
                     AST tmp15_AST_in = (AST)_t;
@@ -278,7 +278,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 39:
+            case UPLUS:
                 {
                     AST __t10 = _t;
                     AST tmp17_AST_in = (AST)_t;
@@ -304,7 +304,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 78:
+            case MINUS:
                 {
                     AST __t11 = _t;
                     AST tmp19_AST_in = (AST)_t;
@@ -336,7 +336,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 40:
+            case UMINUS:
                 {
                     AST __t12 = _t;
                     AST tmp21_AST_in = (AST)_t;
@@ -362,7 +362,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 79:
+            case OR:
                 {
                     AST __t13 = _t;
                     AST tmp23_AST_in = (AST)_t;
@@ -394,7 +394,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 80:
+            case STAR:
                 {
                     AST __t14 = _t;
                     AST tmp25_AST_in = (AST)_t;
@@ -426,7 +426,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 81:
+            case SLASH:
                 {
                     AST __t15 = _t;
                     AST tmp27_AST_in = (AST)_t;
@@ -458,7 +458,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 82:
+            case DIV:
                 {
                     AST __t16 = _t;
                     AST tmp29_AST_in = (AST)_t;
@@ -490,7 +490,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 83:
+            case MOD:
                 {
                     AST __t17 = _t;
                     AST tmp31_AST_in = (AST)_t;
@@ -522,7 +522,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 84:
+            case AND:
                 {
                     AST __t18 = _t;
                     AST tmp33_AST_in = (AST)_t;
@@ -554,7 +554,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 85:
+            case NOT:
                 {
                     AST __t19 = _t;
                     AST tmp35_AST_in = (AST)_t;
@@ -580,7 +580,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 76:
+            case AS:
                 {
                     AST __t20 = _t;
                     AST tmp37_AST_in = (AST)_t;
@@ -625,7 +625,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     }
                     break;
                 }
-            case 9:
+            case PROC_CALL:
                 {
                     procedureStatement(_t);
                     _t = retTree_;
@@ -636,7 +636,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 126:
+            case SET:
                 {
                     @set(_t);
                     _t = retTree_;
@@ -647,7 +647,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 111:
+            case NUM_INT:
                 {
                     AST tmp41_AST = null;
                     AST tmp41_AST_in = (AST)_t;
@@ -658,7 +658,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 112:
+            case NUM_REAL:
                 {
                     AST tmp42_AST = null;
                     AST tmp42_AST_in = (AST)_t;
@@ -669,7 +669,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 114:
+            case CHR:
                 {
                     AST __t21 = _t;
                     AST tmp43_AST_in = (AST)_t;
@@ -695,7 +695,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 113:
+            case STRING_LITERAL:
                 {
                     stringlit(_t);
                     _t = retTree_;
@@ -706,7 +706,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 37:
+            case WS_CONSTANT:
                 {
                     AST tmp45_AST = null;
                     AST tmp45_AST_in = (AST)_t;
@@ -717,7 +717,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     expression_AST = currentAST.root;
                     break;
                 }
-            case 86:
+            case NIL:
                 {
                     AST tmp46_AST = null;
                     AST tmp46_AST_in = (AST)_t;

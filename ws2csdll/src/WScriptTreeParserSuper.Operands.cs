@@ -293,39 +293,39 @@ _loop307_breakloop:			;
 				_t = _t.getNextSibling();
 				break;
 			}
-			case 9:
-			case 37:
-			case 39:
-			case 40:
+			case PROC_CALL:
+			case WS_CONSTANT:
+			case UPLUS:
+			case UMINUS:
 			case IDENT:
-			case 59:
-			case 60:
+			case DOT:
+			case AT:
 			case LBRACK:
 			case LBRACK2:
-			case 66:
+			case POINTER:
 			case LPAREN:
-			case 69:
-			case 70:
-			case 71:
-			case 72:
-			case 73:
-			case 74:
-			case 75:
-			case 76:
-			case 77:
-			case 78:
-			case 79:
-			case 80:
-			case 81:
-			case 82:
-			case 83:
-			case 84:
-			case 85:
-			case 86:
+			case EQUAL:
+			case NOT_EQUAL:
+			case LESST:
+			case LE:
+			case GE:
+			case GT:
+			case IN:
+			case AS:
+			case PLUS:
+			case MINUS:
+			case OR:
+			case STAR:
+			case SLASH:
+			case DIV:
+			case MOD:
+			case AND:
+			case NOT:
+			case NIL:
 			case NUM_INT:
 			case NUM_REAL:
 			case STRING_LITERAL:
-			case 114:
+			case CHR:
 			case SET:
 			{
 				expression(_t);
@@ -701,7 +701,7 @@ _loop320_breakloop:			;
 					_t = _t.getNextSibling();
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -966,7 +966,7 @@ _loop330_breakloop:			;
 			if (_t == null) _t = ASTNULL;
 			switch ( _t.Type )
 			{
-			case 102:
+			case WHILE:
 			{
 				whileStatement(_t);
 				_t = retTree_;
@@ -977,7 +977,7 @@ _loop330_breakloop:			;
 				repetetiveStatement_AST = (AST)currentAST.root;
 				break;
 			}
-			case 104:
+			case REPEAT:
 			{
 				repeatStatement(_t);
 				_t = retTree_;
@@ -988,7 +988,7 @@ _loop330_breakloop:			;
 				repetetiveStatement_AST = (AST)currentAST.root;
 				break;
 			}
-			case 106:
+			case FOR:
 			{
 				forStatement(_t);
 				_t = retTree_;
@@ -1109,33 +1109,33 @@ _loop330_breakloop:			;
 			if (_t == null) _t = ASTNULL;
 			switch ( _t.Type )
 			{
-			case 4:
-			case 9:
-			case 41:
+			case BLOCK:
+			case PROC_CALL:
+			case EMPTYSTATEMENT:
 			case SCRIPT_INIT:
-			case 48:
-			case 50:
+			case VAR2:
+			case CS_INCLUDE:
 			case SET_OPTVAR:
-			case 57:
-			case 58:
-			case 89:
-			case 90:
-			case 91:
-			case 92:
+			case COLON:
+			case ASSIGN:
+			case GOTO:
+			case RAISE:
+			case RETURNSTATEMENT:
+			case ABORTSTATEMENT:
 			case TRY_LIT:
 			case IF:
 			case CASE:
-			case 102:
-			case 104:
-			case 106:
+			case WHILE:
+			case REPEAT:
+			case FOR:
 			case WITH:
 			case CONST:
-			case 116:
-			case 133:
-			case 134:
-			case 137:
-			case 138:
-			case 139:
+			case TYPE:
+			case VAR:
+			case PROCEDURE_LIT:
+			case FUNCTION_LIT:
+			case CONSTRUCTOR:
+			case DESTRUCTOR:
 			{
 				statement(_t);
 				_t = retTree_;
@@ -1145,7 +1145,7 @@ _loop330_breakloop:			;
 				}
 				break;
 			}
-			case 3:
+			case NULL_TREE_LOOKAHEAD:
 			{
 				break;
 			}

@@ -184,7 +184,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 					}
 					break;
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -383,15 +383,15 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				break;
 			}
 			case IDENT:
-			case 118:
-			case 119:
-			case 120:
-			case 121:
-			case 122:
-			case 123:
+			case CHAR:
+			case BOOL:
+			case INTEGER:
+			case REAL:
+			case STRING:
+			case PACKED:
 			case ARRAY:
-			case 125:
-			case 126:
+			case RECORD:
+			case SET:
 			{
 				break;
 			}
@@ -553,7 +553,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				}
 				break;
 			}
-			case 3:
+			case NULL_TREE_LOOKAHEAD:
 			{
 				break;
 			}
@@ -707,7 +707,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				}
 				break;
 			}
-			case 3:
+			case NULL_TREE_LOOKAHEAD:
 			{
 				break;
 			}
@@ -796,11 +796,11 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			if (_t == null) _t = ASTNULL;
 			switch ( _t.Type ) {
 			case IDENT:
-			case 118:
-			case 119:
-			case 120:
-			case 121:
-			case 122:
+			case CHAR:
+			case BOOL:
+			case INTEGER:
+			case REAL:
+			case STRING:
 			{
 				typeIdentifier(_t);
 				_t = retTree_;
@@ -810,10 +810,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				resultType_AST = currentAST.root;
 				break;
 			}
-			case 123:
+			case PACKED:
 			case ARRAY:
-			case 125:
-			case 126:
+			case RECORD:
+			case SET:
 			{
 				if ( 0 == inputState.guessing ) {
 					processingResultType = true;
@@ -870,7 +870,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			{
 			if (_t == null) _t = ASTNULL;
 			switch ( _t.Type ) {
-			case 24:
+			case INLINE_VARDECL:
 			{
 				vdp_AST = (_t == ASTNULL) ? null : (AST)_t;
 				procedureVariableDeclarationPart(_t);
@@ -880,7 +880,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				}
 				break;
 			}
-			case 4:
+			case BLOCK:
 			{
 				break;
 			}
@@ -968,7 +968,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			{
 			if (_t == null) _t = ASTNULL;
 			switch ( _t.Type ) {
-			case 24:
+			case INLINE_VARDECL:
 			{
 				vdp_AST = (_t == ASTNULL) ? null : (AST)_t;
 				procedureVariableDeclarationPart(_t);
@@ -978,7 +978,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				}
 				break;
 			}
-			case 4:
+			case BLOCK:
 			{
 				break;
 			}
@@ -1077,7 +1077,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			{
 			if (_t == null) _t = ASTNULL;
 			switch ( _t.Type ) {
-			case 24:
+			case INLINE_VARDECL:
 			{
 				vdp_AST = (_t == ASTNULL) ? null : (AST)_t;
 				procedureVariableDeclarationPart(_t);
@@ -1088,7 +1088,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				}
 				break;
 			}
-			case 4:
+			case BLOCK:
 			{
 				break;
 			}

@@ -412,7 +412,7 @@ inputState.guessing--;
 				
 		try {      // for error handling
 			bool synPredMatched173 = false;
-			if (((_t.Type == 9))) {
+			if (((_t.Type == PROC_CALL))) {
 				AST __t173 = _t;
 				synPredMatched173 = true;
 				inputState.guessing++;
@@ -479,7 +479,7 @@ inputState.guessing--;
 			}
 			else {
 				bool synPredMatched179 = false;
-				if (((_t.Type == 9))) {
+				if (((_t.Type == PROC_CALL))) {
 					AST __t179 = _t;
 					synPredMatched179 = true;
 					inputState.guessing++;
@@ -524,7 +524,7 @@ inputState.guessing--;
 						_t = ASTNULL;
 					switch ( _t.Type )
 					{
-					case 22:
+					case ARGLIST:
 					{
 						parameterList(_t);
 						_t = retTree_;
@@ -534,9 +534,9 @@ inputState.guessing--;
 						break;
 					}
 					case Token.NULL_TREE_LOOKAHEAD:
-					case 9:
-					case 61:
-					case 64:
+					case PROC_CALL:
+					case LBRACK:
+					case LBRACK2:
 					{
 						break;
 					}
@@ -551,8 +551,8 @@ inputState.guessing--;
 						_t = ASTNULL;
 					switch ( _t.Type )
 					{
-					case 61:
-					case 64:
+					case LBRACK:
+					case LBRACK2:
 					{
 						arrayArgs(_t);
 						_t = retTree_;
@@ -562,7 +562,7 @@ inputState.guessing--;
 						break;
 					}
 					case Token.NULL_TREE_LOOKAHEAD:
-					case 9:
+					case PROC_CALL:
 					{
 						break;
 					}
@@ -577,7 +577,7 @@ inputState.guessing--;
 						_t = ASTNULL;
 					switch ( _t.Type )
 					{
-					case 9:
+					case PROC_CALL:
 					{
 						procedureStatement(_t);
 						_t = retTree_;
@@ -619,7 +619,7 @@ inputState.guessing--;
 					procedureStatement_AST = (AST)currentAST.root;
 				}
 				else {
-					if ((_t.Type == 9)) {
+					if ((_t.Type == PROC_CALL)) {
 						AST __t183 = _t;
 						h_AST = (AST)astFactory.create(_t);
 						astFactory.addASTChild(currentAST,h_AST);

@@ -107,19 +107,19 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					break;
 					}
 				}
-				case 11:
+				case SCALARTYPE:
 				case IDENT:
-				case 66:
-				case 87:
-				case 118:
-				case 119:
-				case 120:
-				case 121:
-				case 122:
-				case 123:
-				case 124:
-				case 125:
-				case 126:
+				case POINTER:
+				case DOTDOT:
+				case CHAR:
+				case BOOL:
+				case INTEGER:
+				case REAL:
+				case STRING:
+				case PACKED:
+				case ARRAY:
+				case RECORD:
+				case SET:
 				{
 					break;
 				}
@@ -158,7 +158,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					break;
 					}
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				case PROPERTYWRITEVAR:
 				{
 					break;
@@ -192,7 +192,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					break;
 					}
 				}
-				case 3:
+				case NULL_TREE_LOOKAHEAD:
 				{
 					break;
 				}
@@ -372,32 +372,32 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				break;
 				}
 			}
-			case 4:
-			case 9:
-			case 41:
+			case BLOCK:
+			case PROC_CALL:
+			case EMPTYSTATEMENT:
 			case SCRIPT_INIT:
 			case VAR2:
-			case 50:
+			case CS_INCLUDE:
 			case SET_OPTVAR:
-			case 58:
-			case 89:
-			case 90:
-			case 91:
-			case 92:
-			case 95:
+			case ASSIGN:
+			case GOTO:
+			case RAISE:
+			case RETURNSTATEMENT:
+			case ABORTSTATEMENT:
+			case TRY_LIT:
 			case IF:
-			case 100:
-			case 102:
-			case 104:
-			case 106:
-			case 109:
+			case CASE:
+			case WHILE:
+			case REPEAT:
+			case FOR:
+			case WITH:
 			case CONST:
-			case 116:
-			case 133:
-			case 134:
-			case 137:
-			case 138:
-			case 139:
+			case TYPE:
+			case VAR:
+			case PROCEDURE_LIT:
+			case FUNCTION_LIT:
+			case CONSTRUCTOR:
+			case DESTRUCTOR:
 			{
 				unlabelledStatement(_t);
 				_t = retTree_;
@@ -483,12 +483,12 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			switch ( _t.Type )
 			{
 			case CONST:
-			case 116:
-			case 133:
-			case 134:
-			case 137:
-			case 138:
-			case 139:
+			case TYPE:
+			case VAR:
+			case PROCEDURE_LIT:
+			case FUNCTION_LIT:
+			case CONSTRUCTOR:
+			case DESTRUCTOR:
 			{
 				declarationStatement(_t);
 				_t = retTree_;
@@ -499,16 +499,16 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				unlabelledStatement_AST = currentAST.root;
 				break;
 			}
-			case 9:
-			case 41:
+			case PROC_CALL:
+			case EMPTYSTATEMENT:
 			case SCRIPT_INIT:
-			case 50:
+			case CS_INCLUDE:
 			case SET_OPTVAR:
-			case 58:
-			case 89:
-			case 90:
-			case 91:
-			case 92:
+			case ASSIGN:
+			case GOTO:
+			case RAISE:
+			case RETURNSTATEMENT:
+			case ABORTSTATEMENT:
 			{
 				simpleStatement(_t);
 				_t = retTree_;
@@ -519,14 +519,14 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				unlabelledStatement_AST = currentAST.root;
 				break;
 			}
-			case 4:
-			case 95:
+			case BLOCK:
+			case TRY_LIT:
 			case IF:
-			case 100:
-			case 102:
-			case 104:
-			case 106:
-			case 109:
+			case CASE:
+			case WHILE:
+			case REPEAT:
+			case FOR:
+			case WITH:
 			{
 				structuredStatement(_t);
 				_t = retTree_;
@@ -690,7 +690,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				}
 				break;
 			}
-			case 116:
+			case TYPE:
 			{
 				tmp124_AST_in = (_t == ASTNULL) ? null : _t;
 				typeDefinitionPart(_t);
@@ -701,7 +701,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				}
 				break;
 			}
-			case 133:
+			case VAR:
 			{
 				tmp125_AST_in = (_t == ASTNULL) ? null : _t;
 				variableDeclarationPart(_t);
@@ -712,10 +712,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				}
 				break;
 			}
-			case 134:
-			case 137:
-			case 138:
-			case 139:
+			case PROCEDURE_LIT:
+			case FUNCTION_LIT:
+			case CONSTRUCTOR:
+			case DESTRUCTOR:
 			{
 				if ( 0==inputState.guessing )
 				{
@@ -818,7 +818,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (_t == null) _t = ASTNULL;
 			switch ( _t.Type )
 			{
-			case 9:
+			case PROC_CALL:
 			{
 				procedureStatement(_t);
 				_t = retTree_;
@@ -840,7 +840,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				simpleStatement_AST = currentAST.root;
 				break;
 			}
-			case 41:
+			case EMPTYSTATEMENT:
 			{
 				emptyStatement(_t);
 				_t = retTree_;
@@ -851,7 +851,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				simpleStatement_AST = currentAST.root;
 				break;
 			}
-			case 58:
+			case ASSIGN:
 			{
 				assignmentStatement(_t);
 				_t = retTree_;
@@ -862,7 +862,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				simpleStatement_AST = currentAST.root;
 				break;
 			}
-			case 50:
+			case CS_INCLUDE:
 			{
 				csinclude(_t);
 				_t = retTree_;
@@ -873,7 +873,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				simpleStatement_AST = currentAST.root;
 				break;
 			}
-			case 89:
+			case GOTO:
 			{
 				gotoStatement(_t);
 				_t = retTree_;
@@ -884,7 +884,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				simpleStatement_AST = currentAST.root;
 				break;
 			}
-			case 90:
+			case RAISE:
 			{
 				raiseStatement(_t);
 				_t = retTree_;
@@ -906,8 +906,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				simpleStatement_AST = currentAST.root;
 				break;
 			}
-			case 91:
-			case 92:
+			case RETURNSTATEMENT:
+			case ABORTSTATEMENT:
 			{
 				returnStatement(_t);
 				_t = retTree_;
@@ -952,7 +952,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (_t == null) _t = ASTNULL;
 			switch ( _t.Type )
 			{
-			case 4:
+			case BLOCK:
 			{
 				compoundStatement(_t);
 				_t = retTree_;
@@ -963,7 +963,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				structuredStatement_AST = currentAST.root;
 				break;
 			}
-			case 95:
+			case TRY_LIT:
 			{
 				tryExceptStatement(_t);
 				_t = retTree_;
@@ -975,7 +975,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				break;
 			}
 			case IF:
-			case 100:
+			case CASE:
 			{
 				conditionalStatement(_t);
 				_t = retTree_;
@@ -986,9 +986,9 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				structuredStatement_AST = currentAST.root;
 				break;
 			}
-			case 102:
-			case 104:
-			case 106:
+			case WHILE:
+			case REPEAT:
+			case FOR:
 			{
 				repetetiveStatement(_t);
 				_t = retTree_;
@@ -999,7 +999,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				structuredStatement_AST = currentAST.root;
 				break;
 			}
-			case 109:
+			case WITH:
 			{
 				withStatement(_t);
 				_t = retTree_;
