@@ -20,7 +20,6 @@ namespace antlr
 		public int line = -1;
 		public int column = -1;
 
-		public RecognitionException() : base("parsing error") { }
 		public RecognitionException(string s) : base(s) { }
 		public RecognitionException(string s, string fileName, int line, int column) : base(s)
 		{
@@ -28,10 +27,6 @@ namespace antlr
 			this.line = line;
 			this.column = column;
 		}
-
-		public string getFilename() { return fileName; }
-		public int getLine() { return line; }
-		public int getColumn() { return column; }
 
 		/// <summary>file:line:column: message, as far as the place is known.</summary>
 		public override string ToString()
@@ -44,50 +39,36 @@ namespace antlr
 
 	public class NoViableAltException : RecognitionException
 	{
-		public Token token;
-		public AST node;
-
 		public NoViableAltException(Token t, string fileName)
 			: base("unexpected token: " + t, fileName, t == null ? -1 : t.getLine(), t == null ? -1 : t.getColumn())
 		{
-			token = t;
 		}
 
 		public NoViableAltException(AST t)
 			: base("unexpected AST node: " + (t == null || t == TreeParser.ASTNULL ? "end of subtree" : t.ToString()), null,
 				t == null ? -1 : t.getLine(), t == null ? -1 : t.getColumn())
 		{
-			node = t;
 		}
 	}
 
 	public class MismatchedTokenException : RecognitionException
 	{
-		public Token token;
-		public AST node;
-		public int expecting;
-
 		public MismatchedTokenException(string[] tokenNames, Token token, int expecting, bool matchNot, string fileName)
 			: base("expecting " + (matchNot ? "anything but " : "") + name(tokenNames, expecting) + ", found " + token,
 				fileName, token == null ? -1 : token.getLine(), token == null ? -1 : token.getColumn())
 		{
-			this.token = token;
-			this.expecting = expecting;
 		}
 
 		public MismatchedTokenException(string[] tokenNames, AST node, int expecting, bool matchNot)
 			: base("expecting " + (matchNot ? "anything but " : "") + name(tokenNames, expecting) + ", found " + found(node),
 				null, node == null ? -1 : node.getLine(), node == null ? -1 : node.getColumn())
 		{
-			this.node = node;
-			this.expecting = expecting;
 		}
 
 		public MismatchedTokenException(string[] tokenNames, AST node, BitSet set, bool matchNot)
 			: base("expecting " + (matchNot ? "anything but " : "one of ") + set + ", found " + found(node),
 				null, node == null ? -1 : node.getLine(), node == null ? -1 : node.getColumn())
 		{
-			this.node = node;
 		}
 
 		static string name(string[] tokenNames, int t)
@@ -109,7 +90,6 @@ namespace antlr
 	public class TokenStreamException : ANTLRException
 	{
 		public TokenStreamException() { }
-		public TokenStreamException(string s) : base(s) { }
 		public TokenStreamException(string s, Exception inner) : base(s, inner) { }
 	}
 

@@ -62,7 +62,6 @@ namespace antlr
 		public abstract void consume();
 
 		public virtual AST getAST() { return returnAST; }
-		public virtual string[] getTokenNames() { return tokenNames; }
 		public virtual string getFilename() { return inputState.filename; }
 		public virtual void setFilename(string f) { inputState.filename = f; }
 		public virtual void setASTNodeClass(string className) { astFactory.setASTNodeClass(className); }
