@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Collections;
 using System.Xml;
 
@@ -56,8 +55,7 @@ public class XMLPropertyParser {
 
 	/** ws2cs.xml beside the translator's own module (or in the application's folder). */
 	private string findSettingsFile(){
-		Module thisModule = this.GetType().Module;
-		string mydir = Path.GetDirectoryName(thisModule.FullyQualifiedName);
+		string mydir = Path.GetDirectoryName(this.GetType().Module.FullyQualifiedName);
 		string myfile = Path.Combine(mydir, settingsFileName);
 		if(File.Exists(myfile)){
 			return myfile;
