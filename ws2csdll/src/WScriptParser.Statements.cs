@@ -93,7 +93,7 @@ using System;
 			{
 				
 				statements_AST = currentAST.root;
-				statements_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(4)).add(statements_AST));
+				statements_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(BLOCK)).add(statements_AST));
 				currentAST.root = statements_AST;
 				if ( (null != statements_AST) && (null != statements_AST.getFirstChild()) )
 					currentAST.child = statements_AST.getFirstChild();
@@ -1184,7 +1184,7 @@ using System;
 						{
 							procedureStatement_AST = (AST)currentAST.root;
                             procedureStatement_AST =
-                                (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(9,"proc_call")).add(i_AST).add(p_AST));
+                                (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(PROC_CALL,"proc_call")).add(i_AST).add(p_AST));
                             currentAST.root = procedureStatement_AST;
 							if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 								currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1233,7 +1233,7 @@ using System;
 							{
 								procedureStatement_AST = (AST)currentAST.root;
                                 procedureStatement_AST =
-                                    (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(9,"proc_call")).add(v_AST).add(p2_AST));
+                                    (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(PROC_CALL,"proc_call")).add(v_AST).add(p2_AST));
                                 currentAST.root = procedureStatement_AST;
 								if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 									currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1292,7 +1292,7 @@ using System;
 								{
 									procedureStatement_AST = (AST)currentAST.root;
                                     procedureStatement_AST =
-                                        (AST)astFactory.make( (new ASTArray(4)).add(astFactory.create(9,"proc_call")).add(vv_AST).add(pp_AST).add(ss_AST));
+                                        (AST)astFactory.make( (new ASTArray(4)).add(astFactory.create(PROC_CALL,"proc_call")).add(vv_AST).add(pp_AST).add(ss_AST));
                                     currentAST.root = procedureStatement_AST;
 									if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 										currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1357,7 +1357,7 @@ using System;
 									{
 										procedureStatement_AST = (AST)currentAST.root;
                                         procedureStatement_AST =
-                                            (AST)astFactory.make( (new ASTArray(5)).add(astFactory.create(9,"proc_call")).add(sp_AST).add(sp2_AST).add(vs_AST).add(vs2_AST));
+                                            (AST)astFactory.make( (new ASTArray(5)).add(astFactory.create(PROC_CALL,"proc_call")).add(sp_AST).add(sp2_AST).add(vs_AST).add(vs2_AST));
                                         currentAST.root = procedureStatement_AST;
 										if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 											currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1414,7 +1414,7 @@ using System;
 										{
 											procedureStatement_AST = (AST)currentAST.root;
                                             procedureStatement_AST =
-                                                (AST)astFactory.make( (new ASTArray(4)).add(astFactory.create(9,"proc_call")).add(p1_AST).add(p22_AST).add(p3_AST));
+                                                (AST)astFactory.make( (new ASTArray(4)).add(astFactory.create(PROC_CALL,"proc_call")).add(p1_AST).add(p22_AST).add(p3_AST));
                                             currentAST.root = procedureStatement_AST;
 											if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 												currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1465,7 +1465,7 @@ using System;
 											{
 												procedureStatement_AST = (AST)currentAST.root;
                                                 procedureStatement_AST =
-                                                    (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(9,"proc_call")).add(pp2_AST).add(pp3_AST));
+                                                    (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(PROC_CALL,"proc_call")).add(pp2_AST).add(pp3_AST));
                                                 currentAST.root = procedureStatement_AST;
 												if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 													currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1486,7 +1486,7 @@ using System;
 											{
 												procedureStatement_AST = (AST)currentAST.root;
                                                 procedureStatement_AST =
-                                                    (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(9,"proc_call")).add(vv_AST));
+                                                    (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(PROC_CALL,"proc_call")).add(vv_AST));
                                                 currentAST.root = procedureStatement_AST;
 												if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 													currentAST.child = procedureStatement_AST.getFirstChild();

@@ -857,7 +857,7 @@ public 	partial class WScriptParser : LLkParser
 		if (0 == inputState.guessing)
 		{
 			identifierList_AST = (AST)currentAST.root;
-			identifierList_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(5,"idlist")).add(identifierList_AST));
+			identifierList_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST,"idlist")).add(identifierList_AST));
 			currentAST.root = identifierList_AST;
 			if (identifierList_AST != null && null != identifierList_AST.getFirstChild()) currentAST.child = identifierList_AST.getFirstChild(); else currentAST.child = identifierList_AST;
 			currentAST.advanceChildToEnd();

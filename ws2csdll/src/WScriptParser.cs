@@ -863,7 +863,7 @@ public partial class WScriptParser : antlr.LLkParser {
 			utilAST = program_AST.getFirstChild();
 			program_AST.setFirstChild(classStuff);
 			constructorStuff.setNextSibling(astFactory.make(new antlr.collections.impl.ASTArray(1).add(
-     			   astFactory.create(4,"block"))));
+     			   astFactory.create(BLOCK,"block"))));
 			constructorStuff.getNextSibling().addChild(scriptInitAST);
 			if(!noGlobal){
 			  program_AST.addChild(constructorStuff);
