@@ -295,14 +295,14 @@
 
         if ( 0==inputState.guessing )
         {
-            utilStack.Push(utilAST2);
-            utilAST2=null;
-	    utilStack.Push(utilAST3);
-            utilAST3=null;
-            utilStack.Push(astList);
-            utilStack.Push(astList2);
-            astList = null;
-            astList2 = null;
+            utilStack.Push(constListCases);
+            constListCases=null;
+	    utilStack.Push(constRangeCases);
+            constRangeCases=null;
+            utilStack.Push(caseConstants);
+            utilStack.Push(caseRanges);
+            caseConstants = null;
+            caseRanges = null;
         }
         caseListElement();
         if (0 == inputState.guessing)
@@ -334,10 +334,10 @@
         {
             caseListElements1_AST = (antlr.collections.AST)currentAST.root;
             {
-                if (utilAST2!=null)
+                if (constListCases!=null)
                 {
-                    caseListElements1_AST = (antlr.collections.AST)astFactory.dupList(utilAST2);
-		    antlr.collections.AST __t39 = utilAST2;
+                    caseListElements1_AST = (antlr.collections.AST)astFactory.dupList(constListCases);
+		    antlr.collections.AST __t39 = constListCases;
 		    int _cnt39=0;
 		    while ( __t39 != null ) {
 		    _cnt39++;
@@ -351,17 +351,17 @@
 			__t39 = __t39.getNextSibling();
 		    }
                 }
-                if (utilAST3!=null)
+                if (constRangeCases!=null)
                 {
-                    if (utilAST2==null)
-                        caseListElements1_AST = (antlr.collections.AST)astFactory.dupList(utilAST3);
+                    if (constListCases==null)
+                        caseListElements1_AST = (antlr.collections.AST)astFactory.dupList(constRangeCases);
                     else {
                         antlr.collections.AST last = caseListElements1_AST;
                         while (last.getNextSibling() != null) last = last.getNextSibling();
-                        last.setNextSibling(astFactory.dupList(utilAST3));
+                        last.setNextSibling(astFactory.dupList(constRangeCases));
                     }
                     
-		    antlr.collections.AST __t39 = utilAST3;
+		    antlr.collections.AST __t39 = constRangeCases;
 		    int _cnt39=0;
 		    while ( __t39 != null ) {
 		    _cnt39++;
@@ -394,10 +394,10 @@
 	}
         if ( 0==inputState.guessing )
         {
-            astList2 = (System.Collections.ArrayList)utilStack.Pop();
-            astList = (System.Collections.ArrayList)utilStack.Pop();
-	    utilAST3=(antlr.collections.AST)utilStack.Pop();
-            utilAST2=(antlr.collections.AST)utilStack.Pop();
+            caseRanges = (System.Collections.ArrayList)utilStack.Pop();
+            caseConstants = (System.Collections.ArrayList)utilStack.Pop();
+	    constRangeCases=(antlr.collections.AST)utilStack.Pop();
+            constListCases=(antlr.collections.AST)utilStack.Pop();
         }
         caseListElements1_AST = (antlr.collections.AST)currentAST.root;
         returnAST = caseListElements1_AST;
@@ -414,8 +414,8 @@
         antlr.collections.AST st_AST = null;
 
         // Initializing constant lists
-        astList = new System.Collections.ArrayList();
-        astList2 = new System.Collections.ArrayList();
+        caseConstants = new System.Collections.ArrayList();
+        caseRanges = new System.Collections.ArrayList();
 
         constList();
         if (0 == inputState.guessing)
@@ -457,45 +457,45 @@
         {
             // Processing CONSTLIST
 
-            if (astList != null && astList.Count>0)
+            if (caseConstants != null && caseConstants.Count>0)
                 {
                     antlr.collections.AST node = astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(tmp44_AST)).add(astFactory.create(CONSTLIST,"constlist")).add(astFactory.dupList(st_AST)));
-                    antlr.collections.AST children = node.getFirstChild();
-                    System.Collections.IEnumerator enumerator = astList.GetEnumerator();
+                    antlr.collections.AST listNode = node.getFirstChild();
+                    System.Collections.IEnumerator enumerator = caseConstants.GetEnumerator();
                     while (enumerator.MoveNext())
                         {
                             object tmp = enumerator.Current;
                             antlr.collections.AST c = (antlr.collections.AST)tmp;
-                            children.addChild(c);
+                            listNode.addChild(c);
                         }
-                    if (utilAST2==null)
-                        utilAST2=node;
+                    if (constListCases==null)
+                        constListCases=node;
                     else
                         {
                             antlr.collections.AST prevSibling;
-                            for (prevSibling=utilAST2; prevSibling!=null && prevSibling.getNextSibling()!=null; prevSibling = prevSibling.getNextSibling());
+                            for (prevSibling=constListCases; prevSibling!=null && prevSibling.getNextSibling()!=null; prevSibling = prevSibling.getNextSibling());
                             prevSibling.setNextSibling(node);
                         }
                 }
 
             // Processing CONSTLISTRANGE
-            if (astList2 != null && astList2.Count>0)
+            if (caseRanges != null && caseRanges.Count>0)
                 {
                     antlr.collections.AST node = astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(tmp44_AST)).add(astFactory.create(CONSTLISTRANGE,"constlistrange")).add(astFactory.dupList(st_AST)));
-                    antlr.collections.AST children = node.getFirstChild();
-                    System.Collections.IEnumerator enumerator = astList2.GetEnumerator();
+                    antlr.collections.AST listNode = node.getFirstChild();
+                    System.Collections.IEnumerator enumerator = caseRanges.GetEnumerator();
                     while (enumerator.MoveNext())
                         {
                             object tmp = enumerator.Current;
                             antlr.collections.AST c = (antlr.collections.AST)tmp;
-                            children.addChild(c);
+                            listNode.addChild(c);
                         }
-                    if (utilAST3==null)
-                        utilAST3=node;
+                    if (constRangeCases==null)
+                        constRangeCases=node;
                     else
                         {
                             antlr.collections.AST prevSibling;
-                            for (prevSibling=utilAST3; prevSibling!=null && prevSibling.getNextSibling()!=null; prevSibling = prevSibling.getNextSibling());
+                            for (prevSibling=constRangeCases; prevSibling!=null && prevSibling.getNextSibling()!=null; prevSibling = prevSibling.getNextSibling());
                             prevSibling.setNextSibling(node);
                         }
                 }
@@ -554,7 +554,7 @@
                 constList_AST = (antlr.collections.AST)currentAST.root;
                 constList_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(r_AST).add(el_AST).add(er_AST));
 
-                astList2.Add(constList_AST);
+                caseRanges.Add(constList_AST);
 
                 currentAST.root = constList_AST;
                 currentAST.child = constList_AST!=null &&null != constList_AST.getFirstChild() ?
@@ -573,7 +573,7 @@
                 constList_AST = (antlr.collections.AST)currentAST.root;
                 constList_AST = e_AST;
 
-                astList.Add(constList_AST);
+                caseConstants.Add(constList_AST);
 
                 currentAST.root = constList_AST;
                 currentAST.child = constList_AST!=null &&null != constList_AST.getFirstChild() ?

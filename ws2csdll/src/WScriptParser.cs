@@ -259,20 +259,20 @@ public partial class WScriptParser : antlr.LLkParser {
 			}
 			return;
 		}
-		System.IO.FileInfo ff = (System.IO.FileInfo)f;
+		System.IO.FileInfo fileInfo = (System.IO.FileInfo)f;
 		if(f.Extension != null && ".ws".Equals(f.Extension.ToLower())){
-			translateFilePath = ff.Directory.ToString();
+			translateFilePath = fileInfo.Directory.ToString();
 			oldTranslateFileName = translateFileName;
 			translateFileName = f.Name;
 
-			parseReader(f.Name, ff.OpenText());
+			parseReader(f.Name, fileInfo.OpenText());
 
 			// restore as best we can if there is a call to 'include'.
 			if(oldTranslateFileName != null){
 				translateFileName = oldTranslateFileName;
 			}
 		}else{
-			System.Console.WriteLine("Could not parse:   " + ff.FullName);
+			System.Console.WriteLine("Could not parse:   " + fileInfo.FullName);
 		}
 	}
 	
@@ -324,15 +324,15 @@ public partial class WScriptParser : antlr.LLkParser {
 			antlr.collections.AST t2 = walker.getAST();
 
 			// start transforming the tree into c# code.
-			WScriptEmitter walker2 = new WScriptEmitter();
-			walker2.setASTNodeClass("antlr.CommonASTWithHiddenTokens");
+			WScriptEmitter emitter = new WScriptEmitter();
+			emitter.setASTNodeClass("antlr.CommonASTWithHiddenTokens");
 			try	{
-				if(verbose){Console.WriteLine("emitting c# code to " + walker2.getTranslateFile() + ".cs");}
-				walker2.program(t2);
+				if(verbose){Console.WriteLine("emitting c# code to " + emitter.getTranslateFile() + ".cs");}
+				emitter.program(t2);
 				if(verbose){Console.WriteLine("done translating " + currentFileName + ".");}
 				Console.WriteLine();
 			} finally {
-				walker2.CloseCurrentOutput();
+				emitter.CloseCurrentOutput();
 			}
 			if(previousFileName != null){
 				currentFileName = previousFileName;
@@ -629,7 +629,7 @@ public partial class WScriptParser : antlr.LLkParser {
 	
 	public override void match(int t) {
 		if (showTree) {
-			for (int x = 0; x < myTradeDepth; x++) {
+			for (int x = 0; x < traceDepth; x++) {
 				System.Console.Write("   ");
 			}
 			try {
@@ -641,7 +641,7 @@ public partial class WScriptParser : antlr.LLkParser {
 		try {
 			if (LA(1)!=t) {
 				if (showTree) {
-				for (int x = 0; x < myTradeDepth; x++) {
+				for (int x = 0; x < traceDepth; x++) {
 					System.Console.Write("   ");
 				}
 				System.Console.Error.WriteLine("token mismatch: " + tokenNames[LA(1)] + "!=" + tokenNames[t]);
@@ -657,8 +657,8 @@ public partial class WScriptParser : antlr.LLkParser {
     }
   
   	public override void traceIn(string rname){
-		myTradeDepth++;
-		for (int x = 0; x < myTradeDepth; x++) {
+		traceDepth++;
+		for (int x = 0; x < traceDepth; x++) {
 			System.Console.Write(	"   ");
 		}
 		try {
@@ -669,7 +669,7 @@ public partial class WScriptParser : antlr.LLkParser {
 	}
   
   	public override void traceOut(string rname){
-		for (int x = 0; x < myTradeDepth; x++) {
+		for (int x = 0; x < traceDepth; x++) {
 			System.Console.Write(" ");
 		}
 	    try {
@@ -677,7 +677,7 @@ public partial class WScriptParser : antlr.LLkParser {
 	    } catch (antlr.TokenStreamException e) {
 	      }
 		
-		myTradeDepth--;
+		traceDepth--;
 	}
 	
 	private bool stillInClass(antlr.collections.AST t){
@@ -712,19 +712,19 @@ public partial class WScriptParser : antlr.LLkParser {
 	}
 
 
-    private int myTradeDepth = 0;
+    private int traceDepth = 0;
     
 	private string CurrentClassName = "";
 	private antlr.collections.AST CurrentClassNameAST = null;
 	
 	private antlr.collections.AST utilAST = null;
-	private antlr.collections.AST utilAST2 = null;
+	private antlr.collections.AST constListCases = null;
 	private antlr.collections.AST utilAST2bis = null;
 	private System.Collections.Stack utilStack = new System.Collections.Stack();
-	private antlr.collections.AST utilAST3 = null;
+	private antlr.collections.AST constRangeCases = null;
 	private antlr.collections.AST utilAST3bis = null;
-	private System.Collections.ArrayList astList = null;
-	private System.Collections.ArrayList astList2 = null;
+	private System.Collections.ArrayList caseConstants = null;
+	private System.Collections.ArrayList caseRanges = null;
 	private antlr.collections.AST scriptInitAST = null;
 	private antlr.collections.AST classMemberDeclsAST = null;
 	private bool boolVar = false;
