@@ -464,9 +464,7 @@
                     System.Collections.IEnumerator enumerator = caseConstants.GetEnumerator();
                     while (enumerator.MoveNext())
                         {
-                            object tmp = enumerator.Current;
-                            antlr.collections.AST c = (antlr.collections.AST)tmp;
-                            listNode.addChild(c);
+                            listNode.addChild((antlr.collections.AST)enumerator.Current);
                         }
                     if (constListCases==null)
                         constListCases=node;
@@ -486,9 +484,7 @@
                     System.Collections.IEnumerator enumerator = caseRanges.GetEnumerator();
                     while (enumerator.MoveNext())
                         {
-                            object tmp = enumerator.Current;
-                            antlr.collections.AST c = (antlr.collections.AST)tmp;
-                            listNode.addChild(c);
+                            listNode.addChild((antlr.collections.AST)enumerator.Current);
                         }
                     if (constRangeCases==null)
                         constRangeCases=node;

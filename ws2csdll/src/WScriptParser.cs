@@ -304,8 +304,6 @@ public partial class WScriptParser : antlr.LLkParser {
 			if(verbose){Console.WriteLine("parsing "+currentFileName);}
 			parser.program();
 
-			CommonAST parseTree = (CommonAST)parser.getAST();
-
 			if(showTree){Console.WriteLine(parser.getAST().ToStringList());}
 
 			// start walking the tree.
@@ -761,8 +759,7 @@ public partial class WScriptParser : antlr.LLkParser {
         if("".Equals(str)){return "";}
 		
 		StringBuilder sb = new StringBuilder("");
-		string oStr = str.Replace(replaceThis, withThis);
-		sb.Append(oStr);
+		sb.Append(str.Replace(replaceThis, withThis));
 		return sb.ToString();
 	}
 
