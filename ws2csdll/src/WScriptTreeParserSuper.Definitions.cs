@@ -425,7 +425,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				                                resultType_AST.setNextSibling(formalParameterList_AST);
 				                            }
 				                            p2_AST.setNextSibling(resultType_AST);
-				                            functionDefinition_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR)).add(astFactory.make( (new ASTArray(3)).add(astFactory.create(VARDECL)).add(astFactory.create(IDENT, rType)).add(astFactory.make( (new ASTArray(2)).add(astFactory.create(5)).add(astFactory.create(IDENT, "fnResult")))) )) );
+				                            functionDefinition_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR)).add(astFactory.make( (new ASTArray(3)).add(astFactory.create(VARDECL)).add(astFactory.create(IDENT, rType)).add(astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST)).add(astFactory.create(IDENT, "fnResult")))) )) );
 				                        }
 				}
 				currentAST = __currentAST120;
@@ -582,7 +582,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				                                fnResultType.setNextSibling(formalParameterList_AST);
 				                            }
 				                            name_AST.setNextSibling(fnResultType);
-				                            functionDefinition_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR)).add(astFactory.make( (new ASTArray(3)).add(astFactory.create(VARDECL)).add(astFactory.create(IDENT, resultType_AST_in.getText())).add(astFactory.make( (new ASTArray(2)).add(astFactory.create(5)).add(astFactory.create(IDENT, "fnResult")))) )) );
+				                            functionDefinition_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR)).add(astFactory.make( (new ASTArray(3)).add(astFactory.create(VARDECL)).add(astFactory.create(IDENT, resultType_AST_in.getText())).add(astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST)).add(astFactory.create(IDENT, "fnResult")))) )) );
 				                        }
 				}
 				currentAST = __currentAST122;

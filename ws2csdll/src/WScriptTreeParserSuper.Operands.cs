@@ -21,7 +21,7 @@ public 	partial class WScriptTreeParserSuper : antlr.TreeParser	{
 			ASTPair __currentAST301 = currentAST.copy();
 			currentAST.root = currentAST.child;
 			currentAST.child = null;
-			match(_t,5);
+			match(_t,IDLIST);
 			_t = _t.getFirstChild();
 			{
 			int _cnt302=0;

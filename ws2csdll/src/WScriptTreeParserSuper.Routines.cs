@@ -220,7 +220,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 								setVarType(varName_AST.getText(),id_AST.getText());
 								AST nextAssignment_AST = (AST) astFactory.dupList(id2_AST);
 								AST assignmentType_AST = (AST) astFactory.dupList(result_AST);
-								AST variableName_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(5)).add(astFactory.create(IDENT,varName_AST.getText())));
+								AST variableName_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST)).add(astFactory.create(IDENT,varName_AST.getText())));
 								utilAST.addChild(variableName_AST);
 								utilAST.addChild(nextAssignment_AST);
 								utilAST.addChild(assignmentType_AST);

@@ -421,7 +421,7 @@ inputState.guessing--;
 					AST __t175 = _t;
 					ASTPair __currentAST175 = currentAST.copy();
 					currentAST.root = currentAST.child; currentAST.child = null;
-					match(_t,9);
+					match(_t,PROC_CALL);
 					_t = _t.getFirstChild();
 					match(_t,INHERITED);
 					_t = _t.getNextSibling();
@@ -443,7 +443,7 @@ inputState.guessing--;
 				ASTPair currentAST2 = currentAST.copy();
 				currentAST.root = currentAST.child;
 				currentAST.child = null;
-				match(_t,9);
+				match(_t,PROC_CALL);
 				_t = _t.getFirstChild();
 				p_AST = (AST)astFactory.create((AST)_t);
 				match(_t,INHERITED);
@@ -488,7 +488,7 @@ inputState.guessing--;
 						AST __t181 = _t;
 						ASTPair __currentAST181 = currentAST.copy();
 						currentAST.root = currentAST.child; currentAST.child = null;
-						match(_t,9);
+						match(_t,PROC_CALL);
 						_t = _t.getFirstChild();
 						specialVariable(_t);
 						_t = retTree_;
@@ -511,7 +511,7 @@ inputState.guessing--;
 					ASTPair currentAST3 = currentAST.copy();
 					currentAST.root = currentAST.child;
 					currentAST.child = null;
-					match(_t,9);
+					match(_t,PROC_CALL);
 					_t = _t.getFirstChild();
 					specialVariable(_t);
 					_t = retTree_;
@@ -601,10 +601,10 @@ inputState.guessing--;
 						
 						if (d != null && d.Type == INSTANTIATION_CALL) {
 							x.setType(INSTANTIATION_CALL);
-							d.setType(9);
+							d.setType(PROC_CALL);
 						} else if (z != null && z.Type == INSTANTIATION_CALL) {
 							x.setType(INSTANTIATION_CALL);
-							z.setType(9);
+							z.setType(PROC_CALL);
 						}
 						
 						//now we know this is a proc call, so don't translate as a variable
@@ -626,7 +626,7 @@ inputState.guessing--;
 						ASTPair currentAST4 = currentAST.copy();
 						currentAST.root = currentAST.child;
 						currentAST.child = null;
-						match(_t,9);
+						match(_t,PROC_CALL);
 						_t = _t.getFirstChild();
 						arrayArgs(_t);
 						_t = retTree_;
