@@ -605,7 +605,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing) {
 				
 				
-				//Step 1: Mark Function Access Type
+				//Mark Function Access Type
 				setFunctionAccessType(i_AST.getText(), WScriptParser.currentAccessType);
 				
 				
@@ -829,9 +829,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing) {
 				
 				
-				//STEP 1: Get the classs member
-				string className = currentClassName.ToLower();
-				antlr.collections.AST member = getClassMemberAST(className);
+				//Get the class member
+				antlr.collections.AST member = getClassMemberAST(currentClassName.ToLower());
 				classTypeParts_AST = (antlr.collections.AST)temp_AST;
 				member.addChild(classTypeParts_AST);
 				classTypeParts_AST = (antlr.collections.AST)member;

@@ -775,8 +775,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					
 					if ((object)utilAST != null) {
 						// add utilAST to the corresponding wscript class (main class with class-level vars or function class)
-						AST functionClassAST = getClassMemberAST(classMemberName);
-						functionClassAST.addChild(utilAST);
+						getClassMemberAST(classMemberName).addChild(utilAST);
 					}
 					if (!inFunctionProcedure) functionProcedureClassName = null;
 				}

@@ -365,8 +365,7 @@
 			AST rval = (AST)classMemberASTTable[myClassName.ToLower()];
 
 			if (rval == null) {
-				string cmname = "CLASSMEMBERS_" + myClassName;
-				rval = astFactory.make( (new ASTArray(1)).add(astFactory.create(CLASSMEMBERS,cmname))); 
+				rval = astFactory.make( (new ASTArray(1)).add(astFactory.create(CLASSMEMBERS,"CLASSMEMBERS_" + myClassName))); 
 				classMemberASTTable.Add(myClassName.ToLower(),rval);			
 			}
 			return rval;
@@ -425,8 +424,7 @@
 			if (fileInfo == null) return;
 			csincludesRead[fileName] = fileName;
 			
-			FileStream reader  = fileInfo.OpenRead();
-			StreamReader sreader = new StreamReader(reader);
+			StreamReader sreader = new StreamReader(fileInfo.OpenRead());
 
 			string inline  = sreader.ReadLine();
 			while (inline != null) {
@@ -546,8 +544,7 @@
 			System.Text.StringBuilder sb = new System.Text.StringBuilder("");
 			
 			
-			string myString=str.Replace(replaceThis,withThis);
-			sb.Append(myString);
+			sb.Append(str.Replace(replaceThis,withThis));
 			return sb.ToString();
 		}
 		
