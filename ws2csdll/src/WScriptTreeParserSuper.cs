@@ -180,7 +180,7 @@
 
 			string mainClassName;
 			
-			private int myTradeDepth = 5;
+			private int traceDepth = 5;
 		bool debugTree=false;
 
 		
@@ -230,16 +230,16 @@
 		}
 		
 		public override void traceIn(string rname, AST t) {
-			myTradeDepth++;
-			for (int i=0;i<myTradeDepth;i++) Console.Write(" ");
+			traceDepth++;
+			for (int i=0;i<traceDepth;i++) Console.Write(" ");
 			base.traceIn(rname,t);
 		}
 		
 		public override void traceOut(string rname, AST t)
 		{
-			for (int i=0;i<myTradeDepth;i++) Console.Write(" ");
+			for (int i=0;i<traceDepth;i++) Console.Write(" ");
 			base.traceOut(rname,t);
-			myTradeDepth--;
+			traceDepth--;
 		}
 		
 		
@@ -379,7 +379,7 @@
 				if (hasClassVar(cName,"hasUserDefinedConstructor")) continue;
 				cName = cName.ToLower();
 				
-				AST n = (AST)classMemberASTTable[cName];
+				AST classMembers = (AST)classMemberASTTable[cName];
 				
 				utilAST = astFactory.make( (new ASTArray(5))
 					.add(astFactory.create(CONSTRUCTOR,"constructor"))
@@ -392,8 +392,8 @@
 				utilAST.setNextSibling(astFactory.make( (new ASTArray(1))
 					.add(astFactory.create(BLOCK))
 				));
-				if (n.getFirstChild() != null) utilAST.getNextSibling().setNextSibling(n.getFirstChild());
-				n.setFirstChild( utilAST);
+				if (classMembers.getFirstChild() != null) utilAST.getNextSibling().setNextSibling(classMembers.getFirstChild());
+				classMembers.setFirstChild( utilAST);
 			}
 		}
 		
@@ -557,7 +557,7 @@
 			ASTPair currentAST = new ASTPair();
 			AST program_AST = null;
 			AST classMemberDeclsAST = null;
-			AST gm = null;
+			AST globalMembers = null;
 			AST blk = null;
 			try {
 				AST __t3=_t;
@@ -595,7 +595,7 @@
 				classMemberDeclarations(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing) {
-					gm = returnAST;
+					globalMembers = returnAST;
 				}
 				{
 				if (_t == null) _t = ASTNULL;
@@ -621,7 +621,7 @@
 				}
 				}
 				if (0 == inputState.guessing) {
-					if (gm.getFirstChild() != null) classMemberDeclsAST.addChild(gm.getFirstChild());	
+					if (globalMembers.getFirstChild() != null) classMemberDeclsAST.addChild(globalMembers.getFirstChild());	
 					utilAST =  astFactory.make( (new ASTArray(6))
 							.add(astFactory.create(PROCEDURE_LIT))
 							.add(astFactory.create(RUN_WS_PRELUDE,"runWsPrelude"))
@@ -630,10 +630,10 @@
 							.add(astFactory.create(DOT,"."))
 							.add(astFactory.create(IDENT,"Execute")));
 					addClassVar(getMainClassName(),"Execute",true);
-					string cur = currentClassName;
+					string savedClassName = currentClassName;
 					currentClassName = getMainClassName();
 					setFunctionAccessType("Execute",WScriptParser.AccessTypes.Protected);
-					currentClassName = cur;
+					currentClassName = savedClassName;
 
 					if (blk == null) blk = astFactory.make( (new ASTArray(1)).add(astFactory.create(BLOCK)));
 					utilAST.setNextSibling(blk);
