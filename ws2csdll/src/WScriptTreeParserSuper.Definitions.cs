@@ -13,10 +13,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST type_AST = null;
-		AST skewed_AST = null;
+		AST dotdot_AST = null;
 		AST arrayRangeOperator_AST = null;
-		AST constant_AST_lo_neg = null;
-		AST constant_AST_hi_neg = null;
+		AST low_AST = null;
+		AST high_AST = null;
 		
 		try {      // for error handling
 			if ( _t == null ) _t = ASTNULL;
@@ -84,7 +84,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			{
 				AST __t34 = _t;
 				arrayRangeOperator_AST = (_t == ASTNULL) ? null : (AST)_t;
-				skewed_AST = astFactory.create(arrayRangeOperator_AST);
+				dotdot_AST = astFactory.create(arrayRangeOperator_AST);
 				ASTPair __currentAST34 = currentAST.copy();
 				currentAST.root = currentAST.child;
 				currentAST.child = null;
@@ -93,21 +93,21 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				constant(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing) {
-					constant_AST_lo_neg = returnAST;
+					low_AST = returnAST;
 				}
 				constant(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing) {
-					constant_AST_hi_neg = returnAST;
+					high_AST = returnAST;
 				}
 				if (0 == inputState.guessing) {
 				                AST a = currentAST.root;
 				                if (processingResultType) {
-				                    a = astFactory.make( (new ASTArray(2)).add(a).add(astFactory.make( (new ASTArray(2)).add(skewed_AST).add(astFactory.create(PLACEHOLDER, "array result"))) ) );
-				                } else if (constant_AST_lo_neg != null && "0".Equals(constant_AST_lo_neg.getText()) && constant_AST_hi_neg != null && "0".Equals(constant_AST_hi_neg.getText())) {
-				                    a = astFactory.make( (new ASTArray(2)).add(a).add(astFactory.make( (new ASTArray(2)).add(skewed_AST).add(astFactory.create(PLACEHOLDER, "0..0"))) ) );
+				                    a = astFactory.make( (new ASTArray(2)).add(a).add(astFactory.make( (new ASTArray(2)).add(dotdot_AST).add(astFactory.create(PLACEHOLDER, "array result"))) ) );
+				                } else if (low_AST != null && "0".Equals(low_AST.getText()) && high_AST != null && "0".Equals(high_AST.getText())) {
+				                    a = astFactory.make( (new ASTArray(2)).add(a).add(astFactory.make( (new ASTArray(2)).add(dotdot_AST).add(astFactory.create(PLACEHOLDER, "0..0"))) ) );
 				                } else {
-				                    a = astFactory.make( (new ASTArray(2)).add(a).add(astFactory.make( (new ASTArray(3)).add(skewed_AST).add(constant_AST_hi_neg).add(constant_AST_lo_neg)) ) );
+				                    a = astFactory.make( (new ASTArray(2)).add(a).add(astFactory.make( (new ASTArray(3)).add(dotdot_AST).add(high_AST).add(low_AST)) ) );
 				                }
 				                currentAST.root = a;
 				                if (a != null && a.getFirstChild() != null)
@@ -157,20 +157,20 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 
 	public AST  functionDefinition(AST _t) {
-		AST resultAST = null;
+		AST functionDefinition_AST = null;
 		
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST r = null;
-		AST functionDefinition_AST = null;
+		AST fnResultDecl_AST = null;
 		AST t_AST = null;
 		AST c_AST = null;
 		AST v_AST = null;
 		AST q_AST = null;
-		AST p_AST = null;
+		AST className_AST = null;
 		AST q2_AST = null;
-		AST p2 = null;
-		AST p2_AST = null;
+		AST methodName = null;
+		AST methodName_AST = null;
 		AST name_AST = null;
 		AST formalParameterList_AST = null;
 		AST resultType_AST = null;
@@ -329,21 +329,21 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					throw new NoViableAltException(_t);
 				}
 				}
-				p_AST = astFactory.create(_t);
-				astFactory.addASTChild(currentAST, p_AST);
+				className_AST = astFactory.create(_t);
+				astFactory.addASTChild(currentAST, className_AST);
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
 				q2_AST = astFactory.create(_t);
 				astFactory.addASTChild(currentAST, q2_AST);
 				match(_t,DOT);
 				_t = _t.getNextSibling();
-				p2 = _t;
-				p2_AST = astFactory.create(p2);
-				astFactory.addASTChild(currentAST, p2_AST);
+				methodName = _t;
+				methodName_AST = astFactory.create(methodName);
+				astFactory.addASTChild(currentAST, methodName_AST);
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
 				if (0 == inputState.guessing) {
-				                        addClassVar(p_AST.getText(), p2_AST.getText(), true);
+				                        addClassVar(className_AST.getText(), methodName_AST.getText(), true);
 				}
 				if ( _t == null ) _t = ASTNULL;
 				switch ( _t.Type ) {
@@ -407,14 +407,14 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				}
 				}
 				if (0 == inputState.guessing) {
-				                        functionProcedureClassName = p_AST.getText();
+				                        functionProcedureClassName = className_AST.getText();
 				                        String rType = null;
 				                        if (resultType_AST == null) {
-				                            if (getFunctionResultType(p2_AST.getText()) != null) {
-				                                resultType_AST = astFactory.make( (new ASTArray(1)).add(astFactory.create(IDENT, getFunctionResultType(p2.getText()))) );
-				                                rType = getFunctionResultType(p2_AST.getText());
+				                            if (getFunctionResultType(methodName_AST.getText()) != null) {
+				                                resultType_AST = astFactory.make( (new ASTArray(1)).add(astFactory.create(IDENT, getFunctionResultType(methodName.getText()))) );
+				                                rType = getFunctionResultType(methodName_AST.getText());
 				                            } else {
-				                                throw new RecognitionException("function " + p2_AST.getText() + " needs to be implemented with a return type.");
+				                                throw new RecognitionException("function " + methodName_AST.getText() + " needs to be implemented with a return type.");
 				                            }
 				                        } else {
 				                            rType = resultType_AST.getText();
@@ -424,14 +424,14 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				                                formalParameterList_AST.setNextSibling(null);
 				                                resultType_AST.setNextSibling(formalParameterList_AST);
 				                            }
-				                            p2_AST.setNextSibling(resultType_AST);
-				                            functionDefinition_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR)).add(astFactory.make( (new ASTArray(3)).add(astFactory.create(VARDECL)).add(astFactory.create(IDENT, rType)).add(astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST)).add(astFactory.create(IDENT, "fnResult")))) )) );
+				                            methodName_AST.setNextSibling(resultType_AST);
+				                            fnResultDecl_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR)).add(astFactory.make( (new ASTArray(3)).add(astFactory.create(VARDECL)).add(astFactory.create(IDENT, rType)).add(astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST)).add(astFactory.create(IDENT, "fnResult")))) )) );
 				                        }
 				}
 				currentAST = __currentAST120;
 				_t = __t120;
 				_t = _t.getNextSibling();
-				resultAST = currentAST.root;
+				functionDefinition_AST = currentAST.root;
 			}
 			else if ((_t.Type==FUNCTION_LIT)) {
 				AST __t122 = _t;
@@ -582,13 +582,13 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				                                fnResultType.setNextSibling(formalParameterList_AST);
 				                            }
 				                            name_AST.setNextSibling(fnResultType);
-				                            functionDefinition_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR)).add(astFactory.make( (new ASTArray(3)).add(astFactory.create(VARDECL)).add(astFactory.create(IDENT, resultType_AST_in.getText())).add(astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST)).add(astFactory.create(IDENT, "fnResult")))) )) );
+				                            fnResultDecl_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR)).add(astFactory.make( (new ASTArray(3)).add(astFactory.create(VARDECL)).add(astFactory.create(IDENT, resultType_AST_in.getText())).add(astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST)).add(astFactory.create(IDENT, "fnResult")))) )) );
 				                        }
 				}
 				currentAST = __currentAST122;
 				_t = __t122;
 				_t = _t.getNextSibling();
-				resultAST = currentAST.root;
+				functionDefinition_AST = currentAST.root;
 			}
 			else {
 				throw new NoViableAltException(_t);
@@ -606,9 +606,9 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				throw;
 			}
 		}
-		returnAST = resultAST;
+		returnAST = functionDefinition_AST;
 		retTree_ = _t;
-		return functionDefinition_AST;
+		return fnResultDecl_AST;
 	}
 	
 	public void procedureDefinition(AST _t) {
@@ -616,9 +616,9 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST procedureDefinition_AST = null;
-		AST e_AST = null;
-		AST c_AST = null;
-		AST t_AST = null;
+		AST className_AST = null;
+		AST methodName_AST = null;
+		AST name_AST = null;
 		
 		try {      // for error handling
 			{
@@ -774,8 +774,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					throw new NoViableAltException(_t);
 				}
 				}
-				e_AST = astFactory.create(_t);
-				astFactory.addASTChild(currentAST, e_AST);
+				className_AST = astFactory.create(_t);
+				astFactory.addASTChild(currentAST, className_AST);
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
 				AST tmp70_AST = null;
@@ -783,12 +783,12 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				astFactory.addASTChild(currentAST, tmp70_AST);
 				match(_t,DOT);
 				_t = _t.getNextSibling();
-				c_AST = astFactory.create(_t);
-				astFactory.addASTChild(currentAST, c_AST);
+				methodName_AST = astFactory.create(_t);
+				astFactory.addASTChild(currentAST, methodName_AST);
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
 				if (0 == inputState.guessing) {
-				                        addClassVar(e_AST.getText(), c_AST.getText(), true);
+				                        addClassVar(className_AST.getText(), methodName_AST.getText(), true);
 				}
 				if ( _t == null ) _t = ASTNULL;
 				switch ( _t.Type ) {
@@ -814,7 +814,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				_t = __t126;
 				_t = _t.getNextSibling();
 				if (0 == inputState.guessing) {
-				                        functionProcedureClassName = e_AST.getText();
+				                        functionProcedureClassName = className_AST.getText();
 				}
 				procedureDefinition_AST = currentAST.root;
 			}
@@ -890,12 +890,12 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					throw new NoViableAltException(_t);
 				}
 				}
-				t_AST = astFactory.create(_t);
-				astFactory.addASTChild(currentAST, t_AST);
+				name_AST = astFactory.create(_t);
+				astFactory.addASTChild(currentAST, name_AST);
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
 				if (0 == inputState.guessing) {
-				                        addClassVar(getMainClassName(), t_AST.getText(), true);
+				                        addClassVar(getMainClassName(), name_AST.getText(), true);
 				}
 				if ( _t == null ) _t = ASTNULL;
 				switch ( _t.Type ) {
