@@ -11,21 +11,21 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST variableDeclaration_AST = null;
-		AST ids_AST = null;
-		AST ids2_AST = null;
-		AST id3_AST = null;
-		AST id2_AST = null;
-		AST id4_AST = null;
-		AST ab_AST = null;
-		AST aa_AST = null;
-		AST ac_AST = null;
-		AST z_AST = null;
+		AST arrayVarNames_AST_in = null;
+		AST array_AST = null;
+		AST elementType_AST = null;
+		AST equal_AST = null;
+		AST arrayVardecl_AST = null;
+		AST indexTypes_AST_in = null;
+		AST vardecl_AST = null;
+		AST varNames_AST_in = null;
+		AST varNames_AST = null;
 		AST y_AST = null;
-		AST id_types_AST = null;
-		AST id_AST = null;
-		AST id2_types_AST = null;
-		AST result_AST = null;
-		AST v_AST = null;
+		AST arrayVarNames_AST = null;
+		AST varType_AST = null;
+		AST indexTypes_AST = null;
+		AST initValue_AST = null;
+		AST initValue_AST_in = null;
 		
 		try {      // for error handling
 			bool synPredMatched220 = false;
@@ -67,9 +67,9 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 			if ( synPredMatched220 ) {
 				AST __t223 = _t;
-				id4_AST = (_t == ASTNULL) ? null : (AST)_t;
-				AST id4_AST_in = null;
-				id4_AST = astFactory.create(id4_AST);
+				arrayVardecl_AST = (_t == ASTNULL) ? null : (AST)_t;
+				AST arrayVardecl_AST_in = null;
+				arrayVardecl_AST = astFactory.create(arrayVardecl_AST);
 				ASTPair __currentAST223 = currentAST.copy();
 				currentAST.root = currentAST.child; currentAST.child = null;
 				match(_t,VARDECL);
@@ -77,56 +77,56 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				if ( 0 == inputState.guessing ) {
 					addToClassVars = !inFunctionDeclaration;
 				}
-				ids_AST = (_t == ASTNULL) ? null : (AST)_t;
+				arrayVarNames_AST_in = (_t == ASTNULL) ? null : (AST)_t;
 				identifierList(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
-					id_types_AST = returnAST;
+					arrayVarNames_AST = returnAST;
 				}
 				if ( 0 == inputState.guessing ) {
 					addToClassVars = false;
 				}
 				AST __t225 = _t;
-				ids2_AST = (_t == ASTNULL) ? null : (AST)_t;
-				AST ids2_AST_in = null;
-				ids2_AST = astFactory.create(ids2_AST);
+				array_AST = (_t == ASTNULL) ? null : (AST)_t;
+				AST array_AST_in = null;
+				array_AST = astFactory.create(array_AST);
 				ASTPair __currentAST225 = currentAST.copy();
 				currentAST.root = currentAST.child; currentAST.child = null;
 				match(_t,ARRAY);
 				_t = _t.getFirstChild();
-				ab_AST = (_t == ASTNULL) ? null : (AST)_t;
+				indexTypes_AST_in = (_t == ASTNULL) ? null : (AST)_t;
 				typeList(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
-					id2_types_AST = returnAST;
+					indexTypes_AST = returnAST;
 				}
 				y_AST = (_t == ASTNULL) ? null : (AST)_t;
 				type(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
-					id3_AST = returnAST;
+					elementType_AST = returnAST;
 				}
 				currentAST = __currentAST225;
 				_t = __t225;
 				_t = _t.getNextSibling();
 				if ( 0 == inputState.guessing ) {
 					variableDeclaration_AST = currentAST.root;
-					variableDeclaration_AST=astFactory.make( (new ASTArray(2)).add(id4_AST).add(astFactory.make( (new ASTArray(4)).add(ids2_AST).add(id3_AST).add(id_types_AST).add(id2_types_AST))));
+					variableDeclaration_AST=astFactory.make( (new ASTArray(2)).add(arrayVardecl_AST).add(astFactory.make( (new ASTArray(4)).add(array_AST).add(elementType_AST).add(arrayVarNames_AST).add(indexTypes_AST))));
 					{
 						int lowerBound = 0;
-						AST rangeSpec = ((AST) ab_AST.getFirstChild());
+						AST rangeSpec = ((AST) indexTypes_AST_in.getFirstChild());
 						if (rangeSpec != null) {
 							AST rangeSpecLower = ((AST) rangeSpec.getFirstChild());
 							if (rangeSpecLower != null) {
 								int.TryParse(rangeSpecLower.getText(), out lowerBound);
 							}
 						}
-						AST varName_AST = ((AST) id_types_AST.getFirstChild());
+						AST varName_AST = ((AST) arrayVarNames_AST.getFirstChild());
 						while (varName_AST != null) {
 							if ( lowerBound!=0 ) {
 								WScriptParser.baseIndexers[varName_AST.getText()] = ""+lowerBound;
 							}
-							setVarType(varName_AST.getText(),id3_AST.getText());
+							setVarType(varName_AST.getText(),elementType_AST.getText());
 							varName_AST = ((AST) varName_AST.getNextSibling());
 						}
 					}
@@ -141,9 +141,9 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 			else if ((_t.Type == VARDECL)) {
 				AST __t226 = _t;
-				aa_AST = (_t == ASTNULL) ? null : (AST)_t;
-				AST aa_AST_in = null;
-				aa_AST = astFactory.create(aa_AST);
+				vardecl_AST = (_t == ASTNULL) ? null : (AST)_t;
+				AST vardecl_AST_in = null;
+				vardecl_AST = astFactory.create(vardecl_AST);
 				ASTPair __currentAST226 = currentAST.copy();
 				currentAST.root = currentAST.child; currentAST.child = null;
 				match(_t,VARDECL);
@@ -151,11 +151,11 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				if ( 0 == inputState.guessing ) {
 					addToClassVars = !inFunctionDeclaration;
 				}
-				ac_AST = (_t == ASTNULL) ? null : (AST)_t;
+				varNames_AST_in = (_t == ASTNULL) ? null : (AST)_t;
 				identifierList(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
-					z_AST = returnAST;
+					varNames_AST = returnAST;
 				}
 				if ( 0 == inputState.guessing ) {
 					addToClassVars = false;
@@ -164,23 +164,23 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				type(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
-					id_AST = returnAST;
+					varType_AST = returnAST;
 				}
 				{
 				if (_t == null) _t = ASTNULL;
 				switch ( _t.Type ) {
 				case EQUAL:
 				{
-					id2_AST = _t;
-					AST id2_AST_in = null;
-					id2_AST = astFactory.create(id2_AST);
+					equal_AST = _t;
+					AST equal_AST_in = null;
+					equal_AST = astFactory.create(equal_AST);
 					match(_t,EQUAL);
 					_t = _t.getNextSibling();
-					v_AST = (_t == ASTNULL) ? null : (AST)_t;
+					initValue_AST_in = (_t == ASTNULL) ? null : (AST)_t;
 					expression(_t);
 					_t = retTree_;
 					if ( 0 == inputState.guessing ) {
-						result_AST = returnAST;
+						initValue_AST = returnAST;
 					}
 					break;
 				}
@@ -199,38 +199,38 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				_t = _t.getNextSibling();
 				if ( 0 == inputState.guessing ) {
 					variableDeclaration_AST = currentAST.root;
-					if ( id2_AST == null ) {   
-						variableDeclaration_AST=astFactory.make( (new ASTArray(3)).add(aa_AST).add(id_AST).add(z_AST));
+					if ( equal_AST == null ) {   
+						variableDeclaration_AST=astFactory.make( (new ASTArray(3)).add(vardecl_AST).add(varType_AST).add(varNames_AST));
 						{
-						AST varName_AST = ((AST) z_AST.getFirstChild());
+						AST varName_AST = ((AST) varNames_AST.getFirstChild());
 						while (varName_AST != null) {
-							setVarType(varName_AST.getText(),id_AST.getText());
+							setVarType(varName_AST.getText(),varType_AST.getText());
 							varName_AST = ((AST) varName_AST.getNextSibling());
 						}
 						}
 					}
 					else {   
-						int numVariables = z_AST.getNumberOfChildren();
+						int numVariables = varNames_AST.getNumberOfChildren();
 						if ( numVariables>1 ) {
-							AST varName_AST = ((AST) z_AST.getFirstChild());
+							AST varName_AST = ((AST) varNames_AST.getFirstChild());
 							utilAST = astFactory.make( (new ASTArray(1)).add(astFactory.create(VAR)));
-							AST vardecl2_AST = (AST) astFactory.dup(id_AST);
-							utilAST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VARDECL,"vardecl")).add(vardecl2_AST));
+							AST varTypeCopy_AST = (AST) astFactory.dup(varType_AST);
+							utilAST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VARDECL,"vardecl")).add(varTypeCopy_AST));
 							while( varName_AST!=null ) {
-								setVarType(varName_AST.getText(),id_AST.getText());
-								AST nextAssignment_AST = (AST) astFactory.dupList(id2_AST);
-								AST assignmentType_AST = (AST) astFactory.dupList(result_AST);
-								AST variableName_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST)).add(astFactory.create(IDENT,varName_AST.getText())));
-								utilAST.addChild(variableName_AST);
-								utilAST.addChild(nextAssignment_AST);
-								utilAST.addChild(assignmentType_AST);
+								setVarType(varName_AST.getText(),varType_AST.getText());
+								AST equalCopy_AST = (AST) astFactory.dupList(equal_AST);
+								AST initValueCopy_AST = (AST) astFactory.dupList(initValue_AST);
+								AST varNameList_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST)).add(astFactory.create(IDENT,varName_AST.getText())));
+								utilAST.addChild(varNameList_AST);
+								utilAST.addChild(equalCopy_AST);
+								utilAST.addChild(initValueCopy_AST);
 								WScriptParser.varAccessTypes[(currentClassName+"."+varName_AST.getText()).ToUpper()] = WScriptParser.currentAccessType;
 								varName_AST = (AST)varName_AST.getNextSibling();
 							}
 							variableDeclaration_AST = utilAST;
 						}
 						else {
-							variableDeclaration_AST=astFactory.make( (new ASTArray(5)).add(aa_AST).add(id_AST).add(z_AST).add(id2_AST).add(result_AST));
+							variableDeclaration_AST=astFactory.make( (new ASTArray(5)).add(vardecl_AST).add(varType_AST).add(varNames_AST).add(equal_AST).add(initValue_AST));
 						}
 					}
 					currentAST.root = variableDeclaration_AST;
@@ -263,7 +263,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 		AST functionPreDefinition_AST = null;
 		AST id_AST = null;
 		AST id2_AST = null;
-		AST id3_AST = null;
+		AST resultType_AST = null;
 		AST id_types_AST = null;
 		
 		try {      // for error handling
@@ -405,7 +405,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			resultType(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing ) {
-				id3_AST = returnAST;
+				resultType_AST = returnAST;
 				astFactory.addASTChild(currentAST, returnAST);
 			}
 			currentAST = __currentAST309;
@@ -413,7 +413,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			_t = _t.getNextSibling();
 			if ( 0 == inputState.guessing ) {
 				setFunctionAccessType(id_AST.getText(), WScriptParser.currentAccessType);
-				setFunctionResultType(id_AST.getText(), id3_AST.getText());
+				setFunctionResultType(id_AST.getText(), resultType_AST.getText());
 			}
 			functionPreDefinition_AST = currentAST.root;
 		}
@@ -950,14 +950,14 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 		AST vdp2_AST = null;
 		AST b_AST = null;
 		AST b2_AST = null;
-		AST result_AST = null;
+		AST fnResultDecl_AST = null;
 		
 		utilStack.Push(inFunctionDeclaration);
 		inFunctionDeclaration=true;
 		
 		try {      // for error handling
 			h_AST = (_t == ASTNULL) ? null : (AST)_t;
-			result_AST = functionDefinition(_t);
+			fnResultDecl_AST = functionDefinition(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing ) {
 				functionDefinition_AST = returnAST;
@@ -997,9 +997,9 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			if ( 0 == inputState.guessing ) {
 				functionDeclaration_AST = currentAST.root;
 				functionProcedureClassName = (string)utilStack.Pop();
-				if ( result_AST!=null && b2_AST!=null ) {
-					result_AST.setNextSibling(b2_AST.getFirstChild());
-					b2_AST.setFirstChild(result_AST);
+				if ( fnResultDecl_AST!=null && b2_AST!=null ) {
+					fnResultDecl_AST.setNextSibling(b2_AST.getFirstChild());
+					b2_AST.setFirstChild(fnResultDecl_AST);
 					b2_AST.addChild(astFactory.make( (new ASTArray(1)).add(astFactory.create(RETURNSTATEMENT,"fnResult"))));
 				}
 				if ( vdp2_AST!=null ) {
@@ -1057,7 +1057,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 		ASTPair currentAST = new ASTPair();
 		AST constructorDeclaration_AST = null;
 		AST h_AST = null;
-		AST functionDefinition_AST = null;
+		AST constructorDefinition_AST = null;
 		AST vdp_AST = null;
 		AST vdp2_AST = null;
 		AST b_AST = null;
@@ -1068,7 +1068,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			constructorDefinition(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing ) {
-				functionDefinition_AST = returnAST;
+				constructorDefinition_AST = returnAST;
 				astFactory.addASTChild(currentAST, returnAST);
 			}
 			if ( 0==inputState.guessing) {
@@ -1110,10 +1110,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 					vdp2_AST.addChild(b2_AST.getFirstChild());
 					b2_AST.setFirstChild(vdp2_AST.getFirstChild());
 				}
-				if ( !getMainClassName().Equals(functionDefinition_AST.getFirstChild().getText()) ) {
-					addClassVar(functionDefinition_AST.getFirstChild().getText(), "hasUserDefinedConstructor");
+				if ( !getMainClassName().Equals(constructorDefinition_AST.getFirstChild().getText()) ) {
+					addClassVar(constructorDefinition_AST.getFirstChild().getText(), "hasUserDefinedConstructor");
 				}
-				functionDefinition_AST.addChild(baseConstructorParams);
+				constructorDefinition_AST.addChild(baseConstructorParams);
 				baseConstructorParams = null;
 			}
 			constructorDeclaration_AST = currentAST.root;
