@@ -975,7 +975,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 		
 					antlr.collections.AST f = null;
 					antlr.collections.AST v = null;
-					antlr.collections.AST t = null;
+					antlr.collections.AST loopVar_AST = null;
 					antlr.collections.AST iv = null;
 					antlr.collections.AST fv = null;
 					antlr.collections.AST dt = null;
@@ -1001,7 +1001,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			_t = retTree_;
 			if (0 == inputState.guessing)
 			{
-				t = returnAST;
+				loopVar_AST = returnAST;
 				astFactory.addASTChild(currentAST, returnAST);
 			}
 			if (_t == null) _t=ASTNULL;
@@ -1095,11 +1095,11 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					  
 			    if (dt_AST != null )
 					    {
-			        forStatement_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(FOR)).add(astFactory.make( (new antlr.collections.impl.ASTArray(6)).add(astFactory.create(TO)).add(astFactory.dupTree(t)).add(astFactory.dupTree(iv_AST)).add(astFactory.dupTree(t)).add(astFactory.dupTree(fv_AST)).add(astFactory.dupTree(t)))).add(astFactory.dupList( st_AST )));
+			        forStatement_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(FOR)).add(astFactory.make( (new antlr.collections.impl.ASTArray(6)).add(astFactory.create(TO)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(iv_AST)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(fv_AST)).add(astFactory.dupTree(loopVar_AST)))).add(astFactory.dupList( st_AST )));
 					    }
 			    else if (dw_AST != null)
 					    {
-			        forStatement_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(FOR)).add(astFactory.make( (new antlr.collections.impl.ASTArray(6)).add(astFactory.create(DOWNTO)).add(astFactory.dupTree(t)).add(astFactory.dupTree(div_AST)).add(astFactory.dupTree(t)).add(astFactory.dupTree(dfv_AST)).add(astFactory.dupTree(t)))).add(astFactory.dupList( st_AST )));
+			        forStatement_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(FOR)).add(astFactory.make( (new antlr.collections.impl.ASTArray(6)).add(astFactory.create(DOWNTO)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(div_AST)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(dfv_AST)).add(astFactory.dupTree(loopVar_AST)))).add(astFactory.dupList( st_AST )));
 					    }
 			
 			    currentAST.root = forStatement_AST;

@@ -355,11 +355,11 @@ inputState.guessing--;
 										utilAST = (AST)astFactory.make( new ASTArray(1).add(astFactory.create(MULTIASSIGN)));
 										
 										for (; node != null; node = node.getNextSibling()) {
-								 			AST astVar1 = (AST)astFactory.dup( b_AST );
-											AST astVar2 = (AST)astFactory.dupList( e );
-											AST astVar3 = (AST)astFactory.dup( node );
-											AST astVar = (AST)astFactory.make( new ASTArray(3).add(astVar1).add(astVar3).add(astVar2));
-											utilAST.addChild( astVar );
+								 			AST assign_AST = (AST)astFactory.dup( b_AST );
+											AST value_AST = (AST)astFactory.dupList( e );
+											AST target_AST = (AST)astFactory.dup( node );
+											AST targetAssign_AST = (AST)astFactory.make( new ASTArray(3).add(assign_AST).add(target_AST).add(value_AST));
+											utilAST.addChild( targetAssign_AST );
 										}
 										assignmentStatement_AST = utilAST;
 									} else {
@@ -402,13 +402,13 @@ inputState.guessing--;
 		AST o = null;
 		AST p_AST = null;
 		AST h_AST = null;
-		AST d = null;
+		AST nestedCall_AST = null;
 		AST s = null;
-		AST u = null;
+		AST inheritedCall_AST = null;
 		AST v = null;
 		AST w = null;
-		AST x = null;
-		AST z = null;
+		AST procCall_AST = null;
+		AST callee_AST = null;
 				
 		try {      // for error handling
 			bool synPredMatched173 = false;
@@ -451,21 +451,21 @@ inputState.guessing--;
 				procedureStatement(_t);
 				_t = retTree_;
 				if ( 0==inputState.guessing ) {
-					u = returnAST;
+					inheritedCall_AST = returnAST;
 				}
 				currentAST = currentAST2;
 				_t = __t173;
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing ) {
 					
-					v = (AST)astFactory.make(new ASTArray(3).add(s).add(p_AST).add(u));
+					v = (AST)astFactory.make(new ASTArray(3).add(s).add(p_AST).add(inheritedCall_AST));
 					
-					if (((AST)u.getFirstChild()).getText() != null && ((AST)u.getFirstChild()).getText().ToLower().StartsWith("create")) {
+					if (((AST)inheritedCall_AST.getFirstChild()).getText() != null && ((AST)inheritedCall_AST.getFirstChild()).getText().ToLower().StartsWith("create")) {
 						if (baseConstructorParams != null) {
-							if (((AST)u.getFirstChild().getNextSibling()) != null) {
-								baseConstructorParams.addChild(u.getFirstChild().getNextSibling().getFirstChild());
+							if (((AST)inheritedCall_AST.getFirstChild().getNextSibling()) != null) {
+								baseConstructorParams.addChild(inheritedCall_AST.getFirstChild().getNextSibling().getFirstChild());
 							} else
-								baseConstructorParams.addChild(u.getFirstChild().getNextSibling());
+								baseConstructorParams.addChild(inheritedCall_AST.getFirstChild().getNextSibling());
 							
 							v = (AST)astFactory.make(new ASTArray(1).add(astFactory.create(PLACEHOLDER, "base instantiation call")));
 						}
@@ -506,8 +506,8 @@ inputState.guessing--;
 				if ( synPredMatched179 ) {
 					AST __t179 = _t;
 					w = _t==ASTNULL ? null : (AST)_t;
-					x = (AST)astFactory.create(w);
-					astFactory.addASTChild(currentAST,x);
+					procCall_AST = (AST)astFactory.create(w);
+					astFactory.addASTChild(currentAST,procCall_AST);
 					ASTPair currentAST3 = currentAST.copy();
 					currentAST.root = currentAST.child;
 					currentAST.child = null;
@@ -516,7 +516,7 @@ inputState.guessing--;
 					specialVariable(_t);
 					_t = retTree_;
 					if ( 0==inputState.guessing ) {
-						z = returnAST;
+						callee_AST = returnAST;
 						astFactory.addASTChild(currentAST, returnAST);
 					}
 					{
@@ -582,7 +582,7 @@ inputState.guessing--;
 						procedureStatement(_t);
 						_t = retTree_;
 						if ( 0==inputState.guessing ) {
-							d = returnAST;
+							nestedCall_AST = returnAST;
 							astFactory.addASTChild(currentAST, returnAST);
 						}
 						break;
@@ -599,17 +599,17 @@ inputState.guessing--;
 					}
 					if ( 0==inputState.guessing ) {
 						
-						if (d != null && d.Type == INSTANTIATION_CALL) {
-							x.setType(INSTANTIATION_CALL);
-							d.setType(PROC_CALL);
-						} else if (z != null && z.Type == INSTANTIATION_CALL) {
-							x.setType(INSTANTIATION_CALL);
-							z.setType(PROC_CALL);
+						if (nestedCall_AST != null && nestedCall_AST.Type == INSTANTIATION_CALL) {
+							procCall_AST.setType(INSTANTIATION_CALL);
+							nestedCall_AST.setType(PROC_CALL);
+						} else if (callee_AST != null && callee_AST.Type == INSTANTIATION_CALL) {
+							procCall_AST.setType(INSTANTIATION_CALL);
+							callee_AST.setType(PROC_CALL);
 						}
 						
 						//now we know this is a proc call, so don't translate as a variable
-						if (z != null) {
-							addCSFunction(z.getText());
+						if (callee_AST != null) {
+							addCSFunction(callee_AST.getText());
 						}
 						
 					}
