@@ -211,7 +211,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
@@ -249,7 +249,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
@@ -282,7 +282,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
@@ -315,7 +315,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
@@ -418,7 +418,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
@@ -452,7 +452,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
@@ -582,7 +582,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
@@ -642,7 +642,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
@@ -744,36 +744,36 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				declarationStatement_AST = currentAST.root;
 				
 				if (inFunctionProcedure) {
-					if ((object)constantDeclarationPart_AST != null) declarationStatement_AST=constantDeclarationPart_AST;         
-					if ((object)typeDeclarationPart_AST != null) declarationStatement_AST=typeDeclarationPart_AST;         
-					if ((object)variableDeclarationPart_AST != null) declarationStatement_AST=variableDeclarationPart_AST;
+					if (constantDeclarationPart_AST != null) declarationStatement_AST=constantDeclarationPart_AST;         
+					if (typeDeclarationPart_AST != null) declarationStatement_AST=typeDeclarationPart_AST;         
+					if (variableDeclarationPart_AST != null) declarationStatement_AST=variableDeclarationPart_AST;
 					// all inside function procedure - not included to CLASS 
 				} else {
 					utilAST = null;
 					string classMemberName = getMainClassName().ToLower();
-					if ((object)constantDeclarationPart_AST != null) {
+					if (constantDeclarationPart_AST != null) {
 						if (constantDeclarationPart_AST.Type != PLACEHOLDER) utilAST = constantDeclarationPart_AST;
 						else declarationStatement_AST = constantDeclarationPart_AST;
 					}
-					if ((object)typeDeclarationPart_AST != null) {
+					if (typeDeclarationPart_AST != null) {
 						if (typeDeclarationPart_AST.Type != PLACEHOLDER && 
 							(typeDeclarationPart_AST.getFirstChild() == null || typeDeclarationPart_AST.getFirstChild().Type != PLACEHOLDER)) {
 							utilAST = typeDeclarationPart_AST;
 						} else declarationStatement_AST = typeDeclarationPart_AST;         
 					}
-					if ((object)variableDeclarationPart_AST != null) {
+					if (variableDeclarationPart_AST != null) {
 						if (variableDeclarationPart_AST.Type != PLACEHOLDER) utilAST = variableDeclarationPart_AST;
 						else declarationStatement_AST = variableDeclarationPart_AST;
 					}
 					
-					if ((object)procedureAndFunctionDeclarationPart_AST != null) {
+					if (procedureAndFunctionDeclarationPart_AST != null) {
 						if (procedureAndFunctionDeclarationPart_AST.Type != PLACEHOLDER) {
 							utilAST = procedureAndFunctionDeclarationPart_AST;
 							if (null != functionProcedureClassName) classMemberName = functionProcedureClassName.ToLower();
 						} else declarationStatement_AST = procedureAndFunctionDeclarationPart_AST;
 					}
 					
-					if ((object)utilAST != null) {
+					if (utilAST != null) {
 						// add utilAST to the corresponding wscript class (main class with class-level vars or function class)
 						getClassMemberAST(classMemberName).addChild(utilAST);
 					}
@@ -782,7 +782,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				
 				functionProcedureClassName = (string)utilStack.Pop();
 				currentAST.root=declarationStatement_AST;
-				if ((object)declarationStatement_AST != null && null != (object)declarationStatement_AST.getFirstChild()) 
+				if (declarationStatement_AST != null && null != declarationStatement_AST.getFirstChild()) 
 					currentAST.child=declarationStatement_AST.getFirstChild();
 				else
 					currentAST.child= declarationStatement_AST;
@@ -793,7 +793,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
@@ -927,7 +927,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
@@ -1019,7 +1019,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing)
 			{
 				reportError(ex);
-				if (null != (object)_t)
+				if (null != _t)
 				{
 					_t = _t.getNextSibling();
 				}
