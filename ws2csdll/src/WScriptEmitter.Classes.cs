@@ -174,7 +174,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
       {
         AST __t13 = _t;
         f = (_t == ASTNULL) ? null : _t;
-        match(_t,7);
+        match(_t,CLASSMEMBERS);
         _t = _t.getFirstChild();
         {
           // ( ... )*
@@ -917,7 +917,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
       {
         AST __t521 = _t;
         f = (_t == ASTNULL) ? null : _t;
-        match(_t,4);
+        match(_t,BLOCK);
         _t = _t.getFirstChild();
         if ( 0 == inputState.guessing ) {
           tabs++;

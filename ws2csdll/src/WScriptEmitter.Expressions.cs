@@ -743,7 +743,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					{
 						AST __t456 = _t;
 						AST tmp217_AST_in = (AST)_t;
-						match(_t,9);
+						match(_t,PROC_CALL);
 						_t = _t.getFirstChild();
 						AST tmp218_AST_in = (AST)_t;
 						match(_t,INHERITED);
@@ -761,7 +761,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			if ( synPredMatched455 ) {
 				AST __t457 = _t;
 				AST tmp219_AST_in = (AST)_t;
-				match(_t,9);
+				match(_t,PROC_CALL);
 				_t = _t.getFirstChild();
 				inheritedNode = _t;
 				match(_t,INHERITED);
@@ -780,7 +780,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				AST __t458 = _t;
 				AST tmp220_AST_in = (AST)_t;
 				qualifiedNode = _t==ASTNULL ? null :(AST)_t;
-				match(_t,9);
+				match(_t,PROC_CALL);
 				_t = _t.getFirstChild();
 				variableNode = _t==ASTNULL ? null : (AST)_t;
 				variable(_t);

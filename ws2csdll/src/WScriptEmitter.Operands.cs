@@ -402,7 +402,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 		try {      // for error handling
 			AST __t51 = _t;
 			i1 = (AST)_t == ASTNULL ? null : (AST)_t;
-			match(_t,5);
+			match(_t,IDLIST);
 			_t = _t.getFirstChild();
 			{
 			int _cnt53=0;
