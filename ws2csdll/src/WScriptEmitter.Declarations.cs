@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Management;
-using Hashtable = System.Collections.Generic.Dictionary<object, object>;
 using antlr;
 using antlr.collections;
 using antlr.collections.impl;

@@ -1,13 +1,6 @@
 using System;
 
 using System.Windows.Forms;
-using tokenStreamException = antlr.TokenStreamException;
-using tokenStreamIOException = antlr.TokenStreamIOException;
-using tokenStreamRecognitionException = antlr.TokenStreamRecognitionException;
-using tokenStreamRetryException = antlr.TokenStreamRetryException;
-using tokenStream = antlr.TokenStream;
-using tokenStreamHiddenTokenFilter = antlr.TokenStreamHiddenTokenFilter;
-using tokenStreamSelector = antlr.TokenStreamSelector;
 using AST = antlr.collections.AST;
 using ASTFactory = antlr.ASTFactory;
 
