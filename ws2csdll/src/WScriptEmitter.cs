@@ -189,9 +189,9 @@ public partial class WScriptEmitter : antlr.TreeParser
 
     public string getTranslateFile(){
         if (translateFile == null){
-            String x = WScriptParser.translateFileName;
-            if (x != null){
-                string [] tokens = x.Split(",".ToCharArray());
+            String names = WScriptParser.translateFileName;
+            if (names != null){
+                string [] tokens = names.Split(",".ToCharArray());
                 translateFile = tokens[tokens.Length-1];
             }else {
                 translateFile = "WScriptEmitter";
@@ -214,12 +214,12 @@ public partial class WScriptEmitter : antlr.TreeParser
         return m;
     }
 
-	private bool keywordsFileLoaded = false;
-	private Hashtable keywordsTable = null;
+	private bool casedSymbolsLoaded = false;
+	private Hashtable casedSymbolsTable = null;
 
 	protected int level=0;
 
-    private int myTradeDepth = 0;
+    private int traceDepth = 0;
 
 	private string currentClassName = "";
 	
@@ -341,12 +341,12 @@ public partial class WScriptEmitter : antlr.TreeParser
 	 */
 	private string replaceWSConstant(string s){
 		if (s == null || s.Length == 0) return s;  // nothing to do
-		string lowerString = s.ToUpper();
-		if (lowerString.StartsWith("OPTVAR")){
+		string upperString = s.ToUpper();
+		if (upperString.StartsWith("OPTVAR")){
 			return   "(int) OptVar" + s.Substring(6) + ".Value" ; 
-		}else if (lowerString == "13"){ // newline
+		}else if (upperString == "13"){ // newline
 			return "\"\\n\"" ;
-		}else return "WL_" + lowerString;
+		}else return "WL_" + upperString;
 	}
 
 	/** replaces WL keywords such as comparitors (=,<>,:) into C# equivs */
@@ -365,9 +365,9 @@ public partial class WScriptEmitter : antlr.TreeParser
 		return s;
 	}
 
-	private void loadKeywords(){
-		keywordsTable = WScriptParser.casedSymbols;
-		keywordsFileLoaded=true;
+	private void loadCasedSymbols(){
+		casedSymbolsTable = WScriptParser.casedSymbols;
+		casedSymbolsLoaded=true;
 	}
   
 	/** return case sensitive string based on given one 
@@ -375,10 +375,10 @@ public partial class WScriptEmitter : antlr.TreeParser
 	 */
 	public string getCasedSymbol(String symbol){
 		if (symbol == null) return symbol;
-		if (!keywordsFileLoaded)  loadKeywords();
-		if (keywordsTable.ContainsKey(symbol.ToLower())) return (String)keywordsTable[symbol.ToLower()];
+		if (!casedSymbolsLoaded)  loadCasedSymbols();
+		if (casedSymbolsTable.ContainsKey(symbol.ToLower())) return (String)casedSymbolsTable[symbol.ToLower()];
 		else { // add the word to the internal keyword table, make it 1st use word cased
-				keywordsTable.Add(symbol.ToLower(), symbol);
+				casedSymbolsTable.Add(symbol.ToLower(), symbol);
 				return symbol;
 		}
 	}
@@ -426,10 +426,7 @@ public partial class WScriptEmitter : antlr.TreeParser
         else if (str.Equals(""))
             return "";
   
-        StringBuilder rt = new StringBuilder("");
-        string s = str.Replace(replaceThis, withThis);        
-        rt.Append(s);
-		return rt.ToString();
+		return str.Replace(replaceThis, withThis);
     }
 
 	public static string escapeBackslashes(string oldString){
@@ -514,18 +511,18 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     override public void traceIn(string rname, antlr.collections.AST t){
-        myTradeDepth++;
-        for (int i = 0; i < myTradeDepth;i++)
+        traceDepth++;
+        for (int i = 0; i < traceDepth;i++)
         System.Console.Write(" ");
         base.traceIn(rname, t);
     }
 
 
     override public void traceOut(string rname, antlr.collections.AST t){
-        for (int i = 0; i < myTradeDepth;i++)
+        for (int i = 0; i < traceDepth;i++)
         System.Console.Write(" ");
         base.traceOut(rname, t);
-        myTradeDepth--;
+        traceDepth--;
     }
 
 
@@ -622,8 +619,7 @@ public partial class WScriptEmitter : antlr.TreeParser
    }
 
    public bool isFunctionCall(string varName){
-	 bool ret = isFunctionCall2(varName);
-	 return ret;
+	 return isFunctionCall2(varName);
    }
 
    public bool isFunctionCall2(string varName){
@@ -654,8 +650,7 @@ public partial class WScriptEmitter : antlr.TreeParser
    }
 
    public bool isGlobalVar(string varName){
-		bool ret= isGlobalVar2(varName);
-		return ret;
+		return isGlobalVar2(varName);
    }
 
    public bool isGlobalVar2(string varName){
@@ -719,7 +714,6 @@ public partial class WScriptEmitter : antlr.TreeParser
 		printNewLine("");
 		printNewLine("#region .cs includes ");
 		IEnumerator keys = classCSIncludes.Keys.GetEnumerator();
-		String keyName = null;
 		while(keys.MoveNext()){
 			printCSInclude((String) keys.Current);
 		}
