@@ -9,9 +9,9 @@ public partial class WScriptEmitter : antlr.TreeParser {
   public void classType(AST _t) {
     AST  classType_AST_in = _t;
     AST f = null;
-    AST k = null;
+    AST className = null;
     AST r = null;
-    AST s = null;
+    AST parentName = null;
     AST t = null;
 
     try {      // for error handling
@@ -20,7 +20,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
         f = (_t == ASTNULL) ? null : _t;
         match(_t,CLASSDECL);
         _t = _t.getFirstChild();
-        k = _t;
+        className = _t;
         match(_t,IDENT);
         _t = _t.getNextSibling();
         r = _t;
@@ -28,7 +28,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
         _t = _t.getNextSibling();
         if ( 0 == inputState.guessing ) {
           baseClass = "object";
-          if (getMainClassName().Equals(k.getText())) {
+          if (getMainClassName().Equals(className.getText())) {
             baseClass = WLSuperClass;
           }
         }
@@ -44,11 +44,11 @@ public partial class WScriptEmitter : antlr.TreeParser {
           }
           case IDENT:
           {
-            s = _t;
+            parentName = _t;
             match(_t,IDENT);
             _t = _t.getNextSibling();
             if ( 0 == inputState.guessing ) {
-              baseClass = getCasedSymbol(s.getText());
+              baseClass = getCasedSymbol(parentName.getText());
             }
             break;
           }
@@ -64,18 +64,18 @@ public partial class WScriptEmitter : antlr.TreeParser {
           }
         }
         if ( 0 == inputState.guessing ) {
-          if(!WScriptParser.noGlobal || !getMainClassName().Equals(k.getText())) {
-            printNewLine("#region "+getCasedSymbol(k.getText()));
+          if(!WScriptParser.noGlobal || !getMainClassName().Equals(className.getText())) {
+            printNewLine("#region "+getCasedSymbol(className.getText()));
             dumpHidden(f);
             dumpHidden(r);
             if(baseClass != null && baseClass.ToLower() == "tobject") baseClass = "object";
             print("public class ");
-            print(k);
+            print(className);
             tabs++;
             if(baseClass!="object") print(" : "+baseClass+" ");
             printNewLine("{");
           }
-          currentClassName = getCasedSymbol(k.getText());
+          currentClassName = getCasedSymbol(className.getText());
         }
         {
           // ( ... )*
@@ -136,12 +136,12 @@ public partial class WScriptEmitter : antlr.TreeParser {
         classTypePart(_t);
         _t = retTree_;
         if ( 0 == inputState.guessing ) {
-          if(!WScriptParser.noGlobal || !getMainClassName().Equals(k.getText())) {
+          if(!WScriptParser.noGlobal || !getMainClassName().Equals(className.getText())) {
             tabs--;
             printNewLine("");
-            print("} //end class ");print(k);
+            print("} //end class ");print(className);
             printNewLine("");
-            printNewLine("#endregion "+getCasedSymbol(k.getText()));
+            printNewLine("#endregion "+getCasedSymbol(className.getText()));
             printNewLine("");
           }
         }
@@ -408,12 +408,12 @@ public partial class WScriptEmitter : antlr.TreeParser {
     AST  propertyDeclaration_AST_in = _t;
     AST f = null;
     AST k = null;
-    AST r = null;
-    AST s = null;
-    AST t = null;
-    AST af = null;
-    AST ag = null;
-    AST ah = null;
+    AST propertyName = null;
+    AST indexName = null;
+    AST indexType = null;
+    AST propertyType = null;
+    AST readName = null;
+    AST writeName = null;
 
     try {      // for error handling
       {
@@ -454,7 +454,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
           }
           }
         }
-        r = (_t == ASTNULL) ? null : _t;
+        propertyName = (_t == ASTNULL) ? null : _t;
         identifier(_t);
         _t = retTree_;
         {
@@ -481,13 +481,13 @@ public partial class WScriptEmitter : antlr.TreeParser {
             AST tmp1_AST_in = _t;
             match(_t,LBRACK);
             _t = _t.getNextSibling();
-            s = (_t == ASTNULL) ? null : _t;
+            indexName = (_t == ASTNULL) ? null : _t;
             identifier(_t);
             _t = retTree_;
             AST tmp2_AST_in = _t;
             match(_t,COLON);
             _t = _t.getNextSibling();
-            t = (_t == ASTNULL) ? null : _t;
+            indexType = (_t == ASTNULL) ? null : _t;
             type(_t);
             _t = retTree_;
             AST tmp3_AST_in = _t;
@@ -501,20 +501,20 @@ public partial class WScriptEmitter : antlr.TreeParser {
           }
           }
         }
-        af = (_t == ASTNULL) ? null : _t;
+        propertyType = (_t == ASTNULL) ? null : _t;
         type(_t);
         _t = retTree_;
         if ( 0==inputState.guessing ) {
           
           mute = false;
-          print(af);
+          print(propertyType);
           print(" ");
-          print(r);
-          if(s!=null) {
+          print(propertyName);
+          if(indexName!=null) {
             print("[");
-            print(t);
+            print(indexType);
             print(" ");
-            print(s);
+            print(indexName);
             print("]");
           }
           tabs++;
@@ -530,18 +530,18 @@ public partial class WScriptEmitter : antlr.TreeParser {
             AST tmp4_AST_in = _t;
             match(_t,PROPERTYREADVAR);
             _t = _t.getNextSibling();
-            ag = _t;
+            readName = _t;
             match(_t,IDENT);
             _t = _t.getNextSibling();
             if ( 0==inputState.guessing ) {
               print("get ");
               print("{ ");
               print("return ");
-              print(ag);
-              if (isFunctionCall(ag.getText()) && s == null) print("()");
-              if(s!=null) {
+              print(readName);
+              if (isFunctionCall(readName.getText()) && indexName == null) print("()");
+              if(indexName!=null) {
                 print("(");
-                print(s);
+                print(indexName);
                 print(")");
               }
               print("; ");
@@ -569,23 +569,23 @@ public partial class WScriptEmitter : antlr.TreeParser {
             AST tmp5_AST_in = _t;
             match(_t,PROPERTYWRITEVAR);
             _t = _t.getNextSibling();
-            ah = _t;
+            writeName = _t;
             match(_t,IDENT);
             _t = _t.getNextSibling();
             if ( 0==inputState.guessing ) {
               print("set ");
               print("{ ");
-              print(ah);
-              if (s != null)
+              print(writeName);
+              if (indexName != null)
               {
                 print("(");
-                print(s);
-                print(isFunctionCall(ah.getText()) ? ", " : ")");
+                print(indexName);
+                print(isFunctionCall(writeName.getText()) ? ", " : ")");
                 
               }
-              if (isFunctionCall(ah.getText()))
+              if (isFunctionCall(writeName.getText()))
               {
-                print(s == null ? "(value);" : "value);");
+                print(indexName == null ? "(value);" : "value);");
                 
               }
               else
