@@ -1172,7 +1172,7 @@ public partial class WScriptEmitter : antlr.TreeParser
         AST variableDeclaration_AST_in = (AST)_t;
         AST vd = null;
         AST nw = null;
-        AST t = null;
+        AST varType = null;
         AST il1 = null;
         AST il2 = null;
         AST i2 = null;
@@ -1271,7 +1271,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                     throw new NoViableAltException(_t);
                 }
                  }
-                t = (_t == ASTNULL) ? null : (AST)_t;
+                varType = (_t == ASTNULL) ? null : (AST)_t;
                 type(_t);
                 _t = retTree_;
                 
@@ -1290,7 +1290,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 
                 if(0 == inputState.guessing)
                   {
-                  	    scoper.addVar(il1, t);
+                  	    scoper.addVar(il1, varType);
                   }
                 
                 if (null == _t)
@@ -1329,7 +1329,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                   	if(i2 == null) 
                   	  {
                   	        print(" = ");
-                  	        print(defaultValue(t.getText()));
+                  	        print(defaultValue(varType.getText()));
                   	    }
                   }
                 for (;;)
@@ -1350,7 +1350,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                         
                         if(0 == inputState.guessing)
                           {
-                          	    scoper.addVar(e1, t);
+                          	    scoper.addVar(e1, varType);
                           }
                         
                         if (null == _t)
@@ -1389,7 +1389,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                           	if(i1 == null) 
                           		{
                           	        print(" = ");
-                          	        print(defaultValue(t.getText()));
+                          	        print(defaultValue(varType.getText()));
                           	    }
                           }
                     }

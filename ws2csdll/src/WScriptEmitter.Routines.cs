@@ -287,7 +287,7 @@ inputState.guessing--;
 		AST cls_l = null;
 		AST f_r = null;
 		AST virt = null;
-		AST interfaceName = null;
+		AST className = null;
 		AST ovrid = null;
 		AST fullname = null;
 		AST virt2 = null;
@@ -486,8 +486,8 @@ inputState.guessing--;
 				}
 				}
 				}
-				interfaceName = _t==ASTNULL ? null : (AST)_t;
-				AST interfaceName_AST_in = (AST)_t;
+				className = _t==ASTNULL ? null : (AST)_t;
+				AST className_AST_in = (AST)_t;
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
 				AST tmp37_AST_in = (AST)_t;
@@ -698,7 +698,7 @@ inputState.guessing--;
 		
 		AST constructorDefinition_AST_in = (AST)_t;
 		AST cnstrct = null;
-		AST interfaceName = null;
+		AST className = null;
 		AST cn = null;
 		
 		try {      // for error handling
@@ -713,8 +713,8 @@ inputState.guessing--;
 								print("public ");
 							
 			}
-			interfaceName = _t==ASTNULL ? null : (AST)_t;
-			AST interfaceName_AST_in = (AST)_t;
+			className = _t==ASTNULL ? null : (AST)_t;
+			AST className_AST_in = (AST)_t;
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
 			AST tmp39_AST_in = (AST)_t;
@@ -722,7 +722,7 @@ inputState.guessing--;
 			_t = _t.getNextSibling();
 			if (0 == inputState.guessing) {
 				
-									print(interfaceName);
+									print(className);
 								
 			}
 			cn = _t==ASTNULL ? null : (AST)_t;
@@ -864,7 +864,7 @@ inputState.guessing--;
 		
 		AST destructorDefinition_AST_in = (AST)_t;
 		AST dstrct = null;
-		AST interfaceName = null;
+		AST className = null;
 		AST name = null;
 		
 		try {      // for error handling
@@ -879,8 +879,8 @@ inputState.guessing--;
 								print("public ~ ");
 							
 			}
-			interfaceName = _t==ASTNULL ? null : (AST)_t;
-			AST interfaceName_AST_in = (AST)_t;
+			className = _t==ASTNULL ? null : (AST)_t;
+			AST className_AST_in = (AST)_t;
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
 			AST tmp43_AST_in = (AST)_t;
@@ -888,7 +888,7 @@ inputState.guessing--;
 			_t = _t.getNextSibling();
 			if (0 == inputState.guessing) {
 				
-									print(interfaceName);
+									print(className);
 								
 			}
 			name = _t==ASTNULL ? null : (AST)_t;

@@ -127,10 +127,10 @@ public 	partial class WScriptEmitter : TreeParser
 					{
 						print(" = ");
 						inAssignmentLHS = false;
-						bool stringDuePlus = false;
+						bool seriesReference = false;
 						if (procedureAssign.getFirstChild() != null && procedureAssign.getFirstChild().getFirstChild() != null && procedureAssign.getFirstChild().getFirstChild().getText()=="@")
-							stringDuePlus = true;
-						if (!stringDuePlus && isBaseType(scoper.findVar(procedureAssign.getFirstChild()))) {
+							seriesReference = true;
+						if (!seriesReference && isBaseType(scoper.findVar(procedureAssign.getFirstChild()))) {
 							print("("); print(replaceKeywords(scoper.findVar(procedureAssign.getFirstChild()))); print(")");
 						}
 					}

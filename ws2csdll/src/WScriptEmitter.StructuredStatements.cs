@@ -157,7 +157,7 @@ public void ifStatement(antlr.collections.AST _t) {
 				
 				tabs++;
 				WriteLine("default: ");
-				boolVar = false;
+				caseRangePrinted = false;
 				
 			}
 			{    // ( ... )*
@@ -185,7 +185,7 @@ public void ifStatement(antlr.collections.AST _t) {
 				{
 					if ( 0 == inputState.guessing )
 					{
-						if (boolVar) print("else ");
+						if (caseRangePrinted) print("else ");
 					}
 					statements(_t);
 					_t = retTree_;
@@ -206,7 +206,7 @@ public void ifStatement(antlr.collections.AST _t) {
 				
 				tabs--;
 				WriteLine("break;");
-				boolVar = false;
+				caseRangePrinted = false;
 				
 			}
 			if ( 0 == inputState.guessing )
@@ -414,7 +414,7 @@ public void ifStatement(antlr.collections.AST _t) {
 					_t = retTree_;
 					if ( 0 == inputState.guessing )
 					{
-						boolVar = true;
+						caseRangePrinted = true;
 					}
 					break;
 				}

@@ -531,7 +531,7 @@ public partial class WScriptEmitter : antlr.TreeParser
 	private string _baseClass = null;
 
 	private AST caseVar = null;
-	private bool boolVar = false;
+	private bool caseRangePrinted = false;
 	private bool instantiationParameterList = false;
 	private bool inFunctionDeclaration = false;
 	private bool inATVariable = false;
