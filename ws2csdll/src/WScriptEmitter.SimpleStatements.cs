@@ -979,12 +979,12 @@ public 	partial class WScriptEmitter : TreeParser
 				_t = _t.getNextSibling();
 				if(0==inputState.guessing)
 				{
-					string[] buf = optVarNode.getText().Split(";".ToCharArray());
-					print("SetOptVar(" + buf[0] + ",");
-					if (buf.Length > 1 && buf[1].Length > 0) print(buf[1] + ","); else print("0,");
-					if (buf.Length > 2 && buf[2].Length > 0) print(buf[2] + ","); else print("0,");
-					if (buf.Length > 3 && buf[3].Length > 0) print(buf[3] + ","); else print("0,");
-					if (buf.Length > 4 && buf[4].Length > 0) print(buf[4]); else print("0");
+					string[] fields = optVarNode.getText().Split(";".ToCharArray());
+					print("SetOptVar(" + fields[0] + ",");
+					if (fields.Length > 1 && fields[1].Length > 0) print(fields[1] + ","); else print("0,");
+					if (fields.Length > 2 && fields[2].Length > 0) print(fields[2] + ","); else print("0,");
+					if (fields.Length > 3 && fields[3].Length > 0) print(fields[3] + ","); else print("0,");
+					if (fields.Length > 4 && fields[4].Length > 0) print(fields[4]); else print("0");
 					print(");");
 					print(" /** {#" + optVarNode.getText()); WriteLine("} **/");
 				}
