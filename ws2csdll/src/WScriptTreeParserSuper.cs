@@ -8,7 +8,6 @@
 	using System.Collections;
 	using System.Collections.Specialized;
     using System.Collections.Generic;
-    using CollectionUtil = antlr.CollectionUtil;
 	
 	using AST = antlr.collections.AST;
 	using ASTPair = antlr.ASTPair;
