@@ -12,12 +12,12 @@ public partial class WScriptEmitter : antlr.TreeParser
 	/*------------------   G r a m m a r   -------------------*/
 	
     public void constantDefinition(AST _t) {
-        AST constantDefinition_AST_in = (AST)_t;
+        AST constantDefinition_AST_in = _t;
         AST i0 = null;
         
         try {      // for error handling
             AST __t57 = _t;
-            i0 = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+            i0 = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
             match(_t,IDENT);
             _t = _t.getFirstChild();
             
@@ -46,16 +46,16 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void constantDefinition2(AST _t) {
-        AST constantDefinition2_AST_in = (AST)_t;
+        AST constantDefinition2_AST_in = _t;
         AST cb = null;
         AST i = null;
         
         try {      // for error handling
             AST __t67 = _t;
-            cb = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+            cb = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
             match(_t,EQUAL);
             _t = _t.getFirstChild();
-            i = (AST)_t;
+            i = _t;
             match(_t,IDENT);
             _t = _t.getNextSibling();
             
@@ -90,7 +90,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void typeDefinition(AST _t) {
-        AST typeDefinition_AST_in = (AST)_t;
+        AST typeDefinition_AST_in = _t;
         AST td = null;
         AST i2 = null;
         AST p = null;
@@ -124,7 +124,7 @@ public partial class WScriptEmitter : antlr.TreeParser
             {
                 AST __t59 = _t;
                 
-                td = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+                td = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
                 match(_t,TYPEDECL);
                 _t = _t.getFirstChild();
                 
@@ -166,7 +166,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 case FUNCTION_LIT:
                 {
                     AST __t68 = _t;
-                    rt = (AST)_t;
+                    rt = _t;
                     match(_t,FUNCTION_LIT);
                     _t = _t.getFirstChild();
                     
@@ -216,7 +216,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                       	    WriteLine(");");
                       }
                     
-                    ft = (_t == ASTNULL) ? null : (AST)_t;
+                    ft = (_t == ASTNULL) ? null : _t;
                     mute = true; // printed above
                     resultType(_t);
                     mute = false;
@@ -228,7 +228,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 case PROCEDURE_LIT:
                 {
                     AST __t69 = _t;
-                    p = (AST)_t;
+                    p = _t;
                     match(_t,PROCEDURE_LIT);
                     _t = _t.getFirstChild();
                     
@@ -298,13 +298,13 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void recordType(AST _t) {
-        AST recordType_AST_in = (AST)_t;
+        AST recordType_AST_in = _t;
         AST r = null;
         
         try {      // for error handling
             AST __t64 = _t;
             
-            r = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+            r = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
             match(_t,RECORD);
             _t = _t.getFirstChild();
             
@@ -339,7 +339,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void type(AST _t) {
-        AST type_AST_in = (AST)_t;
+        AST type_AST_in = _t;
         AST absolutepointer = null;
         AST i = null;
         
@@ -372,7 +372,7 @@ public partial class WScriptEmitter : antlr.TreeParser
             {
                 AST __t61 = _t;
                 
-                absolutepointer = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+                absolutepointer = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
                 match(_t,POINTER);
                 _t = _t.getFirstChild();
                 
@@ -397,10 +397,10 @@ public partial class WScriptEmitter : antlr.TreeParser
                     try {
                         {
                         AST __t68 = _t;
-                        AST tmp62_AST_in = (AST)_t;
+                        AST tmp62_AST_in = _t;
                         match(_t,DOTDOT);
                         _t = _t.getFirstChild();
-                        AST tmp63_AST_in = (AST)_t;
+                        AST tmp63_AST_in = _t;
                         match(_t,PLACEHOLDER);
                         _t = _t.getNextSibling();
                         _t = __t68;
@@ -417,10 +417,10 @@ public partial class WScriptEmitter : antlr.TreeParser
                 if ( synPredMatched62 )
                 {
                     AST __t73 = _t;
-                    AST tmp64_AST_in = (AST)_t;
+                    AST tmp64_AST_in = _t;
                     match(_t,DOTDOT);
                     _t = _t.getFirstChild();
-                    AST tmp65_AST_in = (AST)_t;
+                    AST tmp65_AST_in = _t;
                     match(_t,PLACEHOLDER);
                     _t = _t.getNextSibling();
                     _t = __t73;
@@ -429,7 +429,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 else if ((_t.Type == DOTDOT)) {
                     AST __t74 = _t;
                     
-                    i = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+                    i = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
                     match(_t,DOTDOT);
                     _t = _t.getFirstChild();
                     constant(_t);
@@ -474,13 +474,13 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void formalParameterList(AST _t) {
-        AST formalParameterList_AST_in = (AST)_t;
+        AST formalParameterList_AST_in = _t;
         AST argdecls = null;
         
         try {      // for error handling
             AST __t90 = _t;
             
-            argdecls = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+            argdecls = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
             match(_t,ARGDECLS);
             _t = _t.getFirstChild();
             if (null == _t)
@@ -533,7 +533,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void resultType(AST _t) {
-        AST resultType_AST_in = (AST)_t;
+        AST resultType_AST_in = _t;
         
         try {      // for error handling
             if (null == _t)
@@ -580,14 +580,14 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void constructorPreDefinition(AST _t) {
-        AST constructorPreDefinition_AST_in = (AST)_t;
+        AST constructorPreDefinition_AST_in = _t;
         AST constructor = null;
         AST i = null;
         
         try {      // for error handling
             AST __t65 = _t;
             
-            constructor = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+            constructor = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
             match(_t,CONSTRUCTOR);
             _t = _t.getFirstChild();
             
@@ -604,7 +604,7 @@ public partial class WScriptEmitter : antlr.TreeParser
             {
             case CLASS:
             {
-                AST tmp69_AST_in = (AST)_t;
+                AST tmp69_AST_in = _t;
                 match(_t,CLASS);
                 _t = _t.getNextSibling();
                 
@@ -635,7 +635,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 _t = ASTNULL;
             if ((_t.Type == VIRTUAL))
             {
-                AST tmp70_AST_in = (AST)_t;
+                AST tmp70_AST_in = _t;
                 match(_t,VIRTUAL);
                 _t = _t.getNextSibling();
                 
@@ -645,7 +645,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                   }
             }
             else if ((_t.Type == OVERRIDE)) {
-                AST tmp71_AST_in = (AST)_t;
+                AST tmp71_AST_in = _t;
                 match(_t,OVERRIDE);
                 _t = _t.getNextSibling();
                 
@@ -667,7 +667,7 @@ public partial class WScriptEmitter : antlr.TreeParser
             {
             case VIRTUAL:
             {
-                AST tmp72_AST_in = (AST)_t;
+                AST tmp72_AST_in = _t;
                 match(_t,VIRTUAL);
                 _t = _t.getNextSibling();
                 
@@ -686,7 +686,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 throw new NoViableAltException(_t);
             }
              }
-            i = (AST)_t;
+            i = _t;
             match(_t,IDENT);
             _t = _t.getNextSibling();
             
@@ -737,13 +737,13 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void privateDeclarations(AST _t) {
-        AST privateDeclarations_AST_in = (AST)_t;
+        AST privateDeclarations_AST_in = _t;
         AST privatedecl = null;
         
         try {      // for error handling
             AST __t77 = _t;
             
-            privatedecl = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+            privatedecl = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
             match(_t,PRIVATEDECL);
             _t = _t.getFirstChild();
             
@@ -827,13 +827,13 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void protectedDeclarations(AST _t) {
-        AST protectedDeclarations_AST_in = (AST)_t;
+        AST protectedDeclarations_AST_in = _t;
         AST protecteddecl = null;
         
         try {      // for error handling
             AST __t78 = _t;
             
-            protecteddecl = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+            protecteddecl = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
             match(_t,PROTECTEDDECL);
             _t = _t.getFirstChild();
             
@@ -916,13 +916,13 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void publicDeclarations(AST _t) {
-        AST publicDeclarations_AST_in = (AST)_t;
+        AST publicDeclarations_AST_in = _t;
         AST publicdecl = null;
         
         try {      // for error handling
             AST __t83 = _t;
             
-            publicdecl = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+            publicdecl = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
             match(_t,PUBLICDECL);
             _t = _t.getFirstChild();
             
@@ -1005,11 +1005,11 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void classTypePart(AST _t) {
-        AST classTypePart_AST_in = (AST)_t;
+        AST classTypePart_AST_in = _t;
         
         try {      // for error handling
             AST __t172 = _t;
-            AST tmp76_AST_in = (AST)_t;
+            AST tmp76_AST_in = _t;
             match(_t,CLASSMEMBERS);
             _t = _t.getFirstChild();
             for (;;)
@@ -1049,7 +1049,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void privatePublicDefinitions(AST _t) {
-        AST privatePublicDefinitions_AST_in = (AST)_t;
+        AST privatePublicDefinitions_AST_in = _t;
         
         try {      // for error handling
             if (null == _t)
@@ -1098,7 +1098,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void privatePublicPreDefinitions(AST _t) {
-        AST privatePublicPreDefinitions_AST_in = (AST)_t;
+        AST privatePublicPreDefinitions_AST_in = _t;
         
         try {      // for error handling
             if (null == _t)
@@ -1169,7 +1169,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void variableDeclaration(AST _t) {
-        AST variableDeclaration_AST_in = (AST)_t;
+        AST variableDeclaration_AST_in = _t;
         AST vd = null;
         AST nw = null;
         AST varType = null;
@@ -1190,11 +1190,11 @@ public partial class WScriptEmitter : antlr.TreeParser
                 try {
                     {
                     AST __t158 = _t;
-                    AST tmp77_AST_in = (AST)_t;
+                    AST tmp77_AST_in = _t;
                     match(_t,VARDECL);
                     _t = _t.getFirstChild();
                     AST __t160 = _t;
-                    AST tmp78_AST_in = (AST)_t;
+                    AST tmp78_AST_in = _t;
                     match(_t,ARRAY);
                     _t = _t.getFirstChild();
                     type(_t);
@@ -1224,7 +1224,7 @@ public partial class WScriptEmitter : antlr.TreeParser
             else if ((_t.Type == VARDECL)) {
                 AST __t153 = _t;
                 
-                vd = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+                vd = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
                 match(_t,VARDECL);
                 _t = _t.getFirstChild();
                 
@@ -1239,7 +1239,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 {
                 case NEW:
                 {
-                    nw = (AST)_t;
+                    nw = _t;
                     match(_t,NEW);
                     _t = _t.getNextSibling();
                     
@@ -1271,7 +1271,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                     throw new NoViableAltException(_t);
                 }
                  }
-                varType = (_t == ASTNULL) ? null : (AST)_t;
+                varType = (_t == ASTNULL) ? null : _t;
                 type(_t);
                 _t = retTree_;
                 
@@ -1284,7 +1284,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                   	    renameDups = true;
                   }
                 
-                il1 = (_t == ASTNULL) ? null : (AST)_t;
+                il1 = (_t == ASTNULL) ? null : _t;
                 identifierList(_t);
                 _t = retTree_;
                 
@@ -1308,7 +1308,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                       	    print(" = ");
                       }
                     
-                    i2 = (_t == ASTNULL) ? null : (AST)_t;
+                    i2 = (_t == ASTNULL) ? null : _t;
                     expression(_t);
                     _t = retTree_;
                     break;
@@ -1344,7 +1344,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                           	    print(", ");
                           }
                         
-                        e1 = (_t == ASTNULL) ? null : (AST)_t;
+                        e1 = (_t == ASTNULL) ? null : _t;
                         identifierList(_t);
                         _t = retTree_;
                         
@@ -1368,7 +1368,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                               	    print(" = ");
                               }
                             
-                            i1 = (_t == ASTNULL) ? null : (AST)_t;
+                            i1 = (_t == ASTNULL) ? null : _t;
                             expression(_t);
                             _t = retTree_;
                             break;
@@ -1427,7 +1427,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
 
     public void functionPreDefinition(AST _t) {
-        AST functionPreDefinition_AST_in = (AST)_t;
+        AST functionPreDefinition_AST_in = _t;
         AST function = null;
         AST i = null;
         AST resulttype = null;
@@ -1435,7 +1435,7 @@ public partial class WScriptEmitter : antlr.TreeParser
         try {      // for error handling
             AST __t103 = _t;
             
-            function = (antlr.TreeParser.ASTNULL == _t) ? null : (AST)_t;
+            function = (antlr.TreeParser.ASTNULL == _t) ? null : _t;
             match(_t,FUNCTION_LIT);
             _t = _t.getFirstChild();
             
@@ -1452,7 +1452,7 @@ public partial class WScriptEmitter : antlr.TreeParser
             {
             case CLASS:
             {
-                AST tmp89_AST_in = (AST)_t;
+                AST tmp89_AST_in = _t;
                 match(_t,CLASS);
                 _t = _t.getNextSibling();
                 
@@ -1483,7 +1483,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 _t = ASTNULL;
             if ((_t.Type == VIRTUAL))
             {
-                AST tmp90_AST_in = (AST)_t;
+                AST tmp90_AST_in = _t;
                 match(_t,VIRTUAL);
                 _t = _t.getNextSibling();
                 
@@ -1493,7 +1493,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                   }
             }
             else if ((_t.Type == OVERRIDE)) {
-                AST tmp91_AST_in = (AST)_t;
+                AST tmp91_AST_in = _t;
                 match(_t,OVERRIDE);
                 _t = _t.getNextSibling();
                 
@@ -1515,7 +1515,7 @@ public partial class WScriptEmitter : antlr.TreeParser
             {
             case VIRTUAL:
             {
-                AST tmp92_AST_in = (AST)_t;
+                AST tmp92_AST_in = _t;
                 match(_t,VIRTUAL);
                 _t = _t.getNextSibling();
                 
@@ -1534,7 +1534,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 throw new NoViableAltException(_t);
             }
              }
-            i = (AST)_t;
+            i = _t;
             match(_t,IDENT);
             _t = _t.getNextSibling();
             
@@ -1575,7 +1575,7 @@ public partial class WScriptEmitter : antlr.TreeParser
                 throw new NoViableAltException(_t);
             }
              }
-            resulttype = (_t == ASTNULL) ? null : (AST)_t;
+            resulttype = (_t == ASTNULL) ? null : _t;
             mute = true; // printed above
             resultType(_t);
             mute = false;

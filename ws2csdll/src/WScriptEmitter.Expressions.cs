@@ -5,7 +5,7 @@ using antlr.collections;
 public partial class WScriptEmitter : antlr.TreeParser {
 
 	public void expression(AST _t) {
-		AST expression_AST_in = (AST)_t;
+		AST expression_AST_in = _t;
 		AST equalNode = null;
 		AST equalLeft = null;
 		AST equalRight = null;
@@ -72,14 +72,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case EQUAL:
 			{
 				AST __t35 = _t;
-				equalNode = _t==ASTNULL ? null :(AST)_t;
+				equalNode = _t==ASTNULL ? null :_t;
 				match(_t,EQUAL);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("(");
 				}
-				equalLeft = _t==ASTNULL ? null : (AST)_t;
+				equalLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -87,7 +87,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" == ");
 					dumpHidden(equalNode);
 				}
-				equalRight = _t==ASTNULL ? null : (AST)_t;
+				equalRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -101,14 +101,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case NOT_EQUAL:
 			{
 				AST __t36 = _t;
-				notEqualNode = _t==ASTNULL ? null :(AST)_t;
+				notEqualNode = _t==ASTNULL ? null :_t;
 				match(_t,NOT_EQUAL);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("(");
 				}
-				notEqualLeft = _t==ASTNULL ? null : (AST)_t;
+				notEqualLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -116,7 +116,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" != ");
 					dumpHidden(notEqualNode);
 				}
-				notEqualRight = _t==ASTNULL ? null : (AST)_t;
+				notEqualRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -130,14 +130,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case LESST:
 			{
 				AST __t37 = _t;
-				lessNode = _t==ASTNULL ? null :(AST)_t;
+				lessNode = _t==ASTNULL ? null :_t;
 				match(_t,LESST);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("("); inArithmeticExpression = true;
 				}
-				lessLeft = _t==ASTNULL ? null : (AST)_t;
+				lessLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -145,7 +145,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" < ");
 					dumpHidden(lessNode);
 				}
-				lessRight = _t==ASTNULL ? null : (AST)_t;
+				lessRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -159,14 +159,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case LE:
 			{
 				AST __t38 = _t;
-				lessEqualNode = _t==ASTNULL ? null :(AST)_t;
+				lessEqualNode = _t==ASTNULL ? null :_t;
 				match(_t,LE);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("("); inArithmeticExpression = true;
 				}
-				lessEqualLeft = _t==ASTNULL ? null : (AST)_t;
+				lessEqualLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -174,7 +174,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" <= ");
 					dumpHidden(lessEqualNode);
 				}
-				lessEqualRight = _t==ASTNULL ? null : (AST)_t;
+				lessEqualRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -188,14 +188,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case GE:
 			{
 				AST __t39 = _t;
-				greaterEqualNode = _t==ASTNULL ? null :(AST)_t;
+				greaterEqualNode = _t==ASTNULL ? null :_t;
 				match(_t,GE);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("("); inArithmeticExpression = true;
 				}
-				greaterEqualLeft = _t==ASTNULL ? null : (AST)_t;
+				greaterEqualLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -203,7 +203,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" >= ");
 					dumpHidden(greaterEqualNode);
 				}
-				greaterEqualRight = _t==ASTNULL ? null : (AST)_t;
+				greaterEqualRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -217,14 +217,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case GT:
 			{
 				AST __t40 = _t;
-				greaterNode = _t==ASTNULL ? null :(AST)_t;
+				greaterNode = _t==ASTNULL ? null :_t;
 				match(_t,GT);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("("); inArithmeticExpression = true;
 				}
-				greaterLeft = _t==ASTNULL ? null : (AST)_t;
+				greaterLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -232,7 +232,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" > ");
 					dumpHidden(greaterNode);
 				}
-				greaterRight = _t==ASTNULL ? null : (AST)_t;
+				greaterRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -246,14 +246,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case IN:
 			{
 				AST __t41 = _t;
-				inNode = _t==ASTNULL ? null :(AST)_t;
+				inNode = _t==ASTNULL ? null :_t;
 				match(_t,IN);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("/**");
 				}
-				inLeft = _t==ASTNULL ? null : (AST)_t;
+				inLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -261,7 +261,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print("IN");
 					dumpHidden(inNode);
 				}
-				inRight = _t==ASTNULL ? null : (AST)_t;
+				inRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -275,14 +275,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case PLUS:
 			{
 				AST __t44 = _t;
-				plusNode = _t==ASTNULL ? null :(AST)_t;
+				plusNode = _t==ASTNULL ? null :_t;
 				match(_t,PLUS);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("("); inArithmeticExpression = true;
 				}
-				plusLeft = _t==ASTNULL ? null : (AST)_t;
+				plusLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -290,7 +290,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" + ");
 					dumpHidden(plusNode);
 				}
-				plusRight = _t==ASTNULL ? null : (AST)_t;
+				plusRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -304,14 +304,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case MINUS:
 			{
 				AST __t45 = _t;
-				minusNode = _t==ASTNULL ? null :(AST)_t;
+				minusNode = _t==ASTNULL ? null :_t;
 				match(_t,MINUS);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("("); inArithmeticExpression = true;
 				}
-				minusLeft = _t==ASTNULL ? null : (AST)_t;
+				minusLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -319,7 +319,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" - ");
 					dumpHidden(minusNode);
 				}
-				minusRight = _t==ASTNULL ? null : (AST)_t;
+				minusRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -333,14 +333,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case OR:
 			{
 				AST __t46 = _t;
-				orNode = _t==ASTNULL ? null :(AST)_t;
+				orNode = _t==ASTNULL ? null :_t;
 				match(_t,OR);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("(");
 				}
-				orLeft = _t==ASTNULL ? null : (AST)_t;
+				orLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -348,7 +348,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" || ");
 					dumpHidden(orNode);
 				}
-				orRight = _t==ASTNULL ? null : (AST)_t;
+				orRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -362,14 +362,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case STAR:
 			{
 				AST __t47 = _t;
-				multiplyNode = _t==ASTNULL ? null :(AST)_t;
+				multiplyNode = _t==ASTNULL ? null :_t;
 				match(_t,STAR);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("("); inArithmeticExpression = true;
 				}
-				multiplyLeft = _t==ASTNULL ? null : (AST)_t;
+				multiplyLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -377,7 +377,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" * ");
 					dumpHidden(multiplyNode);
 				}
-				multiplyRight = _t==ASTNULL ? null : (AST)_t;
+				multiplyRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -391,14 +391,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case SLASH:
 			{
 				AST __t48 = _t;
-				divideNode = _t==ASTNULL ? null :(AST)_t;
+				divideNode = _t==ASTNULL ? null :_t;
 				match(_t,SLASH);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("("); inArithmeticExpression = true;
 				}
-				divideLeft = _t==ASTNULL ? null : (AST)_t;
+				divideLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -406,7 +406,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" / ");
 					dumpHidden(divideNode);
 				}
-				divideRight = _t==ASTNULL ? null : (AST)_t;
+				divideRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -420,14 +420,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case DIV:
 			{
 				AST __t49 = _t;
-				intDivideNode = _t==ASTNULL ? null :(AST)_t;
+				intDivideNode = _t==ASTNULL ? null :_t;
 				match(_t,DIV);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("("); inArithmeticExpression = true;
 				}
-				intDivideLeft = _t==ASTNULL ? null : (AST)_t;
+				intDivideLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -435,7 +435,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" / ");
 					dumpHidden(intDivideNode);
 				}
-				intDivideRight = _t==ASTNULL ? null : (AST)_t;
+				intDivideRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -449,14 +449,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case MOD:
 			{
 				AST __t50 = _t;
-				modNode = _t==ASTNULL ? null :(AST)_t;
+				modNode = _t==ASTNULL ? null :_t;
 				match(_t,MOD);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("("); inArithmeticExpression = true;
 				}
-				modLeft = _t==ASTNULL ? null : (AST)_t;
+				modLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -464,7 +464,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" % ");
 					dumpHidden(modNode);
 				}
-				modRight = _t==ASTNULL ? null : (AST)_t;
+				modRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -478,14 +478,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case AND:
 			{
 				AST __t51 = _t;
-				andNode = _t==ASTNULL ? null :(AST)_t;
+				andNode = _t==ASTNULL ? null :_t;
 				match(_t,AND);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
 				{
 					print("(");
 				}
-				andLeft = _t==ASTNULL ? null : (AST)_t;
+				andLeft = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -493,7 +493,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					print(" && ");
 					dumpHidden(andNode);
 				}
-				andRight = _t==ASTNULL ? null : (AST)_t;
+				andRight = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -507,7 +507,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case NOT:
 			{
 				AST __t52 = _t;
-				notNode = _t==ASTNULL ? null :(AST)_t;
+				notNode = _t==ASTNULL ? null :_t;
 				match(_t,NOT);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
@@ -515,7 +515,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					dumpHidden(notNode);
 					print(" ! ");
 				}
-				notOperand = _t==ASTNULL ? null : (AST)_t;
+				notOperand = _t==ASTNULL ? null : _t;
 				expression(_t);
 				_t = retTree_;
 				_t = __t52;
@@ -525,7 +525,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case AS:
 			{
 				AST __t53 = _t;
-				asNode = _t==ASTNULL ? null :(AST)_t;
+				asNode = _t==ASTNULL ? null :_t;
 				match(_t,AS);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
@@ -552,8 +552,8 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case UPLUS:
 			{
 				AST __t55 = _t;
-				AST tmp91_AST_in = (AST)_t;
-				unaryPlusNode = _t==ASTNULL ? null :(AST)_t;
+				AST tmp91_AST_in = _t;
+				unaryPlusNode = _t==ASTNULL ? null :_t;
 				match(_t,UPLUS);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
@@ -574,8 +574,8 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case UMINUS:
 			{
 				AST __t56 = _t;
-				AST tmp92_AST_in = (AST)_t;
-				unaryMinusNode = _t==ASTNULL ? null :(AST)_t;
+				AST tmp92_AST_in = _t;
+				unaryMinusNode = _t==ASTNULL ? null :_t;
 				match(_t,UMINUS);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
@@ -596,14 +596,14 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case PROC_CALL:
 			case INSTANTIATION_CALL:
 			{
-				procedureNode = _t==ASTNULL ? null : (AST)_t;
+				procedureNode = _t==ASTNULL ? null : _t;
 				procedureStatement(_t);
 				_t = retTree_;
 				break;
 			}
 			case WS_CONSTANT:
 			{
-				AST tmp93_AST_in = (AST)_t;
+				AST tmp93_AST_in = _t;
 				constantNode = _t;
 				match(_t,WS_CONSTANT);
 				_t = _t.getNextSibling();
@@ -616,7 +616,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			}
 			case SET:
 			{
-				setNode = _t==ASTNULL ? null : (AST)_t;
+				setNode = _t==ASTNULL ? null : _t;
 				@set(_t);
 				_t = retTree_;
 				break;
@@ -646,7 +646,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case CHR:
 			{
 				AST __t59 = _t;
-				chrNode = _t==ASTNULL ? null :(AST)_t;
+				chrNode = _t==ASTNULL ? null :_t;
 				match(_t,CHR);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing)
@@ -666,7 +666,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			}
 			case STRING_LITERAL:
 			{
-				stringNode = _t==ASTNULL ? null : (AST)_t;
+				stringNode = _t==ASTNULL ? null : _t;
 				stringlit(_t);
 				_t = retTree_;
 				break;
@@ -686,7 +686,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				if ((_t == null) ) _t = ASTNULL;
 				if ((_t.Type == LPAREN)) {
 					AST __t58 = _t;
-					AST tmp94_AST_in = (AST)_t;
+					AST tmp94_AST_in = _t;
 					match(_t,LPAREN);
 					_t = _t.getFirstChild();
 					if (0 == inputState.guessing)
@@ -703,7 +703,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 					_t = _t.getNextSibling();
 				}
 				else if ((tokenSet_4_.member(_t.Type))) {
-					variableNode = _t==ASTNULL ? null : (AST)_t;
+					variableNode = _t==ASTNULL ? null : _t;
 					variable(_t);
 					_t = retTree_;
 				}
@@ -728,7 +728,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 	}
 	
 	public void propertyStatement(AST _t) {
-		AST propertyStatement_AST_in = (AST)_t;
+		AST propertyStatement_AST_in = _t;
 		AST inheritedNode = null;
 		AST qualifiedNode = null;
 		AST variableNode = null;
@@ -742,10 +742,10 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				try {
 					{
 						AST __t456 = _t;
-						AST tmp217_AST_in = (AST)_t;
+						AST tmp217_AST_in = _t;
 						match(_t,PROC_CALL);
 						_t = _t.getFirstChild();
-						AST tmp218_AST_in = (AST)_t;
+						AST tmp218_AST_in = _t;
 						match(_t,INHERITED);
 						_t = _t.getNextSibling();
 						_t = __t456;
@@ -760,7 +760,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			}
 			if ( synPredMatched455 ) {
 				AST __t457 = _t;
-				AST tmp219_AST_in = (AST)_t;
+				AST tmp219_AST_in = _t;
 				match(_t,PROC_CALL);
 				_t = _t.getFirstChild();
 				inheritedNode = _t;
@@ -778,11 +778,11 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			}
 			else if ((_t.Type == PROC_CALL)) {
 				AST __t458 = _t;
-				AST tmp220_AST_in = (AST)_t;
-				qualifiedNode = _t==ASTNULL ? null :(AST)_t;
+				AST tmp220_AST_in = _t;
+				qualifiedNode = _t==ASTNULL ? null :_t;
 				match(_t,PROC_CALL);
 				_t = _t.getFirstChild();
-				variableNode = _t==ASTNULL ? null : (AST)_t;
+				variableNode = _t==ASTNULL ? null : _t;
 				variable(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)

@@ -12,7 +12,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 {
 
 	public void variable(AST _t) {
-		AST variable_AST_in = (AST)_t;
+		AST variable_AST_in = _t;
 		AST lb = null;
 		AST ident = null;
 		AST lb2 = null;
@@ -29,7 +29,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			case LBRACK2:
 			{
 				AST __t274 = _t;
-				b = (AST)_t == ASTNULL ? null : (AST)_t;
+				b = _t == ASTNULL ? null : _t;
 				match(_t,LBRACK2);
 				_t = _t.getFirstChild();
 				variable(_t);
@@ -68,7 +68,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			case DOT:
 			{
 				AST __t272 = _t;
-				c = (AST)_t == ASTNULL ? null : (AST)_t;
+				c = _t == ASTNULL ? null : _t;
 				match(_t,DOT);
 				_t = _t.getFirstChild();
 				variable(_t);
@@ -77,7 +77,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 				{
 					print(c);
 				}
-				ident = (AST)_t;
+				ident = _t;
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing )
@@ -92,7 +92,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			case POINTER:
 			{
 				AST __t290 = _t;
-				d = (AST)_t == ASTNULL ? null : (AST)_t;
+				d = _t == ASTNULL ? null : _t;
 				match(_t,POINTER);
 				_t = _t.getFirstChild();
 				if ( 0==inputState.guessing )
@@ -108,7 +108,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			case AT:
 			{
 				AST __t292 = _t;
-				atpar1 = (AST)_t == ASTNULL ? null : (AST)_t;
+				atpar1 = _t == ASTNULL ? null : _t;
 				match(_t,AT);
 				_t = _t.getFirstChild();
 				if ( 0==inputState.guessing )
@@ -132,16 +132,16 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			default:
 				bool synPredMatched296 = false;
 				if (((_t.Type==LBRACK))) {
-					AST tmp9_AST_in = (AST)_t;
+					AST tmp9_AST_in = _t;
 					synPredMatched296 = true;
 					inputState.guessing++;
 					try {
 						{
 						AST __t295 = _t;
-						AST tmp10_AST_in = (AST)_t;
+						AST tmp10_AST_in = _t;
 						match(_t,LBRACK);
 						_t = _t.getFirstChild();
-						AST tmp11_AST_in = (AST)_t;
+						AST tmp11_AST_in = _t;
 						match(_t,IDENT);
 						_t = _t.getNextSibling();
 						expression(_t);
@@ -158,11 +158,11 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 				}
 				if ( synPredMatched296 ) {
 					AST __t297 = _t;
-					lb = (AST)_t;
-					b = (AST)_t == ASTNULL ? null : (AST)_t;
+					lb = _t;
+					b = _t == ASTNULL ? null : _t;
 					match(_t,LBRACK);
 					_t = _t.getFirstChild();
-					ident = (AST)_t;
+					ident = _t;
 					match(_t,IDENT);
 					_t = _t.getNextSibling();
 					if ( 0==inputState.guessing )
@@ -204,13 +204,13 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 				else {
 					bool synPredMatched301 = false;
 					if (((_t.Type==LBRACK))) {
-						AST tmp12_AST_in = (AST)_t;
+						AST tmp12_AST_in = _t;
 						synPredMatched301 = true;
 						inputState.guessing++;
 						try {
 							{
 							AST __t300 = _t;
-							AST tmp13_AST_in = (AST)_t;
+							AST tmp13_AST_in = _t;
 							match(_t,LBRACK);
 							_t = _t.getFirstChild();
 							variableIdentifier(_t);
@@ -229,11 +229,11 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 					}
 					if ( synPredMatched301 ) {
 						AST __t302 = _t;
-						lb2 = (AST)_t;
-						b = (AST)_t == ASTNULL ? null : (AST)_t;
+						lb2 = _t;
+						b = _t == ASTNULL ? null : _t;
 						match(_t,LBRACK);
 						_t = _t.getFirstChild();
-						iden = (_t == ASTNULL) ? null : (AST)_t;
+						iden = (_t == ASTNULL) ? null : _t;
 						variableIdentifier(_t);
 						_t = retTree_;
 						if ( 0==inputState.guessing )
@@ -274,13 +274,13 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 					else {
 						bool synPredMatched306 = false;
 						if (((_t.Type==LBRACK))) {
-							AST tmp14_AST_in = (AST)_t;
+							AST tmp14_AST_in = _t;
 							synPredMatched306 = true;
 							inputState.guessing++;
 							try {
 								{
 								AST __t305 = _t;
-								AST tmp15_AST_in = (AST)_t;
+								AST tmp15_AST_in = _t;
 								match(_t,LBRACK);
 								_t = _t.getFirstChild();
 								expression(_t);
@@ -299,11 +299,11 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 						}
 						if ( synPredMatched306 ) {
 							AST __t307 = _t;
-							lb2 = (AST)_t;
-							b = (AST)_t == ASTNULL ? null : (AST)_t;
+							lb2 = _t;
+							b = _t == ASTNULL ? null : _t;
 							match(_t,LBRACK);
 							_t = _t.getFirstChild();
-							iden = (_t == ASTNULL) ? null : (AST)_t;
+							iden = (_t == ASTNULL) ? null : _t;
 							expression(_t);
 							_t = retTree_;
 							if ( 0==inputState.guessing )
@@ -343,8 +343,8 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 						}
 						else if ((_t.Type==LPAREN)) {
 							AST __t310 = _t;
-							lp = (AST)_t;
-							c = (AST)_t == ASTNULL ? null : (AST)_t;
+							lp = _t;
+							c = _t == ASTNULL ? null : _t;
 							match(_t,LPAREN);
 							_t = _t.getFirstChild();
 							if ( 0==inputState.guessing )
@@ -388,13 +388,13 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void identifierList(AST _t) {
-		AST identifierList_AST_in = (AST)_t;
+		AST identifierList_AST_in = _t;
 		AST i1 = null;
 		AST i2 = null;
 		
 		try {      // for error handling
 			AST __t51 = _t;
-			i1 = (AST)_t == ASTNULL ? null : (AST)_t;
+			i1 = _t == ASTNULL ? null : _t;
 			match(_t,IDLIST);
 			_t = _t.getFirstChild();
 			{
@@ -403,7 +403,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			{
 				if (_t==null) _t=ASTNULL;
 				if ((_t.Type==IDENT)) {
-					i2 = (AST)_t;
+					i2 = _t;
 					match(_t,IDENT);
 					_t = _t.getNextSibling();
 					if ( 0==inputState.guessing )
@@ -447,7 +447,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void variableIdentifier(AST _t) {
-		AST variableIdentifier_AST_in = (AST)_t;
+		AST variableIdentifier_AST_in = _t;
 		
 		try {      // for error handling
 			if (null == _t) _t = ASTNULL;
@@ -455,7 +455,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			case LPAREN:
 			{
 				AST __t123 = _t;
-				AST tmp17_AST_in = (AST)_t;
+				AST tmp17_AST_in = _t;
 				match(_t,LPAREN);
 				_t = _t.getFirstChild();
 				if ( 0==inputState.guessing )
@@ -502,11 +502,11 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void variableIdentifier2(AST _t) {
-		AST variableIdentifier2_AST_in = (AST)_t;
+		AST variableIdentifier2_AST_in = _t;
 		AST i = null;
 		
 		try {      // for error handling
-			i = (AST)_t;
+			i = _t;
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
 			if ( 0==inputState.guessing )
@@ -538,12 +538,12 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void set(AST _t) {
-		AST set_AST_in = (AST)_t;
+		AST set_AST_in = _t;
 		AST s = null;
 		
 		try {      // for error handling
 			AST __t270 = _t;
-			s = (AST)_t == ASTNULL ? null : (AST)_t;
+			s = _t == ASTNULL ? null : _t;
 			match(_t,SET);
 			_t = _t.getFirstChild();
 			if ( 0==inputState.guessing )
@@ -587,11 +587,11 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void stringlit(AST _t) {
-		AST stringlit_AST_in = (AST)_t;
+		AST stringlit_AST_in = _t;
 		AST s = null;
 		
 		try {      // for error handling
-			s = (AST)_t;
+			s = _t;
 			match(_t,STRING_LITERAL);
 			_t = _t.getNextSibling();
 			if ( 0==inputState.guessing )
@@ -619,7 +619,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void element(AST _t) {
-		AST element_AST_in = (AST)_t;
+		AST element_AST_in = _t;
 		AST t = null;
 		
 		try {      // for error handling
@@ -628,7 +628,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			case DOTDOT:
 			{
 				AST __t253 = _t;
-				t = (AST)_t == ASTNULL ? null : (AST)_t;
+				t = _t == ASTNULL ? null : _t;
 				match(_t,DOTDOT);
 				_t = _t.getFirstChild();
 				expression(_t);
@@ -711,13 +711,13 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void parameterList(AST _t) {
-		AST parameterList_AST_in = (AST)_t;
+		AST parameterList_AST_in = _t;
 		AST a = null;
 		AST p = null;
 		
 		try {      // for error handling
 			AST __t232 = _t;
-			a = (AST)_t == ASTNULL ? null : (AST)_t;
+			a = _t == ASTNULL ? null : _t;
 			match(_t,ARGLIST);
 			_t = _t.getFirstChild();
 			if ( 0==inputState.guessing )
@@ -755,7 +755,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 						if(inInsertCall && a.getNumberOfChildren() == 3 && argCount == 2)
 							print("ref ");
 					}
-					p = (AST)_t == ASTNULL ? null : (AST)_t;
+					p = _t == ASTNULL ? null : _t;
 					actualParameter(_t);
 					_t = retTree_;
 					if ( 0==inputState.guessing )
@@ -798,7 +798,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void arrayArgs(AST _t) {
-		AST arrayArgs_AST_in = (AST)_t;
+		AST arrayArgs_AST_in = _t;
 		AST e = null;
 		AST k = null;
 		
@@ -808,7 +808,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			case LBRACK:
 			{
 				AST __t283 = _t;
-				e = (AST)_t == ASTNULL ? null : (AST)_t;
+				e = _t == ASTNULL ? null : _t;
 				match(_t,LBRACK);
 				_t = _t.getFirstChild();
 				if ( 0==inputState.guessing )
@@ -845,7 +845,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			case LBRACK2:
 			{
 				AST __t286 = _t;
-				k = (AST)_t == ASTNULL ? null : (AST)_t;
+				k = _t == ASTNULL ? null : _t;
 				match(_t,LBRACK2);
 				_t = _t.getFirstChild();
 				if ( 0==inputState.guessing )
@@ -903,7 +903,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void specialVariable(AST _t) {
-		AST specialVariable_AST_in = (AST)_t;
+		AST specialVariable_AST_in = _t;
 		
 		try {      // for error handling
 			if (_t==null) _t=ASTNULL;
@@ -938,7 +938,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void typeIdentifier(AST _t) {
-		AST typeIdentifier_AST_in = (AST)_t;
+		AST typeIdentifier_AST_in = _t;
 		AST i = null;
 		AST c = null;
 		AST b = null;
@@ -952,7 +952,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			switch ( _t.Type ) {
 			case IDENT:
 			{
-				i = (AST)_t;
+				i = _t;
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing )
@@ -963,7 +963,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			}
 			case CHAR:
 			{
-				c = (AST)_t;
+				c = _t;
 				match(_t,CHAR);
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing )
@@ -974,7 +974,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			}
 			case BOOL:
 			{
-				b = (AST)_t;
+				b = _t;
 				match(_t,BOOL);
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing )
@@ -985,7 +985,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			}
 			case INTEGER:
 			{
-				nint = (AST)_t;
+				nint = _t;
 				match(_t,INTEGER);
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing )
@@ -996,7 +996,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			}
 			case REAL:
 			{
-				nrel = (AST)_t;
+				nrel = _t;
 				match(_t,REAL);
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing )
@@ -1008,7 +1008,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 			case STRING:
 			{
 				AST __t63 = _t;
-				nstr = (AST)_t == ASTNULL ? null : (AST)_t;
+				nstr = _t == ASTNULL ? null : _t;
 				match(_t,STRING);
 				_t = _t.getFirstChild();
 				if ( 0==inputState.guessing )
@@ -1020,7 +1020,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 				switch ( _t.Type ) {
 				case IDENT:
 				{
-					nid = (AST)_t;
+					nid = _t;
 					match(_t,IDENT);
 					_t = _t.getNextSibling();
 					if ( 0==inputState.guessing )
@@ -1031,7 +1031,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 				}
 				case NUM_INT:
 				{
-					nint = (AST)_t;
+					nint = _t;
 					match(_t,NUM_INT);
 					_t = _t.getNextSibling();
 					if ( 0==inputState.guessing )
@@ -1042,7 +1042,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 				}
 				case NUM_REAL:
 				{
-					nrel = (AST)_t;
+					nrel = _t;
 					match(_t,NUM_REAL);
 					_t = _t.getNextSibling();
 					if ( 0==inputState.guessing )
@@ -1089,7 +1089,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void actualParameter(AST _t) {
-		AST actualParameter_AST_in = (AST)_t;
+		AST actualParameter_AST_in = _t;
 		
 		try {      // for error handling
 			expression(_t);
@@ -1113,14 +1113,14 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void tryExceptStatement(AST _t) {
-		AST tryExceptStatement_AST_in = (AST)_t;
+		AST tryExceptStatement_AST_in = _t;
 		AST t = null;
 		AST x = null;
 		AST e = null;
 		
 		try {      // for error handling
 			AST __t10 = _t;
-			t = (AST)_t == ASTNULL ? null : (AST)_t;
+			t = _t == ASTNULL ? null : _t;
 			match(_t,TRY_LIT);
 			_t = _t.getFirstChild();
 			if ( 0==inputState.guessing )
@@ -1176,7 +1176,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void conditionalStatement(AST _t) {
-		AST conditionalStatement_AST_in = (AST)_t;
+		AST conditionalStatement_AST_in = _t;
 		
 		try {      // for error handling
 			if (null == _t) _t = ASTNULL;
@@ -1217,7 +1217,7 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void repetetiveStatement(AST _t) {
-		AST repetetiveStatement_AST_in = (AST)_t;
+		AST repetetiveStatement_AST_in = _t;
 		
 		try {      // for error handling
 			if (null == _t) _t = ASTNULL;
@@ -1264,12 +1264,12 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	}
 	
 	public void withStatement(AST _t) {
-		AST withStatement_AST_in = (AST)_t;
+		AST withStatement_AST_in = _t;
 		AST w = null;
 		
 		try {      // for error handling
 			AST __t208 = _t;
-			w = (AST)_t == ASTNULL ? null : (AST)_t;
+			w = _t == ASTNULL ? null : _t;
 			match(_t,WITH);
 			_t = _t.getFirstChild();
 			if ( 0==inputState.guessing )

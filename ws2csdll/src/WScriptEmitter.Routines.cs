@@ -5,10 +5,10 @@ using antlr.collections;
 public partial class WScriptEmitter : antlr.TreeParser {
 	public  void runwsprelude(AST _t) {
 		
-		AST runwsprelude_AST_in = (AST)_t;
+		AST runwsprelude_AST_in = _t;
 		
 		try {      // for error handling
-			AST tmp17_AST_in = (AST)_t;
+			AST tmp17_AST_in = _t;
 			match(_t,RUN_WS_PRELUDE);
 			_t = _t.getNextSibling();
 			if (0 == inputState.guessing) {
@@ -31,7 +31,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 	
 	public  void formalParameterSection(AST _t) {
 		
-		AST formalParameterSection_AST_in = (AST)_t;
+		AST formalParameterSection_AST_in = _t;
 		AST f_l = null;
 		AST f_r = null;
 		AST p_l = null;
@@ -48,8 +48,8 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case VAR:
 			{
 				AST __t58 = _t;
-				f_l = _t==ASTNULL ? null : (AST)_t;
-				AST f_l_AST_in = (AST)_t;
+				f_l = _t==ASTNULL ? null : _t;
+				AST f_l_AST_in = _t;
 				match(_t,VAR);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing) {
@@ -66,8 +66,8 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case FUNCTION_LIT:
 			{
 				AST __t59 = _t;
-				f_r = _t==ASTNULL ? null : (AST)_t;
-				AST f_r_AST_in = (AST)_t;
+				f_r = _t==ASTNULL ? null : _t;
+				AST f_r_AST_in = _t;
 				match(_t,FUNCTION_LIT);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing) {
@@ -84,8 +84,8 @@ public partial class WScriptEmitter : antlr.TreeParser {
 			case PROCEDURE_LIT:
 			{
 				AST __t60 = _t;
-				p_l = _t==ASTNULL ? null : (AST)_t;
-				AST p_l_AST_in = (AST)_t;
+				p_l = _t==ASTNULL ? null : _t;
+				AST p_l_AST_in = _t;
 				match(_t,PROCEDURE_LIT);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing) {
@@ -118,7 +118,7 @@ public partial class WScriptEmitter : antlr.TreeParser {
 	
 	public  void parameterGroup(AST _t) {
 		
-		AST parameterGroup_AST_in = (AST)_t;
+		AST parameterGroup_AST_in = _t;
 		AST t_l = null;
 		AST I_l = null;
 		AST I_r = null;
@@ -135,20 +135,20 @@ public partial class WScriptEmitter : antlr.TreeParser {
 				try {
 					{
 					AST __t40 = _t;
-					AST tmp22_AST_in = (AST)_t;
+					AST tmp22_AST_in = _t;
 					match(_t,ARGDECL);
 					_t = _t.getFirstChild();
 					typeIdentifier(_t);
 					_t = retTree_;
 					AST __t41 = _t;
-					AST tmp23_AST_in = (AST)_t;
+					AST tmp23_AST_in = _t;
 					match(_t,IDLIST);
 					_t = _t.getFirstChild();
 					{ // ( ... )*
 						for (;;) {
 							if (_t == null) _t = ASTNULL;
 							if ((_t.Type==IDENT)) {
-								AST tmp24_AST_in = (AST)_t;
+								AST tmp24_AST_in = _t;
 								match(_t,IDENT);
 								_t = _t.getNextSibling();
 							}
@@ -172,10 +172,10 @@ inputState.guessing--;
 			}
 			if ( synPredMatched46 ) {
 				AST __t42 = _t;
-				AST tmp25_AST_in = (AST)_t;
+				AST tmp25_AST_in = _t;
 				match(_t,ARGDECL);
 				_t = _t.getFirstChild();
-				t_l = _t==ASTNULL ? null : (AST)_t;
+				t_l = _t==ASTNULL ? null : _t;
 				typeIdentifier(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing) {
@@ -184,15 +184,15 @@ inputState.guessing--;
 						
 				}
 				AST __t43 = _t;
-				I_l = _t==ASTNULL ? null : (AST)_t;
-				AST I_l_AST_in = (AST)_t;
+				I_l = _t==ASTNULL ? null : _t;
+				AST I_l_AST_in = _t;
 				match(_t,IDLIST);
 				_t = _t.getFirstChild();
 				{ // ( ... )*
 					for (;;) {
 						if (_t == null) _t = ASTNULL;
 						if ((_t.Type==IDENT)) {
-							I_r = (AST)_t;
+							I_r = _t;
 							match(_t,IDENT);
 							_t = _t.getNextSibling();
 							if (0 == inputState.guessing) {
@@ -219,10 +219,10 @@ inputState.guessing--;
 			}
 			else if ((_t.Type==ARGDECL)) {
 				AST __t49 = _t;
-				AST tmp27_AST_in = (AST)_t;
+				AST tmp27_AST_in = _t;
 				match(_t,ARGDECL);
 				_t = _t.getFirstChild();
-				st_r = _t==ASTNULL ? null : (AST)_t;
+				st_r = _t==ASTNULL ? null : _t;
 				structuredType(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing) {
@@ -231,15 +231,15 @@ inputState.guessing--;
 						
 				}
 				AST __t50 = _t;
-				I_t_r = _t==ASTNULL ? null : (AST)_t;
-				AST I_t_r_AST_in = (AST)_t;
+				I_t_r = _t==ASTNULL ? null : _t;
+				AST I_t_r_AST_in = _t;
 				match(_t,IDLIST);
 				_t = _t.getFirstChild();
 				{ // ( ... )*
 					for (;;) {
 						if (_t == null) _t = ASTNULL;
 						if ((_t.Type==IDENT)) {
-							I_t = (AST)_t;
+							I_t = _t;
 							match(_t,IDENT);
 							_t = _t.getNextSibling();
 							if (0 == inputState.guessing) {
@@ -282,7 +282,7 @@ inputState.guessing--;
 	
 	public  void functionDefinition(AST _t) {
 		
-		AST functionDefinition_AST_in = (AST)_t;
+		AST functionDefinition_AST_in = _t;
 		AST f_l = null;
 		AST cls_l = null;
 		AST f_r = null;
@@ -306,7 +306,7 @@ inputState.guessing--;
 				try {
 					{
 					AST __t65 = _t;
-					AST tmp29_AST_in = (AST)_t;
+					AST tmp29_AST_in = _t;
 					match(_t,FUNCTION_LIT);
 					_t = _t.getFirstChild();
 					{
@@ -314,7 +314,7 @@ inputState.guessing--;
 					switch ( _t.Type ) {
 					case CLASS:
 					{
-						AST tmp30_AST_in = (AST)_t;
+						AST tmp30_AST_in = _t;
 						match(_t,CLASS);
 						_t = _t.getNextSibling();
 						break;
@@ -336,14 +336,14 @@ inputState.guessing--;
 					switch ( _t.Type ) {
 					case VIRTUAL:
 					{
-						AST tmp31_AST_in = (AST)_t;
+						AST tmp31_AST_in = _t;
 						match(_t,VIRTUAL);
 						_t = _t.getNextSibling();
 						break;
 					}
 					case OVERRIDE:
 					{
-						AST tmp32_AST_in = (AST)_t;
+						AST tmp32_AST_in = _t;
 						match(_t,OVERRIDE);
 						_t = _t.getNextSibling();
 						break;
@@ -363,7 +363,7 @@ inputState.guessing--;
 					switch ( _t.Type ) {
 					case VIRTUAL:
 					{
-						AST tmp33_AST_in = (AST)_t;
+						AST tmp33_AST_in = _t;
 						match(_t,VIRTUAL);
 						_t = _t.getNextSibling();
 						break;
@@ -378,13 +378,13 @@ inputState.guessing--;
 					}
 					}
 					}
-					AST tmp34_AST_in = (AST)_t;
+					AST tmp34_AST_in = _t;
 					match(_t,IDENT);
 					_t = _t.getNextSibling();
-					AST tmp35_AST_in = (AST)_t;
+					AST tmp35_AST_in = _t;
 					match(_t,DOT);
 					_t = _t.getNextSibling();
-					AST tmp36_AST_in = (AST)_t;
+					AST tmp36_AST_in = _t;
 					match(_t,IDENT);
 					_t = _t.getNextSibling();
 					_t = __t65;
@@ -399,8 +399,8 @@ inputState.guessing--;
 			}
 			if ( synPredMatched70 ) {
 				AST __t71 = _t;
-				f_l = _t==ASTNULL ? null : (AST)_t;
-				AST f_l_AST_in = (AST)_t;
+				f_l = _t==ASTNULL ? null : _t;
+				AST f_l_AST_in = _t;
 				match(_t,FUNCTION_LIT);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing) {
@@ -413,8 +413,8 @@ inputState.guessing--;
 				switch ( _t.Type ) {
 				case CLASS:
 				{
-					cls_l = _t==ASTNULL ? null : (AST)_t;
-					AST cls_l_AST_in = (AST)_t;
+					cls_l = _t==ASTNULL ? null : _t;
+					AST cls_l_AST_in = _t;
 					match(_t,CLASS);
 					_t = _t.getNextSibling();
 					if (0 == inputState.guessing) {
@@ -441,16 +441,16 @@ inputState.guessing--;
 				switch ( _t.Type ) {
 				case VIRTUAL:
 				{
-					virt = _t==ASTNULL ? null : (AST)_t;
-					AST virt_AST_in = (AST)_t;
+					virt = _t==ASTNULL ? null : _t;
+					AST virt_AST_in = _t;
 					match(_t,VIRTUAL);
 					_t = _t.getNextSibling();
 					break;
 				}
 				case OVERRIDE:
 				{
-					ovrid = _t==ASTNULL ? null : (AST)_t;
-					AST ovrid_AST_in = (AST)_t;
+					ovrid = _t==ASTNULL ? null : _t;
+					AST ovrid_AST_in = _t;
 					match(_t,OVERRIDE);
 					_t = _t.getNextSibling();
 					break;
@@ -470,8 +470,8 @@ inputState.guessing--;
 				switch ( _t.Type ) {
 				case VIRTUAL:
 				{
-					virt2 = _t==ASTNULL ? null : (AST)_t;
-					AST virt2_AST_in = (AST)_t;
+					virt2 = _t==ASTNULL ? null : _t;
+					AST virt2_AST_in = _t;
 					match(_t,VIRTUAL);
 					_t = _t.getNextSibling();
 					break;
@@ -486,15 +486,15 @@ inputState.guessing--;
 				}
 				}
 				}
-				className = _t==ASTNULL ? null : (AST)_t;
-				AST className_AST_in = (AST)_t;
+				className = _t==ASTNULL ? null : _t;
+				AST className_AST_in = _t;
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
-				AST tmp37_AST_in = (AST)_t;
+				AST tmp37_AST_in = _t;
 				match(_t,DOT);
 				_t = _t.getNextSibling();
-				fullname = _t==ASTNULL ? null : (AST)_t;
-				AST fullname_AST_in = (AST)_t;
+				fullname = _t==ASTNULL ? null : _t;
+				AST fullname_AST_in = _t;
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
 				if (0 == inputState.guessing) {
@@ -543,8 +543,8 @@ inputState.guessing--;
 			}
 			else if ((_t.Type==FUNCTION_LIT)) {
 				AST __t74 = _t;
-				f_r = _t==ASTNULL ? null : (AST)_t;
-				AST f_r_AST_in = (AST)_t;
+				f_r = _t==ASTNULL ? null : _t;
+				AST f_r_AST_in = _t;
 				match(_t,FUNCTION_LIT);
 				_t = _t.getFirstChild();
 				if (0 == inputState.guessing) {
@@ -557,8 +557,8 @@ inputState.guessing--;
 				switch ( _t.Type ) {
 				case CLASS:
 				{
-					cls_r = _t==ASTNULL ? null : (AST)_t;
-					AST cls_r_AST_in = (AST)_t;
+					cls_r = _t==ASTNULL ? null : _t;
+					AST cls_r_AST_in = _t;
 					match(_t,CLASS);
 					_t = _t.getNextSibling();
 					if (0 == inputState.guessing) {
@@ -585,16 +585,16 @@ inputState.guessing--;
 				switch ( _t.Type ) {
 				case VIRTUAL:
 				{
-					virt_c = _t==ASTNULL ? null : (AST)_t;
-					AST virt_c_AST_in = (AST)_t;
+					virt_c = _t==ASTNULL ? null : _t;
+					AST virt_c_AST_in = _t;
 					match(_t,VIRTUAL);
 					_t = _t.getNextSibling();
 					break;
 				}
 				case OVERRIDE:
 				{
-					ovrid_c = _t==ASTNULL ? null : (AST)_t;
-					AST ovrid_c_AST_in = (AST)_t;
+					ovrid_c = _t==ASTNULL ? null : _t;
+					AST ovrid_c_AST_in = _t;
 					match(_t,OVERRIDE);
 					_t = _t.getNextSibling();
 					break;
@@ -614,8 +614,8 @@ inputState.guessing--;
 				switch ( _t.Type ) {
 				case VIRTUAL:
 				{
-					virt2_c = _t==ASTNULL ? null : (AST)_t;
-					AST virt2_c_AST_in = (AST)_t;
+					virt2_c = _t==ASTNULL ? null : _t;
+					AST virt2_c_AST_in = _t;
 					match(_t,VIRTUAL);
 					_t = _t.getNextSibling();
 					break;
@@ -630,8 +630,8 @@ inputState.guessing--;
 				}
 				}
 				}
-				name_c = _t==ASTNULL ? null : (AST)_t;
-				AST name_c_AST_in = (AST)_t;
+				name_c = _t==ASTNULL ? null : _t;
+				AST name_c_AST_in = _t;
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
 				if (0 == inputState.guessing) {
@@ -696,15 +696,15 @@ inputState.guessing--;
 	
 	public  void constructorDefinition(AST _t) {
 		
-		AST constructorDefinition_AST_in = (AST)_t;
+		AST constructorDefinition_AST_in = _t;
 		AST cnstrct = null;
 		AST className = null;
 		AST cn = null;
 		
 		try {      // for error handling
 			AST __t76 = _t;
-			cnstrct = _t==ASTNULL ? null : (AST)_t;
-			AST cnstrct_AST_in = (AST)_t;
+			cnstrct = _t==ASTNULL ? null : _t;
+			AST cnstrct_AST_in = _t;
 			match(_t,CONSTRUCTOR);
 			_t = _t.getFirstChild();
 			if (0 == inputState.guessing) {
@@ -713,11 +713,11 @@ inputState.guessing--;
 								print("public ");
 							
 			}
-			className = _t==ASTNULL ? null : (AST)_t;
-			AST className_AST_in = (AST)_t;
+			className = _t==ASTNULL ? null : _t;
+			AST className_AST_in = _t;
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
-			AST tmp39_AST_in = (AST)_t;
+			AST tmp39_AST_in = _t;
 			match(_t,DOT);
 			_t = _t.getNextSibling();
 			if (0 == inputState.guessing) {
@@ -725,8 +725,8 @@ inputState.guessing--;
 									print(className);
 								
 			}
-			cn = _t==ASTNULL ? null : (AST)_t;
-			AST cn_AST_in = (AST)_t;
+			cn = _t==ASTNULL ? null : _t;
+			AST cn_AST_in = _t;
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
 			if (0 == inputState.guessing) {
@@ -804,7 +804,7 @@ inputState.guessing--;
 	
 	public  void constructorFormalParameterList(AST _t) {
 		
-		AST constructorFormalParameterList_AST_in = (AST)_t;
+		AST constructorFormalParameterList_AST_in = _t;
 		
 		try {      // for error handling
 			bool synPredMatched84 = false;
@@ -815,10 +815,10 @@ inputState.guessing--;
 				try {
 					{
 					AST __t79 = _t;
-					AST tmp41_AST_in = (AST)_t;
+					AST tmp41_AST_in = _t;
 					match(_t,ARGDECLS);
 					_t = _t.getFirstChild();
-					AST tmp42_AST_in = (AST)_t;
+					AST tmp42_AST_in = _t;
 					match(_t,ARGDECL);
 					_t = _t.getNextSibling();
 					_t = __t79;
@@ -862,15 +862,15 @@ inputState.guessing--;
 	
 	public  void destructorDefinition(AST _t) {
 		
-		AST destructorDefinition_AST_in = (AST)_t;
+		AST destructorDefinition_AST_in = _t;
 		AST dstrct = null;
 		AST className = null;
 		AST name = null;
 		
 		try {      // for error handling
 			AST __t87 = _t;
-			dstrct = _t==ASTNULL ? null : (AST)_t;
-			AST dstrct_AST_in = (AST)_t;
+			dstrct = _t==ASTNULL ? null : _t;
+			AST dstrct_AST_in = _t;
 			match(_t,DESTRUCTOR);
 			_t = _t.getFirstChild();
 			if (0 == inputState.guessing) {
@@ -879,11 +879,11 @@ inputState.guessing--;
 								print("public ~ ");
 							
 			}
-			className = _t==ASTNULL ? null : (AST)_t;
-			AST className_AST_in = (AST)_t;
+			className = _t==ASTNULL ? null : _t;
+			AST className_AST_in = _t;
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
-			AST tmp43_AST_in = (AST)_t;
+			AST tmp43_AST_in = _t;
 			match(_t,DOT);
 			_t = _t.getNextSibling();
 			if (0 == inputState.guessing) {
@@ -891,8 +891,8 @@ inputState.guessing--;
 									print(className);
 								
 			}
-			name = _t==ASTNULL ? null : (AST)_t;
-			AST name_AST_in = (AST)_t;
+			name = _t==ASTNULL ? null : _t;
+			AST name_AST_in = _t;
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
 			if (0 == inputState.guessing) {

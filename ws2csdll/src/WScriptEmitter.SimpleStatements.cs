@@ -95,7 +95,7 @@ public 	partial class WScriptEmitter : TreeParser
 					try {
 						{
 							AST __t96 = _t;
-							AST tmp1_AST_in = (AST)_t;
+							AST tmp1_AST_in = _t;
 							match(_t,ASSIGN);
 							_t = _t.getFirstChild();
 							procedureStatement(_t);
@@ -149,12 +149,12 @@ public 	partial class WScriptEmitter : TreeParser
 						try {
 							{
 								AST __t103 = _t;
-								AST tmp2_AST_in = (AST)_t;
+								AST tmp2_AST_in = _t;
 								match(_t,ASSIGN);
 								_t = _t.getFirstChild();
 								propertyStatement(_t);
 								_t = retTree_;
-								AST tmp3_AST_in = (AST)_t;
+								AST tmp3_AST_in = _t;
 								match(_t,AS);
 								_t = _t.getNextSibling();
 								_t = __t103;
@@ -184,7 +184,7 @@ public 	partial class WScriptEmitter : TreeParser
 						{
 							inAssignmentLHS = false;
 						}
-						AST tmp4_AST_in = (AST)_t;
+						AST tmp4_AST_in = _t;
 						match(_t,AS);
 						_t = _t.getNextSibling();
 						if(0==inputState.guessing)
@@ -211,7 +211,7 @@ public 	partial class WScriptEmitter : TreeParser
 							try {
 								{
 									AST __t110 = _t;
-									AST tmp5_AST_in = (AST)_t;
+									AST tmp5_AST_in = _t;
 									match(_t,ASSIGN);
 									_t = _t.getFirstChild();
 									propertyStatement(_t);
@@ -268,7 +268,7 @@ public 	partial class WScriptEmitter : TreeParser
 								try {
 									{
 										AST __t115 = _t;
-										AST tmp6_AST_in = (AST)_t;
+										AST tmp6_AST_in = _t;
 										match(_t,ASSIGN);
 										_t = _t.getFirstChild();
 										variable(_t);
@@ -319,7 +319,7 @@ public 	partial class WScriptEmitter : TreeParser
 									try {
 										{
 											AST __t120 = _t;
-											AST tmp7_AST_in = (AST)_t;
+											AST tmp7_AST_in = _t;
 											match(_t,ASSIGN);
 											_t = _t.getFirstChild();
 											identifierList(_t);
@@ -365,7 +365,7 @@ public 	partial class WScriptEmitter : TreeParser
 								}
 								else if ((_t.Type == MULTIASSIGN)) {
 									AST __t122 = _t;
-									AST tmp8_AST_in = (AST)_t;
+									AST tmp8_AST_in = _t;
 									match(_t,MULTIASSIGN);
 									_t = _t.getFirstChild();
 									assignmentStatement(_t);
@@ -436,10 +436,10 @@ public 	partial class WScriptEmitter : TreeParser
 					try {
 						{
 							AST __t128 = _t;
-							AST tmp9_AST_in = (AST)_t;
+							AST tmp9_AST_in = _t;
 							match(_t,PROC_CALL);
 							_t = _t.getFirstChild();
-							AST tmp10_AST_in = (AST)_t;
+							AST tmp10_AST_in = _t;
 							match(_t,INHERITED);
 							_t = _t.getNextSibling();
 							_t = __t128;
@@ -455,7 +455,7 @@ public 	partial class WScriptEmitter : TreeParser
 				if ( synPredMatched127 ) {
 					{
 					AST __t129 = _t;
-					AST tmp11_AST_in = (AST)_t;
+					AST tmp11_AST_in = _t;
 					match(_t,PROC_CALL);
 					_t = _t.getFirstChild();
 					inheritedNode = _t;
@@ -481,10 +481,10 @@ public 	partial class WScriptEmitter : TreeParser
 						try {
 							{
 								AST __t132 = _t;
-								AST tmp12_AST_in = (AST)_t;
+								AST tmp12_AST_in = _t;
 								match(_t,INSTANTIATION_CALL);
 								_t = _t.getFirstChild();
-								AST tmp13_AST_in = (AST)_t;
+								AST tmp13_AST_in = _t;
 								match(_t,PROC_CALL);
 								_t = _t.getNextSibling();
 								_t = __t132;
@@ -1011,7 +1011,7 @@ public 	partial class WScriptEmitter : TreeParser
 		AST emptyStatement_AST_in = _t;
 		
 			try {      // for error handling
-				AST tmp14_AST_in = (AST)_t;
+				AST tmp14_AST_in = _t;
 				match(_t,EMPTYSTATEMENT);
 				_t = _t.getNextSibling();
 				if(0==inputState.guessing)

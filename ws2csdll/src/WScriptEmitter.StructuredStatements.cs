@@ -6,13 +6,13 @@ public 	partial class WScriptEmitter : antlr.TreeParser
 	
 public void ifStatement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST ifStatement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST ifStatement_AST_in = _t;
 		antlr.collections.AST h = null;
 		
 		try {      // for error handling
 						
 			AST __t52 = _t;
-			h = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			h = _t==ASTNULL ? null :_t;
 			match(_t,IF);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -107,14 +107,14 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void caseStatement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST caseStatement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST caseStatement_AST_in = _t;
 		antlr.collections.AST h = null;
 		antlr.collections.AST v = null;
 		
 		try {      // for error handling
 						
 			AST __t76 = _t;
-			h = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			h = _t==ASTNULL ? null :_t;
 			match(_t,CASE);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -124,7 +124,7 @@ public void ifStatement(antlr.collections.AST _t) {
 				print("switch (");
 				
 			}
-			v = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+			v = (_t == ASTNULL) ? null : _t;
 			expression(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing )
@@ -241,7 +241,7 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void caseListElement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST caseListElement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST caseListElement_AST_in = _t;
 		antlr.collections.AST hc = null;
 		antlr.collections.AST h = null;
 		antlr.collections.AST h2 = null;
@@ -249,7 +249,7 @@ public void ifStatement(antlr.collections.AST _t) {
 		try {      // for error handling
 						
 			AST __t83 = _t;
-			hc = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			hc = _t==ASTNULL ? null :_t;
 			match(_t,COLON);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -257,7 +257,7 @@ public void ifStatement(antlr.collections.AST _t) {
 				dumpHidden(hc);
 			}
 			AST __t85 = _t;
-			h = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			h = _t==ASTNULL ? null :_t;
 			match(_t,CONSTLIST);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -396,12 +396,12 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void caseRangeElements(antlr.collections.AST _t) {
 		
-		antlr.collections.AST caseRangeElements_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST caseRangeElements_AST_in = _t;
 		
 		try {      // for error handling
 						
 			AST __t103 = _t;
-			antlr.collections.AST tmp42_AST_in = (antlr.collections.AST)_t;
+			antlr.collections.AST tmp42_AST_in = _t;
 			match(_t,CASE_RANGE_ELEMENTS);
 			_t = _t.getFirstChild();
 			{
@@ -472,7 +472,7 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void constant(antlr.collections.AST _t) {
 		
-		antlr.collections.AST constant_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST constant_AST_in = _t;
 		antlr.collections.AST id = null;
 		antlr.collections.AST rd = null;
 		antlr.collections.AST r = null;
@@ -517,7 +517,7 @@ public void ifStatement(antlr.collections.AST _t) {
 			case PLUS:
 			{
 				AST __t91 = _t;
-				r = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+				r = _t==ASTNULL ? null :_t;
 				match(_t,PLUS);
 				_t = _t.getFirstChild();
 				if ( 0 == inputState.guessing )
@@ -574,7 +574,7 @@ public void ifStatement(antlr.collections.AST _t) {
 			case MINUS:
 			{
 				AST __t93 = _t;
-				ri = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+				ri = _t==ASTNULL ? null :_t;
 				match(_t,MINUS);
 				_t = _t.getFirstChild();
 				if ( 0 == inputState.guessing )
@@ -726,13 +726,13 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void constList(antlr.collections.AST _t) {
 		
-		antlr.collections.AST constList_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST constList_AST_in = _t;
 		antlr.collections.AST h = null;
 		
 		try {      // for error handling
 						
 			AST __t125 = _t;
-			h = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			h = _t==ASTNULL ? null :_t;
 			match(_t,CONSTLIST);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -789,13 +789,13 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void caseRangeElement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST caseRangeElement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST caseRangeElement_AST_in = _t;
 		antlr.collections.AST h2 = null;
 		
 		try {      // for error handling
 						
 			AST __t128 = _t;
-			h2 = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			h2 = _t==ASTNULL ? null :_t;
 			match(_t,COLON);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -803,7 +803,7 @@ public void ifStatement(antlr.collections.AST _t) {
 				dumpHidden(h2);
 			}
 			AST __t130 = _t;
-			antlr.collections.AST tmp67_AST_in = (antlr.collections.AST)_t;
+			antlr.collections.AST tmp67_AST_in = _t;
 			match(_t,CONSTLISTRANGE);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -883,7 +883,7 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void caseRange(antlr.collections.AST _t) {
 		
-		antlr.collections.AST caseRange_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST caseRange_AST_in = _t;
 		antlr.collections.AST h3 = null;
 		antlr.collections.AST leftConstant = null;
 		antlr.collections.AST rightConstant = null;
@@ -891,7 +891,7 @@ public void ifStatement(antlr.collections.AST _t) {
 		try {      // for error handling
 						
 			AST __t138 = _t;
-			h3 = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			h3 = _t==ASTNULL ? null :_t;
 			match(_t,DOTDOT);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -901,14 +901,14 @@ public void ifStatement(antlr.collections.AST _t) {
 				dumpHidden(h3);
 				
 			}
-			leftConstant = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+			leftConstant = (_t == ASTNULL) ? null : _t;
 			constant(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing )
 			{
 				print("..");
 			}
-			rightConstant = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+			rightConstant = (_t == ASTNULL) ? null : _t;
 			constant(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing )
@@ -946,13 +946,13 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void whileStatement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST whileStatement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST whileStatement_AST_in = _t;
 		antlr.collections.AST wd = null;
 		
 		try {      // for error handling
 						
 			AST __t145 = _t;
-			wd = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			wd = _t==ASTNULL ? null :_t;
 			match(_t,WHILE);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -993,13 +993,13 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void repeatStatement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST repeatStatement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST repeatStatement_AST_in = _t;
 		antlr.collections.AST rd = null;
 		
 		try {      // for error handling
 						
 			AST __t147 = _t;
-			rd = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			rd = _t==ASTNULL ? null :_t;
 			match(_t,REPEAT);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -1044,7 +1044,7 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void forStatement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST forStatement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST forStatement_AST_in = _t;
 		antlr.collections.AST h = null;
 		antlr.collections.AST th = null;
 		antlr.collections.AST dh = null;
@@ -1052,7 +1052,7 @@ public void ifStatement(antlr.collections.AST _t) {
 		try {      // for error handling
 						
 			AST __t151 = _t;
-			h = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			h = _t==ASTNULL ? null :_t;
 			match(_t,FOR);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -1187,7 +1187,7 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void initialValue(antlr.collections.AST _t) {
 		
-		antlr.collections.AST initialValue_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST initialValue_AST_in = _t;
 		
 		try {      // for error handling
 			expression(_t);
@@ -1213,7 +1213,7 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void finalValue(antlr.collections.AST _t) {
 		
-		antlr.collections.AST finalValue_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST finalValue_AST_in = _t;
 		
 		try {      // for error handling
 			expression(_t);
@@ -1239,7 +1239,7 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void recordVariableList(antlr.collections.AST _t) {
 		
-		antlr.collections.AST recordVariableList_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST recordVariableList_AST_in = _t;
 		
 		try {      // for error handling
 			{    // ( ... )+
@@ -1282,13 +1282,13 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void constantDefinitionPart(antlr.collections.AST _t) {
 		
-		antlr.collections.AST constantDefinitionPart_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST constantDefinitionPart_AST_in = _t;
 		antlr.collections.AST hc = null;
 		
 		try {      // for error handling
 						
 			AST __t194 = _t;
-			hc = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			hc = _t==ASTNULL ? null :_t;
 			match(_t,CONST);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -1340,13 +1340,13 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void typeDefinitionPart(antlr.collections.AST _t) {
 		
-		antlr.collections.AST typeDefinitionPart_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST typeDefinitionPart_AST_in = _t;
 		antlr.collections.AST h = null;
 		
 		try {      // for error handling
 						
 			AST __t204 = _t;
-			h = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			h = _t==ASTNULL ? null :_t;
 			match(_t,TYPE);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -1395,13 +1395,13 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void variableDeclarationPart(antlr.collections.AST _t) {
 		
-		antlr.collections.AST variableDeclarationPart_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST variableDeclarationPart_AST_in = _t;
 		antlr.collections.AST h = null;
 		
 		try {      // for error handling
 						
 			AST __t235 = _t;
-			h = _t==ASTNULL ? null :(antlr.collections.AST)_t;
+			h = _t==ASTNULL ? null :_t;
 			match(_t,VAR);
 			_t = _t.getFirstChild();
 			if ( 0 == inputState.guessing )
@@ -1450,11 +1450,11 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void scriptEntryPoint(antlr.collections.AST _t) {
 		
-		antlr.collections.AST scriptEntryPoint_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST scriptEntryPoint_AST_in = _t;
 		
 		try {      // for error handling
 						
-			AST tmp90_AST_in = (antlr.collections.AST)_t;
+			AST tmp90_AST_in = _t;
 			match(_t,SCRIPT_ENTRY_POINT);
 			_t = _t.getNextSibling();
 			if ( 0 == inputState.guessing )
@@ -1482,7 +1482,7 @@ public void ifStatement(antlr.collections.AST _t) {
 	
 	public void procedureAndFunctionDeclarationPart(antlr.collections.AST _t) {
 		
-		antlr.collections.AST procedureAndFunctionDeclarationPart_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST procedureAndFunctionDeclarationPart_AST_in = _t;
 		
 		try {      // for error handling
 			if ( 0 == inputState.guessing )

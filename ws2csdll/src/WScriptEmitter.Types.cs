@@ -4,7 +4,7 @@ using antlr.collections;
 public partial class WScriptEmitter : antlr.TreeParser
 {
     public void procedurePreDefinition(antlr.collections.AST _t) {
-        antlr.collections.AST procedurePreDefinition_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST procedurePreDefinition_AST_in = _t;
         antlr.collections.AST p = null;
         antlr.collections.AST p1 = null;
         
@@ -165,7 +165,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void destructorPreDefinition(antlr.collections.AST _t) {
-        antlr.collections.AST destructorPreDefinition_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST destructorPreDefinition_AST_in = _t;
         antlr.collections.AST p = null;
         antlr.collections.AST p1 = null;
         
@@ -325,7 +325,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void fieldList(antlr.collections.AST _t) {
-        antlr.collections.AST fieldList_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST fieldList_AST_in = _t;
         antlr.collections.AST f = null;
         
         try {      // for error handling
@@ -401,7 +401,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void structuredType(antlr.collections.AST _t) {
-        antlr.collections.AST structuredType_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST structuredType_AST_in = _t;
         antlr.collections.AST p = null;
         
         try {      // for error handling
@@ -456,7 +456,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void unpackedStructuredType(antlr.collections.AST _t) {
-        antlr.collections.AST unpackedStructuredType_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST unpackedStructuredType_AST_in = _t;
         
         try {      // for error handling
             {
@@ -504,7 +504,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void arrayType(antlr.collections.AST _t) {
-        antlr.collections.AST arrayType_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST arrayType_AST_in = _t;
         antlr.collections.AST ai = null;
         antlr.collections.AST a = null;
         
@@ -548,7 +548,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void setType(antlr.collections.AST _t) {
-        antlr.collections.AST setType_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST setType_AST_in = _t;
         antlr.collections.AST s = null;
         
         try {      // for error handling
@@ -580,7 +580,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void typeList(antlr.collections.AST _t) {
-        antlr.collections.AST typeList_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST typeList_AST_in = _t;
         antlr.collections.AST t = null;
         antlr.collections.AST type1 = null;
         
@@ -632,7 +632,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void fixedPart(antlr.collections.AST _t) {
-        antlr.collections.AST fixedPart_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST fixedPart_AST_in = _t;
         
         try {      // for error handling
             {
@@ -667,7 +667,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void variantPart(antlr.collections.AST _t) {
-        antlr.collections.AST variantPart_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST variantPart_AST_in = _t;
         antlr.collections.AST c = null;
         
         try {      // for error handling
@@ -715,7 +715,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void recordSection(antlr.collections.AST _t) {
-        antlr.collections.AST recordSection_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST recordSection_AST_in = _t;
         antlr.collections.AST f = null;
         
         try {      // for error handling
@@ -757,7 +757,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void tag(antlr.collections.AST _t) {
-        antlr.collections.AST tag_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST tag_AST_in = _t;
         antlr.collections.AST v = null;
         antlr.collections.AST idx = null;
         
@@ -823,7 +823,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void variant(antlr.collections.AST _t) {
-        antlr.collections.AST variant_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST variant_AST_in = _t;
         antlr.collections.AST c = null;
         
         try {      // for error handling
@@ -857,7 +857,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void arrayDeclaration(antlr.collections.AST _t) {
-        antlr.collections.AST arrayDeclaration_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST arrayDeclaration_AST_in = _t;
         antlr.collections.AST v = null;
         antlr.collections.AST a = null;
         antlr.collections.AST t1 = null;
@@ -925,7 +925,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void procedureDeclaration(antlr.collections.AST _t) {
-        antlr.collections.AST procedureDeclaration_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST procedureDeclaration_AST_in = _t;
         
         try {      // for error handling
             procedureDefinition(_t);
@@ -948,7 +948,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void functionDeclaration(antlr.collections.AST _t) {
-        antlr.collections.AST functionDeclaration_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST functionDeclaration_AST_in = _t;
         antlr.collections.AST f = null;
         
         try {      // for error handling
@@ -973,7 +973,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void constructorDeclaration(antlr.collections.AST _t) {
-        antlr.collections.AST constructorDeclaration_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST constructorDeclaration_AST_in = _t;
         
         try {      // for error handling
             constructorDefinition(_t);
@@ -996,7 +996,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void destructorDeclaration(antlr.collections.AST _t) {
-        antlr.collections.AST destructorDeclaration_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST destructorDeclaration_AST_in = _t;
         
         try {      // for error handling
             destructorDefinition(_t);
@@ -1019,7 +1019,7 @@ public partial class WScriptEmitter : antlr.TreeParser
     }
     
     public void procedureDefinition(antlr.collections.AST _t) {
-        antlr.collections.AST procedureDefinition_AST_in = (antlr.collections.AST)_t;
+        antlr.collections.AST procedureDefinition_AST_in = _t;
         antlr.collections.AST p = null;
         antlr.collections.AST c = null;
         antlr.collections.AST v = null;

@@ -893,7 +893,7 @@ public partial class WScriptEmitter : antlr.TreeParser
 		
 		try {      // for error handling
 			AST __t262 = _t;
-			cs_imports_AST = (AST)_t;
+			cs_imports_AST = _t;
 			match(_t,CS_IMPORTS);
 			_t = _t.getFirstChild();
 			{    // ( ... )*
@@ -901,7 +901,7 @@ public partial class WScriptEmitter : antlr.TreeParser
 					if (_t == null) _t = ASTNULL;
 					if ((_t.Type == CS_IMPORT)) {
 						AST c_AST = null;
-						c_AST = (AST)_t;
+						c_AST = _t;
 						match(_t,CS_IMPORT);
 						_t = _t.getNextSibling();
 						if( 0==inputState.guessing ) {

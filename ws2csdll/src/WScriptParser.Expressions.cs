@@ -17,7 +17,7 @@ public partial class WScriptParser : antlr.LLkParser
 		{
 		case RETURNSTATEMENT:
 		{
-			tmp81_AST = (AST)astFactory.create(LT(1));
+			tmp81_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(currentAST, tmp81_AST);
 			match(RETURNSTATEMENT);
 			{
@@ -25,7 +25,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 			case LPAREN:
 			{
-				tmp84_AST = (AST)astFactory.create(LT(1));
+				tmp84_AST = astFactory.create(LT(1));
 				astFactory.addASTChild(currentAST, tmp84_AST);
 				match(LPAREN);
 				parameterList();
@@ -33,7 +33,7 @@ public partial class WScriptParser : antlr.LLkParser
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				tmp86_AST = (AST)astFactory.create(LT(1));
+				tmp86_AST = astFactory.create(LT(1));
 				astFactory.addASTChild(currentAST, tmp86_AST);
 				match(RPAREN);
 				break;
@@ -55,8 +55,8 @@ public partial class WScriptParser : antlr.LLkParser
 			}
 			if ( 0==inputState.guessing )
 			{
-				returnStatement_AST = (AST)currentAST.root;
-				returnStatement_AST = (AST)astFactory.make( (new ASTArray(1)).add(astFactory.create(tmp81_AST)));
+				returnStatement_AST = currentAST.root;
+				returnStatement_AST = astFactory.make( (new ASTArray(1)).add(astFactory.create(tmp81_AST)));
 				currentAST.root = returnStatement_AST;
 				if ( (null != returnStatement_AST) &&
 					(null != returnStatement_AST.getFirstChild()) )
@@ -65,12 +65,12 @@ public partial class WScriptParser : antlr.LLkParser
 					currentAST.child = returnStatement_AST;
 				currentAST.advanceChildToEnd();
 			}
-			returnStatement_AST = (AST)currentAST.root;
+			returnStatement_AST = currentAST.root;
 			break;
 		}
 		case ABORTSTATEMENT:
 		{
-			tmp87_AST = (AST)astFactory.create(LT(1));
+			tmp87_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(currentAST, tmp87_AST);
 			match(ABORTSTATEMENT);
 			{
@@ -78,7 +78,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 			case LPAREN:
 			{
-				tmp84_AST = (AST)astFactory.create(LT(1));
+				tmp84_AST = astFactory.create(LT(1));
 				astFactory.addASTChild(currentAST, tmp84_AST);
 				match(LPAREN);
 				parameterList();
@@ -86,7 +86,7 @@ public partial class WScriptParser : antlr.LLkParser
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				tmp86_AST = (AST)astFactory.create(LT(1));
+				tmp86_AST = astFactory.create(LT(1));
 				astFactory.addASTChild(currentAST, tmp86_AST);
 				match(RPAREN);
 				break;
@@ -108,8 +108,8 @@ public partial class WScriptParser : antlr.LLkParser
 			}
 			if ( 0==inputState.guessing )
 			{
-				returnStatement_AST = (AST)currentAST.root;
-				returnStatement_AST = (AST)astFactory.make( (new ASTArray(1)).add(astFactory.create(tmp87_AST)));
+				returnStatement_AST = currentAST.root;
+				returnStatement_AST = astFactory.make( (new ASTArray(1)).add(astFactory.create(tmp87_AST)));
 				currentAST.root = returnStatement_AST;
 				if ( (null != returnStatement_AST) &&
 					(null != returnStatement_AST.getFirstChild()) )
@@ -118,7 +118,7 @@ public partial class WScriptParser : antlr.LLkParser
 					currentAST.child = returnStatement_AST;
 				currentAST.advanceChildToEnd();
 			}
-			returnStatement_AST = (AST)currentAST.root;
+			returnStatement_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -137,8 +137,8 @@ public partial class WScriptParser : antlr.LLkParser
 		
 		if ( 0==inputState.guessing )
 		{
-			emptyStatement_AST = (AST)currentAST.root;
-			emptyStatement_AST = (AST)astFactory.make( (new ASTArray(1)).add(astFactory.create(EMPTYSTATEMENT,"emptystatement")));
+			emptyStatement_AST = currentAST.root;
+			emptyStatement_AST = astFactory.make( (new ASTArray(1)).add(astFactory.create(EMPTYSTATEMENT,"emptystatement")));
 			currentAST.root = emptyStatement_AST;
 			if ( (null != emptyStatement_AST) &&
 				(null != emptyStatement_AST.getFirstChild()) )
@@ -160,7 +160,7 @@ public partial class WScriptParser : antlr.LLkParser
 		{
 			astFactory.addASTChild(currentAST, returnAST);
 		}
-		simpleVariable_AST = (AST)currentAST.root;
+		simpleVariable_AST = currentAST.root;
 		returnAST = simpleVariable_AST;
 	}
 	
@@ -190,49 +190,49 @@ public partial class WScriptParser : antlr.LLkParser
 					{
 					case EQUAL:
 					{
-						tmp95_AST = (AST)astFactory.create(LT(1));
+						tmp95_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp95_AST);
 						match(EQUAL);
 						break;
 					}
 					case NOT_EQUAL:
 					{
-						tmp96_AST = (AST)astFactory.create(LT(1));
+						tmp96_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp96_AST);
 						match(NOT_EQUAL);
 						break;
 					}
 					case LESST:
 					{
-						tmp97_AST = (AST)astFactory.create(LT(1));
+						tmp97_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp97_AST);
 						match(LESST);
 						break;
 					}
 					case LE:
 					{
-						tmp98_AST = (AST)astFactory.create(LT(1));
+						tmp98_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp98_AST);
 						match(LE);
 						break;
 					}
 					case GE:
 					{
-						tmp99_AST = (AST)astFactory.create(LT(1));
+						tmp99_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp99_AST);
 						match(GE);
 						break;
 					}
 					case GT:
 					{
-						tmp100_AST = (AST)astFactory.create(LT(1));
+						tmp100_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp100_AST);
 						match(GT);
 						break;
 					}
 					case IN:
 					{
-						tmp101_AST = (AST)astFactory.create(LT(1));
+						tmp101_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp101_AST);
 						match(IN);
 						break;
@@ -261,7 +261,7 @@ public partial class WScriptParser : antlr.LLkParser
 			case AS:
 			{
 				AST tmp102_AST = null;
-				tmp102_AST = (AST)astFactory.create(LT(1));
+				tmp102_AST = astFactory.create(LT(1));
 				astFactory.makeASTRoot(currentAST, tmp102_AST);
 				match(AS);
 				identifier();
@@ -300,7 +300,7 @@ public partial class WScriptParser : antlr.LLkParser
 			}
 			}
 		}
-		expression_AST = (AST)currentAST.root;
+		expression_AST = currentAST.root;
 		returnAST = expression_AST;
 	}
 	
@@ -319,13 +319,13 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			variableIdentifier_AST = (AST)currentAST.root;
+			variableIdentifier_AST = currentAST.root;
 			break;
 		}
 		case LPAREN:
 		{
 			AST tmp103_AST = null;
-			tmp103_AST = (AST)astFactory.create(LT(1));
+			tmp103_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(currentAST, tmp103_AST);
 			match(LPAREN);
 			expression();
@@ -334,7 +334,7 @@ public partial class WScriptParser : antlr.LLkParser
 				astFactory.addASTChild(currentAST, returnAST);
 			}
 			match(RPAREN);
-			variableIdentifier_AST = (AST)currentAST.root;
+			variableIdentifier_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -367,21 +367,21 @@ public partial class WScriptParser : antlr.LLkParser
 					{
 					case PLUS:
 					{
-						tmp104_AST = (AST)astFactory.create(LT(1));
+						tmp104_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp104_AST);
 						match(PLUS);
 						break;
 					}
 					case MINUS:
 					{
-						tmp105_AST = (AST)astFactory.create(LT(1));
+						tmp105_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp105_AST);
 						match(MINUS);
 						break;
 					}
 					case OR:
 					{
-						tmp106_AST = (AST)astFactory.create(LT(1));
+						tmp106_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp106_AST);
 						match(OR);
 						break;
@@ -404,7 +404,7 @@ public partial class WScriptParser : antlr.LLkParser
 				
 			}
 		} // ( ... )*
-		simpleExpression_AST = (AST)currentAST.root;
+		simpleExpression_AST = currentAST.root;
 		returnAST = simpleExpression_AST;
 	}
 	
@@ -432,35 +432,35 @@ public partial class WScriptParser : antlr.LLkParser
 					{
 					case STAR:
 					{
-						tmp107_AST = (AST)astFactory.create(LT(1));
+						tmp107_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp107_AST);
 						match(STAR);
 						break;
 					}
 					case SLASH:
 					{
-						tmp108_AST = (AST)astFactory.create(LT(1));
+						tmp108_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp108_AST);
 						match(SLASH);
 						break;
 					}
 					case DIV:
 					{
-						tmp109_AST = (AST)astFactory.create(LT(1));
+						tmp109_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp109_AST);
 						match(DIV);
 						break;
 					}
 					case MOD:
 					{
-						tmp110_AST = (AST)astFactory.create(LT(1));
+						tmp110_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp110_AST);
 						match(MOD);
 						break;
 					}
 					case AND:
 					{
-						tmp111_AST = (AST)astFactory.create(LT(1));
+						tmp111_AST = astFactory.create(LT(1));
 						astFactory.makeASTRoot(currentAST, tmp111_AST);
 						match(AND);
 						break;
@@ -483,7 +483,7 @@ public partial class WScriptParser : antlr.LLkParser
 				
 			}
 		} // ( ... )*
-		term_AST = (AST)currentAST.root;
+		term_AST = currentAST.root;
 		returnAST = term_AST;
 	}
 	
@@ -520,13 +520,13 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			signedFactor_AST = (AST)currentAST.root;
+			signedFactor_AST = currentAST.root;
 			break;
 		}
 		case PLUS:
 		{
 			AST tmp118_AST = null;
-			tmp118_AST = (AST)astFactory.create(LT(1));
+			tmp118_AST = astFactory.create(LT(1));
 			match(PLUS);
 			factor();
 			if (0 == inputState.guessing)
@@ -535,8 +535,8 @@ public partial class WScriptParser : antlr.LLkParser
 			}
 			if ( 0==inputState.guessing )
 			{
-				signedFactor_AST = (AST)currentAST.root;
-				signedFactor_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(UPLUS)).add(f_AST));
+				signedFactor_AST = currentAST.root;
+				signedFactor_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(UPLUS)).add(f_AST));
 				currentAST.root = signedFactor_AST;
 				if ( (null != signedFactor_AST) &&
 					(null != signedFactor_AST.getFirstChild()) )
@@ -550,7 +550,7 @@ public partial class WScriptParser : antlr.LLkParser
 		case MINUS:
 		{
 			AST tmp120_AST = null;
-			tmp120_AST = (AST)astFactory.create(LT(1));
+			tmp120_AST = astFactory.create(LT(1));
 			match(MINUS);
 			factor();
 			if (0 == inputState.guessing)
@@ -559,8 +559,8 @@ public partial class WScriptParser : antlr.LLkParser
 			}
 			if ( 0==inputState.guessing )
 			{
-				signedFactor_AST = (AST)currentAST.root;
-				signedFactor_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(UMINUS)).add(g_AST));
+				signedFactor_AST = currentAST.root;
+				signedFactor_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(UMINUS)).add(g_AST));
 				currentAST.root = signedFactor_AST;
 				if ( (null != signedFactor_AST) &&
 					(null != signedFactor_AST.getFirstChild()) )
@@ -594,13 +594,13 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			factor_AST = (AST)currentAST.root;
+			factor_AST = currentAST.root;
 			break;
 		}
 		case NOT:
 		{
 			AST tmp121_AST = null;
-			tmp121_AST = (AST)astFactory.create(LT(1));
+			tmp121_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(currentAST, tmp121_AST);
 			match(NOT);
 			factor();
@@ -608,7 +608,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			factor_AST = (AST)currentAST.root;
+			factor_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -638,7 +638,7 @@ public partial class WScriptParser : antlr.LLkParser
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				factor_AST = (AST)currentAST.root;
+				factor_AST = currentAST.root;
 			}
 			else
 			{
@@ -668,7 +668,7 @@ public partial class WScriptParser : antlr.LLkParser
 					{
 						astFactory.addASTChild(currentAST, returnAST);
 					}
-					factor_AST = (AST)currentAST.root;
+					factor_AST = currentAST.root;
 				}
 				else if ((tokenSet_5_.member(LA(1))) && (tokenSet_10_.member(LA(2)))) {
 					variable();
@@ -676,7 +676,7 @@ public partial class WScriptParser : antlr.LLkParser
 					{
 						astFactory.addASTChild(currentAST, returnAST);
 					}
-					factor_AST = (AST)currentAST.root;
+					factor_AST = currentAST.root;
 				}
 				else if ((LA(1) == LPAREN) && (tokenSet_9_.member(LA(2)))) {
 					match(LPAREN);
@@ -686,7 +686,7 @@ public partial class WScriptParser : antlr.LLkParser
 						astFactory.addASTChild(currentAST, returnAST);
 					}
 					match(RPAREN);
-					factor_AST = (AST)currentAST.root;
+					factor_AST = currentAST.root;
 				}
 				else if ((tokenSet_11_.member(LA(1))) && (tokenSet_12_.member(LA(2)))) {
 					unsignedConstant();
@@ -694,7 +694,7 @@ public partial class WScriptParser : antlr.LLkParser
 					{
 						astFactory.addASTChild(currentAST, returnAST);
 					}
-					factor_AST = (AST)currentAST.root;
+					factor_AST = currentAST.root;
 				}
 				else
 				{
@@ -718,7 +718,7 @@ public partial class WScriptParser : antlr.LLkParser
 		case PLUS:
 		{
 			AST tmp126_AST = null;
-			tmp126_AST = (AST)astFactory.create(LT(1));
+			tmp126_AST = astFactory.create(LT(1));
 			match(PLUS);
 			unsignedConstant();
 			if (0 == inputState.guessing)
@@ -727,8 +727,8 @@ public partial class WScriptParser : antlr.LLkParser
 			}
 			if ( 0==inputState.guessing )
 			{
-				signedConstant_AST = (AST)currentAST.root;
-				signedConstant_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(UPLUS)).add(s_AST));
+				signedConstant_AST = currentAST.root;
+				signedConstant_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(UPLUS)).add(s_AST));
 				currentAST.root = signedConstant_AST;
 				if ( (null != signedConstant_AST) &&
 					(null != signedConstant_AST.getFirstChild()) )
@@ -742,7 +742,7 @@ public partial class WScriptParser : antlr.LLkParser
 		case MINUS:
 		{
 			AST tmp128_AST = null;
-			tmp128_AST = (AST)astFactory.create(LT(1));
+			tmp128_AST = astFactory.create(LT(1));
 			match(MINUS);
 			unsignedConstant();
 			if (0 == inputState.guessing)
@@ -751,8 +751,8 @@ public partial class WScriptParser : antlr.LLkParser
 			}
 			if ( 0==inputState.guessing )
 			{
-				signedConstant_AST = (AST)currentAST.root;
-				signedConstant_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(UMINUS)).add(t_AST));
+				signedConstant_AST = currentAST.root;
+				signedConstant_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(UMINUS)).add(t_AST));
 				currentAST.root = signedConstant_AST;
 				if ( (null != signedConstant_AST) &&
 					(null != signedConstant_AST.getFirstChild()) )
@@ -775,7 +775,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			signedConstant_AST = (AST)currentAST.root;
+			signedConstant_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -801,7 +801,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			unsignedConstant_AST = (AST)currentAST.root;
+			unsignedConstant_AST = currentAST.root;
 			break;
 		}
 		case CHR:
@@ -811,7 +811,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			unsignedConstant_AST = (AST)currentAST.root;
+			unsignedConstant_AST = currentAST.root;
 			break;
 		}
 		case POUND:
@@ -821,7 +821,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			unsignedConstant_AST = (AST)currentAST.root;
+			unsignedConstant_AST = currentAST.root;
 			break;
 		}
 		case STRING_LITERAL:
@@ -831,16 +831,16 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			unsignedConstant_AST = (AST)currentAST.root;
+			unsignedConstant_AST = currentAST.root;
 			break;
 		}
 		case NIL:
 		{
 			AST tmp133_AST = null;
-			tmp133_AST = (AST)astFactory.create(LT(1));
+			tmp133_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(currentAST, tmp133_AST);
 			match(NIL);
-			unsignedConstant_AST = (AST)currentAST.root;
+			unsignedConstant_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -862,7 +862,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			specialVariable_AST = (AST)currentAST.root;
+			specialVariable_AST = currentAST.root;
 		}
 		else if ((tokenSet_13_.member(LA(1))) && (tokenSet_14_.member(LA(2)))) {
 			typeIdentifier();
@@ -870,7 +870,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			specialVariable_AST = (AST)currentAST.root;
+			specialVariable_AST = currentAST.root;
 		}
 		else
 		{
@@ -890,7 +890,7 @@ public partial class WScriptParser : antlr.LLkParser
 		case LBRACK:
 		{
 			AST tmp134_AST = null;
-			tmp134_AST = (AST)astFactory.create(LT(1));
+			tmp134_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(currentAST, tmp134_AST);
 			match(LBRACK);
 			elementList();
@@ -901,16 +901,16 @@ public partial class WScriptParser : antlr.LLkParser
 			match(RBRACK);
 			if ( 0==inputState.guessing )
 			{
-				set_AST = (AST)currentAST.root;
+				set_AST = currentAST.root;
 				set_AST.setType(SET);
 			}
-			set_AST = (AST)currentAST.root;
+			set_AST = currentAST.root;
 			break;
 		}
 		case LBRACK2:
 		{
 			AST tmp136_AST = null;
-			tmp136_AST = (AST)astFactory.create(LT(1));
+			tmp136_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(currentAST, tmp136_AST);
 			match(LBRACK2);
 			elementList();
@@ -921,10 +921,10 @@ public partial class WScriptParser : antlr.LLkParser
 			match(RBRACK2);
 			if ( 0==inputState.guessing )
 			{
-				set_AST = (AST)currentAST.root;
+				set_AST = currentAST.root;
 				set_AST.setType(SET);
 			}
-			set_AST = (AST)currentAST.root;
+			set_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -949,7 +949,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			unsignedNumber_AST = (AST)currentAST.root;
+			unsignedNumber_AST = currentAST.root;
 			break;
 		}
 		case NUM_REAL:
@@ -959,7 +959,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			unsignedNumber_AST = (AST)currentAST.root;
+			unsignedNumber_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -976,7 +976,7 @@ public partial class WScriptParser : antlr.LLkParser
 		AST constantChr_AST = null;
 		AST tmp138_AST = null;
 		
-		tmp138_AST = (AST)astFactory.create(LT(1));
+		tmp138_AST = astFactory.create(LT(1));
 		astFactory.makeASTRoot(currentAST, tmp138_AST);
 		match(CHR);
 		match(LPAREN);
@@ -986,7 +986,7 @@ public partial class WScriptParser : antlr.LLkParser
 			astFactory.addASTChild(currentAST, returnAST);
 		}
 		match(RPAREN);
-		constantChr_AST = (AST)currentAST.root;
+		constantChr_AST = currentAST.root;
 		returnAST = constantChr_AST;
 	}
 	
@@ -996,10 +996,10 @@ public partial class WScriptParser : antlr.LLkParser
 		AST string_lit_AST = null;
 		AST tmp140_AST = null;
 		
-		tmp140_AST = (AST)astFactory.create(LT(1));
+		tmp140_AST = astFactory.create(LT(1));
 		astFactory.addASTChild(currentAST, tmp140_AST);
 		match(STRING_LITERAL);
-		string_lit_AST = (AST)currentAST.root;
+		string_lit_AST = currentAST.root;
 		returnAST = string_lit_AST;
 	}
 	
@@ -1055,13 +1055,13 @@ public partial class WScriptParser : antlr.LLkParser
 					
 				}
 			} // ( ... )*
-			elementList_AST = (AST)currentAST.root;
+			elementList_AST = currentAST.root;
 			break;
 		}
 		case RBRACK2:
 		case RBRACK:
 		{
-			elementList_AST = (AST)currentAST.root;
+			elementList_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -1088,7 +1088,7 @@ public partial class WScriptParser : antlr.LLkParser
 			case DOTDOT:
 			{
 				AST tmp143_AST = null;
-				tmp143_AST = (AST)astFactory.create(LT(1));
+				tmp143_AST = astFactory.create(LT(1));
 				astFactory.makeASTRoot(currentAST, tmp143_AST);
 				match(DOTDOT);
 				expression();
@@ -1110,7 +1110,7 @@ public partial class WScriptParser : antlr.LLkParser
 			}
 			}
 		}
-		element_AST = (AST)currentAST.root;
+		element_AST = currentAST.root;
 		returnAST = element_AST;
 	}
 	
@@ -1180,8 +1180,8 @@ public partial class WScriptParser : antlr.LLkParser
 		} // ( ... )*
 		if ( 0==inputState.guessing )
 		{
-			parameterList_AST = (AST)currentAST.root;
-			parameterList_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(ARGLIST,"arglist")).add(parameterList_AST));
+			parameterList_AST = currentAST.root;
+			parameterList_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(ARGLIST,"arglist")).add(parameterList_AST));
 			currentAST.root = parameterList_AST;
 			if ( (null != parameterList_AST) &&
 				(null != parameterList_AST.getFirstChild()) )
@@ -1190,7 +1190,7 @@ public partial class WScriptParser : antlr.LLkParser
 				currentAST.child = parameterList_AST;
 			currentAST.advanceChildToEnd();
 		}
-		parameterList_AST = (AST)currentAST.root;
+		parameterList_AST = currentAST.root;
 		returnAST = parameterList_AST;
 	}
 	
@@ -1204,7 +1204,7 @@ public partial class WScriptParser : antlr.LLkParser
 		case LBRACK:
 		{
 			AST tmp147_AST = null;
-			tmp147_AST = (AST)astFactory.create(LT(1));
+			tmp147_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(currentAST, tmp147_AST);
 			match(LBRACK);
 			expression();
@@ -1232,13 +1232,13 @@ public partial class WScriptParser : antlr.LLkParser
 				}
 			} // ( ... )*
 			match(RBRACK);
-			arrayArgs_AST = (AST)currentAST.root;
+			arrayArgs_AST = currentAST.root;
 			break;
 		}
 		case LBRACK2:
 		{
 			AST tmp150_AST = null;
-			tmp150_AST = (AST)astFactory.create(LT(1));
+			tmp150_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(currentAST, tmp150_AST);
 			match(LBRACK2);
 			expression();
@@ -1266,7 +1266,7 @@ public partial class WScriptParser : antlr.LLkParser
 				}
 			} // ( ... )*
 			match(RBRACK2);
-			arrayArgs_AST = (AST)currentAST.root;
+			arrayArgs_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -1297,47 +1297,47 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			typeIdentifier_AST = (AST)currentAST.root;
+			typeIdentifier_AST = currentAST.root;
 			break;
 		}
 		case CHAR:
 		{
-			tmp154_AST = (AST)astFactory.create(LT(1));
+			tmp154_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(currentAST, tmp154_AST);
 			match(CHAR);
-			typeIdentifier_AST = (AST)currentAST.root;
+			typeIdentifier_AST = currentAST.root;
 			break;
 		}
 		case BOOL:
 		{
-			tmp155_AST = (AST)astFactory.create(LT(1));
+			tmp155_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(currentAST, tmp155_AST);
 			match(BOOL);
-			typeIdentifier_AST = (AST)currentAST.root;
+			typeIdentifier_AST = currentAST.root;
 			break;
 		}
 		case INTEGER:
 		{
-			tmp156_AST = (AST)astFactory.create(LT(1));
+			tmp156_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(currentAST, tmp156_AST);
 			match(INTEGER);
-			typeIdentifier_AST = (AST)currentAST.root;
+			typeIdentifier_AST = currentAST.root;
 			break;
 		}
 		case REAL:
 		{
-			tmp157_AST = (AST)astFactory.create(LT(1));
+			tmp157_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(currentAST, tmp157_AST);
 			match(REAL);
-			typeIdentifier_AST = (AST)currentAST.root;
+			typeIdentifier_AST = currentAST.root;
 			break;
 		}
 		case STRING:
 		{
-			tmp158_AST = (AST)astFactory.create(LT(1));
+			tmp158_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(currentAST, tmp158_AST);
 			match(STRING);
-			typeIdentifier_AST = (AST)currentAST.root;
+			typeIdentifier_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -1358,7 +1358,7 @@ public partial class WScriptParser : antlr.LLkParser
 		{
 			astFactory.addASTChild(currentAST, returnAST);
 		}
-		actualParameter_AST = (AST)currentAST.root;
+		actualParameter_AST = currentAST.root;
 		returnAST = actualParameter_AST;
 	}
 	
@@ -1366,7 +1366,7 @@ public partial class WScriptParser : antlr.LLkParser
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST empty_AST = null;
-		empty_AST = (AST)currentAST.root;
+		empty_AST = currentAST.root;
 		returnAST = empty_AST;
 	}
 	
@@ -1378,7 +1378,7 @@ public partial class WScriptParser : antlr.LLkParser
 		AST tmp165_AST = null;
 		AST tmp167_AST = null;
 		
-		tmp161_AST = (AST)astFactory.create(LT(1));
+		tmp161_AST = astFactory.create(LT(1));
 		astFactory.makeASTRoot(currentAST, tmp161_AST);
 		match(TRY_LIT);
 		statements();
@@ -1386,7 +1386,7 @@ public partial class WScriptParser : antlr.LLkParser
 		{
 			astFactory.addASTChild(currentAST, returnAST);
 		}
-		tmp165_AST = (AST)astFactory.create(LT(1));
+		tmp165_AST = astFactory.create(LT(1));
 		astFactory.addASTChild(currentAST, tmp165_AST);
 		match(EXCEPT);
 		statements();
@@ -1394,10 +1394,10 @@ public partial class WScriptParser : antlr.LLkParser
 		{
 			astFactory.addASTChild(currentAST, returnAST);
 		}
-		tmp167_AST = (AST)astFactory.create(LT(1));
+		tmp167_AST = astFactory.create(LT(1));
 		astFactory.addASTChild(currentAST, tmp167_AST);
 		match(END);
-		tryExceptStatement_AST = (AST)currentAST.root;
+		tryExceptStatement_AST = currentAST.root;
 		returnAST = tryExceptStatement_AST;
 	}
 	
@@ -1415,7 +1415,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			conditionalStatement_AST = (AST)currentAST.root;
+			conditionalStatement_AST = currentAST.root;
 			break;
 		}
 		case CASE:
@@ -1425,7 +1425,7 @@ public partial class WScriptParser : antlr.LLkParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			conditionalStatement_AST = (AST)currentAST.root;
+			conditionalStatement_AST = currentAST.root;
 			break;
 		}
 		default:

@@ -21,7 +21,7 @@
 			ASTPair currentAST = new ASTPair();
 			AST constructorDefinition_AST = null;
 			AST tmp280_AST = null;
-			tmp280_AST = (AST) astFactory.create(LT(1));
+			tmp280_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(currentAST, tmp280_AST);
 			match(CONSTRUCTOR);
 			{
@@ -32,7 +32,7 @@
 						astFactory.addASTChild(currentAST, returnAST);
 					}
 					AST tmp281_AST = null;
-					tmp281_AST = (AST) astFactory.create(LT(1));
+					tmp281_AST = astFactory.create(LT(1));
 					astFactory.addASTChild(currentAST, tmp281_AST);
 					match(DOT);
 				}
@@ -65,7 +65,7 @@
 					case VIRTUAL:
 					{
 						AST tmp283_AST = null;
-						tmp283_AST = (AST) astFactory.create(LT(1));
+						tmp283_AST = astFactory.create(LT(1));
 						tmp283_AST.setNextSibling(currentAST.root.getFirstChild());
 						currentAST.root.setFirstChild(tmp283_AST);
 						match(VIRTUAL);
@@ -102,7 +102,7 @@
 					case OVERRIDE:
 					{
 						AST tmp284_AST = null;
-						tmp284_AST = (AST) astFactory.create(LT(1));
+						tmp284_AST = astFactory.create(LT(1));
 						tmp284_AST.setNextSibling(currentAST.root.getFirstChild());
 						currentAST.root.setFirstChild(tmp284_AST);
 						match(OVERRIDE);
@@ -132,7 +132,7 @@
 					}
 					 }
 				}
-				constructorDefinition_AST = (AST)currentAST.root;
+				constructorDefinition_AST = currentAST.root;
 			}
 			returnAST = constructorDefinition_AST;
 		}
@@ -145,7 +145,7 @@
 			Token  p = null;
 			AST tmp285_AST = null;
 			p = LT(1);
-			tmp285_AST = (AST) astFactory.create(p);
+			tmp285_AST = astFactory.create(p);
 			astFactory.makeASTRoot(currentAST, tmp285_AST);
 			match(PRIVATE);
 			if (0 == inputState.guessing)
@@ -170,7 +170,7 @@
 					
 				}
 			}    // ( ... )*
-			privateDeclarations_AST = (AST)currentAST.root;
+			privateDeclarations_AST = currentAST.root;
 			returnAST = privateDeclarations_AST;
 		}
 		
@@ -183,7 +183,7 @@
 			Token  p = null;
 			AST tmp286_AST = null;
 			p = LT(1);
-			tmp286_AST = (AST) astFactory.create(p);
+			tmp286_AST = astFactory.create(p);
 			astFactory.makeASTRoot(currentAST, tmp286_AST);
 			match(PROTECTED);
 			if (0 == inputState.guessing)
@@ -208,7 +208,7 @@
 					
 				}
 			}    // ( ... )*
-			protectedDeclarations_AST = (AST)currentAST.root;
+			protectedDeclarations_AST = currentAST.root;
 			returnAST = protectedDeclarations_AST;
 		}
 		
@@ -221,7 +221,7 @@
 			Token  p = null;
 			AST tmp287_AST = null;
 			p = LT(1);
-			tmp287_AST = (AST) astFactory.create(p);
+			tmp287_AST = astFactory.create(p);
 			astFactory.makeASTRoot(currentAST, tmp287_AST);
 			match(PUBLIC);
 			if (0 == inputState.guessing)
@@ -246,7 +246,7 @@
 					
 				}
 			}    // ( ... )*
-			publicDeclarations_AST = (AST)currentAST.root;
+			publicDeclarations_AST = currentAST.root;
 			returnAST = publicDeclarations_AST;
 		}
 		
@@ -278,9 +278,9 @@
 			}    // ( ... )+
 			if (0 == inputState.guessing)
 			{
-				defaultPublicDeclarations_AST = (AST)currentAST.root;
+				defaultPublicDeclarations_AST = currentAST.root;
 				defaultPublicDeclarations_AST =
-					(AST) astFactory.make( (new ASTArray(2)).add(astFactory.create(PUBLICDECL)).add(astFactory.dupList(defaultPublicDeclarations_AST)));
+					astFactory.make( (new ASTArray(2)).add(astFactory.create(PUBLICDECL)).add(astFactory.dupList(defaultPublicDeclarations_AST)));
 				currentAST.root = defaultPublicDeclarations_AST;
 				if ( (null != defaultPublicDeclarations_AST) && (null != defaultPublicDeclarations_AST.getFirstChild()) )
 					currentAST.child = defaultPublicDeclarations_AST.getFirstChild();
@@ -290,7 +290,7 @@
 					}
   currentAST.advanceChildToEnd();
 }
-			defaultPublicDeclarations_AST = (AST)currentAST.root;
+			defaultPublicDeclarations_AST = currentAST.root;
 			returnAST = defaultPublicDeclarations_AST;
 		}
 		
@@ -307,10 +307,10 @@
 			procedureOrFunctionDeclaration();
 			if (0 == inputState.guessing)
 			{
-				classProcedureAndFunctionDeclarationPart_AST_in = (AST)returnAST;
+				classProcedureAndFunctionDeclarationPart_AST_in = returnAST;
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			classProcedureAndFunctionDeclarationPart_AST = (AST)currentAST.root;
+			classProcedureAndFunctionDeclarationPart_AST = currentAST.root;
 			returnAST = classProcedureAndFunctionDeclarationPart_AST;
 		}
 		
@@ -332,7 +332,7 @@
 					astFactory.addASTChild(currentAST, returnAST);
 				}
 				match(SEMI);
-				privatePublicDefinitions_AST = (AST)currentAST.root;
+				privatePublicDefinitions_AST = currentAST.root;
 				break;
 			}
 			case PROPERTY:
@@ -342,7 +342,7 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				privatePublicDefinitions_AST = (AST)currentAST.root;
+				privatePublicDefinitions_AST = currentAST.root;
 				break;
 			}
 			case CONSTRUCTOR:
@@ -352,7 +352,7 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				privatePublicDefinitions_AST = (AST)currentAST.root;
+				privatePublicDefinitions_AST = currentAST.root;
 				break;
 			}
 			case DESTRUCTOR:
@@ -362,7 +362,7 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				privatePublicDefinitions_AST = (AST)currentAST.root;
+				privatePublicDefinitions_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -373,7 +373,7 @@
 					{
 						astFactory.addASTChild(currentAST, returnAST);
 					}
-					privatePublicDefinitions_AST = (AST)currentAST.root;
+					privatePublicDefinitions_AST = currentAST.root;
 				}
 				else if ((LA(1) == CLASS || LA(1) == PROCEDURE_LIT) && (tokenSet_28_.member(LA(2))))
 				{
@@ -382,7 +382,7 @@
 					{
 						astFactory.addASTChild(currentAST, returnAST);
 					}
-					privatePublicDefinitions_AST = (AST)currentAST.root;
+					privatePublicDefinitions_AST = currentAST.root;
 				}
 			else
 			{
@@ -399,7 +399,7 @@
 			ASTPair currentAST = new ASTPair();
 			AST destructorDefinition_AST = null;
 			AST tmp296_AST = null;
-			tmp296_AST = (AST) astFactory.create(LT(1));
+			tmp296_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(currentAST, tmp296_AST);
 			match(DESTRUCTOR);
 			{
@@ -410,7 +410,7 @@
 						astFactory.addASTChild(currentAST, returnAST);
 					}
 					AST tmp297_AST = null;
-					tmp297_AST = (AST) astFactory.create(LT(1));
+					tmp297_AST = astFactory.create(LT(1));
 					astFactory.addASTChild(currentAST, tmp297_AST);
 					match(DOT);
 				}
@@ -453,7 +453,7 @@
 					case VIRTUAL:
 					{
 						AST tmp299_AST = null;
-						tmp299_AST = (AST) astFactory.create(LT(1));
+						tmp299_AST = astFactory.create(LT(1));
 						tmp299_AST.setNextSibling(currentAST.root.getFirstChild());
 						currentAST.root.setFirstChild(tmp299_AST);
 						match(VIRTUAL);
@@ -490,7 +490,7 @@
 					case OVERRIDE:
 					{
 						AST tmp300_AST = null;
-						tmp300_AST = (AST) astFactory.create(LT(1));
+						tmp300_AST = astFactory.create(LT(1));
 						tmp300_AST.setNextSibling(currentAST.root.getFirstChild());
 						currentAST.root.setFirstChild(tmp300_AST);
 						match(OVERRIDE);
@@ -520,7 +520,7 @@
 					}
 					 }
 				}
-				destructorDefinition_AST = (AST)currentAST.root;
+				destructorDefinition_AST = currentAST.root;
 			}
 			returnAST = destructorDefinition_AST;
 		}
@@ -537,7 +537,7 @@
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			propertyDeclarations_AST = (AST)currentAST.root;
+			propertyDeclarations_AST = currentAST.root;
 			returnAST = propertyDeclarations_AST;
 		}
 		
@@ -555,7 +555,7 @@
 				astFactory.addASTChild(currentAST, returnAST);
 			}
 			c = LT(1);
-			tmp301_AST = (AST) astFactory.create(c);
+			tmp301_AST = astFactory.create(c);
 			astFactory.makeASTRoot(currentAST, tmp301_AST);
 			match(COLON);
 			if (0 == inputState.guessing)
@@ -573,7 +573,7 @@
 				case EQUAL:
 				{
 					AST tmp302_AST = null;
-					tmp302_AST = (AST) astFactory.create(LT(1));
+					tmp302_AST = astFactory.create(LT(1));
 					astFactory.addASTChild(currentAST, tmp302_AST);
 					match(EQUAL);
 					expression();
@@ -593,7 +593,7 @@
 				}
 				 }
 			}
-			variableDeclaration_AST = (AST)currentAST.root;
+			variableDeclaration_AST = currentAST.root;
 			returnAST = variableDeclaration_AST;
 		}
 		
@@ -610,7 +610,7 @@
 			Token  w = null;
 			AST tmp308_AST = null;
 			p = LT(1);
-			tmp303_AST = (AST) astFactory.create(p);
+			tmp303_AST = astFactory.create(p);
 			astFactory.makeASTRoot(currentAST, tmp303_AST);
 			match(PROPERTY);
 			if (0 == inputState.guessing)
@@ -628,7 +628,7 @@
 				case LBRACK:
 				{
 					AST tmp304_AST = null;
-					tmp304_AST = (AST) astFactory.create(LT(1));
+					tmp304_AST = astFactory.create(LT(1));
 					astFactory.addASTChild(currentAST, tmp304_AST);
 					match(LBRACK);
 					identifier();
@@ -637,7 +637,7 @@
 						astFactory.addASTChild(currentAST, returnAST);
 					}
 					AST tmp305_AST = null;
-					tmp305_AST = (AST) astFactory.create(LT(1));
+					tmp305_AST = astFactory.create(LT(1));
 					astFactory.addASTChild(currentAST, tmp305_AST);
 					match(COLON);
 					componentType();
@@ -646,7 +646,7 @@
 						astFactory.addASTChild(currentAST, returnAST);
 					}
 					AST tmp306_AST = null;
-					tmp306_AST = (AST) astFactory.create(LT(1));
+					tmp306_AST = astFactory.create(LT(1));
 					astFactory.addASTChild(currentAST, tmp306_AST);
 					match(RBRACK);
 					break;
@@ -673,7 +673,7 @@
 				case READ:
 				{
 					r = LT(1);
-					tmp307_AST = (AST) astFactory.create(r);
+					tmp307_AST = astFactory.create(r);
 					astFactory.addASTChild(currentAST, tmp307_AST);
 					match(READ);
 					identifier();
@@ -704,7 +704,7 @@
 				case WRITE:
 				{
 					w = LT(1);
-					tmp308_AST = (AST) astFactory.create(w);
+					tmp308_AST = astFactory.create(w);
 					astFactory.addASTChild(currentAST, tmp308_AST);
 					match(WRITE);
 					identifier();
@@ -729,7 +729,7 @@
 				 }
 			}
 			match(SEMI);
-			propertyDeclaration_AST = (AST)currentAST.root;
+			propertyDeclaration_AST = currentAST.root;
 			returnAST = propertyDeclaration_AST;
 		}
 		
@@ -749,7 +749,7 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				procedureOrFunctionDeclaration_AST = (AST)currentAST.root;
+				procedureOrFunctionDeclaration_AST = currentAST.root;
 				break;
 			}
 			case DESTRUCTOR:
@@ -759,7 +759,7 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				procedureOrFunctionDeclaration_AST = (AST)currentAST.root;
+				procedureOrFunctionDeclaration_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -770,7 +770,7 @@
 					{
 						astFactory.addASTChild(currentAST, returnAST);
 					}
-					procedureOrFunctionDeclaration_AST = (AST)currentAST.root;
+					procedureOrFunctionDeclaration_AST = currentAST.root;
 				}
 				else if ((LA(1) == CLASS || LA(1) == FUNCTION_LIT) && (tokenSet_27_.member(LA(2))))
 				{
@@ -779,7 +779,7 @@
 					{
 						astFactory.addASTChild(currentAST, returnAST);
 					}
-					procedureOrFunctionDeclaration_AST = (AST)currentAST.root;
+					procedureOrFunctionDeclaration_AST = currentAST.root;
 				}
 			else
 			{
@@ -827,7 +827,7 @@
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			procedureDeclaration_AST = (AST)currentAST.root;
+			procedureDeclaration_AST = currentAST.root;
 			returnAST = procedureDeclaration_AST;
 		}
 		
@@ -841,7 +841,7 @@
 			functionDefinition();
 			if (0 == inputState.guessing)
 			{
-				functionDeclaration_AST = (AST)returnAST;
+				functionDeclaration_AST = returnAST;
 				astFactory.addASTChild(currentAST, returnAST);
 			}
 			{
@@ -871,7 +871,7 @@
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			functionDeclaration_AST = (AST)currentAST.root;
+			functionDeclaration_AST = currentAST.root;
 			returnAST = functionDeclaration_AST;
 		}
 		
@@ -913,7 +913,7 @@
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			constructorDeclaration_AST = (AST)currentAST.root;
+			constructorDeclaration_AST = currentAST.root;
 			returnAST = constructorDeclaration_AST;
 		}
 		
@@ -955,7 +955,7 @@
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			destructorDeclaration_AST = (AST)currentAST.root;
+			destructorDeclaration_AST = currentAST.root;
 			returnAST = destructorDeclaration_AST;
 		}
 		
@@ -971,7 +971,7 @@
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			procedureVariableDeclarationPart_AST = (AST)currentAST.root;
+			procedureVariableDeclarationPart_AST = currentAST.root;
 			returnAST = procedureVariableDeclarationPart_AST;
 		}
 		
@@ -986,14 +986,14 @@
 			variableDeclaration();
 			if (0 == inputState.guessing)
 			{
-				x_AST = (AST)returnAST;
+				x_AST = returnAST;
 			}
 			match(SEMI);
 			if (0 == inputState.guessing)
 			{
-				procedureVariableDeclarationPartPart_AST = (AST)currentAST.root;
+				procedureVariableDeclarationPartPart_AST = currentAST.root;
 				procedureVariableDeclarationPartPart_AST =
-					(AST) astFactory.make( (new ASTArray(2)).add(astFactory.create(INLINE_VARDECL, "inlineVarDecl")).add(astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR, "var")).add(x_AST))));
+					astFactory.make( (new ASTArray(2)).add(astFactory.create(INLINE_VARDECL, "inlineVarDecl")).add(astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR, "var")).add(x_AST))));
 				currentAST.root = procedureVariableDeclarationPartPart_AST;
 				if ( (null != procedureVariableDeclarationPartPart_AST) && (null != procedureVariableDeclarationPartPart_AST.getFirstChild()) )
 					currentAST.child = procedureVariableDeclarationPartPart_AST.getFirstChild();
@@ -1011,12 +1011,12 @@
 						variableDeclaration();
 						if (0 == inputState.guessing)
 						{
-							x_AST = (AST)returnAST;
+							x_AST = returnAST;
 						}
 						match(SEMI);
 						if (0 == inputState.guessing)
 						{
-							procedureVariableDeclarationPartPart_AST = (AST)currentAST.root;
+							procedureVariableDeclarationPartPart_AST = currentAST.root;
 							procedureVariableDeclarationPartPart_AST.addChild(astFactory.make( (new ASTArray(2)).add(astFactory.create(VAR, "var")).add(x_AST)));
 						}
 					}
@@ -1027,7 +1027,7 @@
 					
 				}
 			}    // ( ... )*
-			procedureVariableDeclarationPartPart_AST = (AST)currentAST.root;
+			procedureVariableDeclarationPartPart_AST = currentAST.root;
 			returnAST = procedureVariableDeclarationPartPart_AST;
 		}
 		
@@ -1038,7 +1038,7 @@
 			ASTPair currentAST = new ASTPair();
 			AST formalParameterList_AST = null;
 			AST tmp336_AST = null;
-			tmp336_AST = (AST) astFactory.create(LT(1));
+			tmp336_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(currentAST, tmp336_AST);
 			match(LPAREN);
 			{
@@ -1090,10 +1090,10 @@
 			match(RPAREN);
 			if (0 == inputState.guessing)
 			{
-				formalParameterList_AST = (AST)currentAST.root;
+				formalParameterList_AST = currentAST.root;
 				formalParameterList_AST.setType(ARGDECLS);
 			}
-			formalParameterList_AST = (AST)currentAST.root;
+			formalParameterList_AST = currentAST.root;
 			returnAST = formalParameterList_AST;
 		}
 		
@@ -1114,13 +1114,13 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				formalParameterSection_AST = (AST)currentAST.root;
+				formalParameterSection_AST = currentAST.root;
 				break;
 			}
 			case VAR:
 			{
 				AST tmp340_AST = null;
-				tmp340_AST = (AST) astFactory.create(LT(1));
+				tmp340_AST = astFactory.create(LT(1));
 				astFactory.makeASTRoot(currentAST, tmp340_AST);
 				match(VAR);
 				parameterGroup();
@@ -1128,13 +1128,13 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				formalParameterSection_AST = (AST)currentAST.root;
+				formalParameterSection_AST = currentAST.root;
 				break;
 			}
 			case FUNCTION_LIT:
 			{
 				AST tmp341_AST = null;
-				tmp341_AST = (AST) astFactory.create(LT(1));
+				tmp341_AST = astFactory.create(LT(1));
 				astFactory.makeASTRoot(currentAST, tmp341_AST);
 				match(FUNCTION_LIT);
 				parameterGroup();
@@ -1142,13 +1142,13 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				formalParameterSection_AST = (AST)currentAST.root;
+				formalParameterSection_AST = currentAST.root;
 				break;
 			}
 			case PROCEDURE_LIT:
 			{
 				AST tmp342_AST = null;
-				tmp342_AST = (AST) astFactory.create(LT(1));
+				tmp342_AST = astFactory.create(LT(1));
 				astFactory.makeASTRoot(currentAST, tmp342_AST);
 				match(PROCEDURE_LIT);
 				parameterGroup();
@@ -1156,7 +1156,7 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				formalParameterSection_AST = (AST)currentAST.root;
+				formalParameterSection_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -1200,19 +1200,19 @@
 				identifierList();
 				if (0 == inputState.guessing)
 				{
-					idl_AST = (AST)returnAST;
+					idl_AST = returnAST;
 				}
 				match(COLON);
 				typeIdentifier();
 				if (0 == inputState.guessing)
 				{
-					tp_AST = (AST)returnAST;
+					tp_AST = returnAST;
 				}
 				if (0 == inputState.guessing)
 				{
-					parameterGroup_AST = (AST)currentAST.root;
+					parameterGroup_AST = currentAST.root;
 					parameterGroup_AST =
-						(AST) astFactory.make( (new ASTArray(3)).add(astFactory.create(ARGDECL, "argdecl")).add(idl_AST).add(tp_AST));
+						astFactory.make( (new ASTArray(3)).add(astFactory.create(ARGDECL, "argdecl")).add(idl_AST).add(tp_AST));
 					currentAST.root = parameterGroup_AST;
 					if ( (null != parameterGroup_AST) && (null != parameterGroup_AST.getFirstChild()) )
 						currentAST.child = parameterGroup_AST.getFirstChild();
@@ -1227,19 +1227,19 @@
 				identifierList();
 				if (0 == inputState.guessing)
 				{
-					idl2_AST = (AST)returnAST;
+					idl2_AST = returnAST;
 				}
 				match(COLON);
 				structuredType();
 				if (0 == inputState.guessing)
 				{
-					st_AST = (AST)returnAST;
+					st_AST = returnAST;
 				}
 				if (0 == inputState.guessing)
 				{
-					parameterGroup_AST = (AST)currentAST.root;
+					parameterGroup_AST = currentAST.root;
 					parameterGroup_AST =
-						(AST) astFactory.make( (new ASTArray(3)).add(astFactory.create(ARGDECL, "argdecl")).add(idl2_AST).add(st_AST));
+						astFactory.make( (new ASTArray(3)).add(astFactory.create(ARGDECL, "argdecl")).add(idl2_AST).add(st_AST));
 					currentAST.root = parameterGroup_AST;
 					if ( (null != parameterGroup_AST) && (null != parameterGroup_AST.getFirstChild()) )
 						currentAST.child = parameterGroup_AST.getFirstChild();
@@ -1265,7 +1265,7 @@
 			ASTPair currentAST = new ASTPair();
 			AST functionDefinition2_AST = null;
 			AST tmp352_AST = null;
-			tmp352_AST = (AST) astFactory.create(LT(1));
+			tmp352_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(currentAST, tmp352_AST);
 			match(FUNCTION_LIT);
 			{
@@ -1276,7 +1276,7 @@
 						astFactory.addASTChild(currentAST, returnAST);
 					}
 					AST tmp353_AST = null;
-					tmp353_AST = (AST) astFactory.create(LT(1));
+					tmp353_AST = astFactory.create(LT(1));
 					astFactory.addASTChild(currentAST, tmp353_AST);
 					match(DOT);
 				}
@@ -1337,7 +1337,7 @@
 					 }
 				}
 				match(SEMI);
-				functionDefinition2_AST = (AST)currentAST.root;
+				functionDefinition2_AST = currentAST.root;
 			}
 			returnAST = functionDefinition2_AST;
 		}
@@ -1364,7 +1364,7 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				resultType_AST = (AST)currentAST.root;
+				resultType_AST = currentAST.root;
 				break;
 			}
 			case ARRAY:
@@ -1377,7 +1377,7 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				resultType_AST = (AST)currentAST.root;
+				resultType_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -1404,7 +1404,7 @@
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				constructorFormalParameterList_AST = (AST)currentAST.root;
+				constructorFormalParameterList_AST = currentAST.root;
 				break;
 			}
 			case SEMI:

@@ -21,8 +21,8 @@ using System;
 			statement();
 			if (0 == inputState.guessing)
 			{
-				p_AST = (AST)returnAST;
-				astFactory.addASTChild(currentAST, (AST)returnAST);
+				p_AST = returnAST;
+				astFactory.addASTChild(currentAST, returnAST);
 			}
 			{    // ( ... )*
 				for (;;)
@@ -30,7 +30,7 @@ using System;
 					if ((LA(1) == SEMI) && (tokenSet_0_.member(LA(2))))
 					{
 						sl = LT(1);
-						sl_AST = (AST)astFactory.create(sl);
+						sl_AST = astFactory.create(sl);
 						match(SEMI);
 						
 						
@@ -42,7 +42,7 @@ using System;
 									setoptvars();
 									if (0 == inputState.guessing)
 									{
-										astFactory.addASTChild(currentAST, (AST)returnAST);
+										astFactory.addASTChild(currentAST, returnAST);
 									}
 								}
 								else
@@ -61,7 +61,7 @@ using System;
 									csinclude();
 									if (0 == inputState.guessing)
 									{
-										astFactory.addASTChild(currentAST, (AST)returnAST);
+										astFactory.addASTChild(currentAST, returnAST);
 									}
 								}
 								else
@@ -74,8 +74,8 @@ using System;
 						statement();
 						if (0 == inputState.guessing)
 						{
-							st1_AST = (AST)returnAST;
-							astFactory.addASTChild(currentAST, (AST)returnAST);
+							st1_AST = returnAST;
+							astFactory.addASTChild(currentAST, returnAST);
 						}
 						if (0==inputState.guessing)
 						{
@@ -93,7 +93,7 @@ using System;
 			{
 				
 				statements_AST = currentAST.root;
-				statements_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(BLOCK)).add(statements_AST));
+				statements_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(BLOCK)).add(statements_AST));
 				currentAST.root = statements_AST;
 				if ( (null != statements_AST) && (null != statements_AST.getFirstChild()) )
 					currentAST.child = statements_AST.getFirstChild();
@@ -101,7 +101,7 @@ using System;
 					currentAST.child = statements_AST;
 				currentAST.advanceChildToEnd();
 			}
-			statements_AST = (AST)currentAST.root;
+			statements_AST = currentAST.root;
 			returnAST = statements_AST;
 		}
 		
@@ -118,11 +118,11 @@ using System;
 				{
 					{
                         AST tmp141_AST = null;
-                        tmp141_AST = (AST)astFactory.create(LT(1));
+                        tmp141_AST = astFactory.create(LT(1));
                         astFactory.addASTChild(currentAST, tmp141_AST);
                     }
 					match(IDENT);
-					identifier_AST = (AST)currentAST.root;
+					identifier_AST = currentAST.root;
 					break;
 				}
 				case POUND:
@@ -130,9 +130,9 @@ using System;
 					wsConstant();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					identifier_AST = (AST)currentAST.root;
+					identifier_AST = currentAST.root;
 					break;
 				}
 				default:
@@ -160,20 +160,20 @@ using System;
 			{
 				{
                     AST tmp142_AST = null;
-                    tmp142_AST = (AST)astFactory.create(LT(1));
+                    tmp142_AST = astFactory.create(LT(1));
                     astFactory.addASTChild(currentAST, tmp142_AST);
                 }
 				match(POUND);
 				identifier();
 				if (0 == inputState.guessing)
 				{
-					i_AST = (AST)returnAST;
-					astFactory.addASTChild(currentAST, (AST)returnAST);
+					i_AST = returnAST;
+					astFactory.addASTChild(currentAST, returnAST);
 				}
 				if (0 == inputState.guessing)
 				{
-					wsConstant_AST = (AST)currentAST.root;
-                    utilAST = i_AST;  wsConstant_AST = (AST)astFactory.make( (new ASTArray(1)).add(astFactory.create(WS_CONSTANT,utilAST.getText())));  utilAST = null;
+					wsConstant_AST = currentAST.root;
+                    utilAST = i_AST;  wsConstant_AST = astFactory.make( (new ASTArray(1)).add(astFactory.create(WS_CONSTANT,utilAST.getText())));  utilAST = null;
                     currentAST.root = wsConstant_AST;
 					if ( (null != wsConstant_AST) && (null != wsConstant_AST.getFirstChild()) )
 						currentAST.child = wsConstant_AST.getFirstChild();
@@ -181,18 +181,18 @@ using System;
 						currentAST.child = wsConstant_AST;
 					currentAST.advanceChildToEnd();
 				}
-				wsConstant_AST = (AST)currentAST.root;
+				wsConstant_AST = currentAST.root;
 			}
 			else if ((LA(1) == POUND) && (LA(2) == NUM_INT))
 			{
 				{
                     AST tmp143_AST = null;
-                    tmp143_AST = (AST)astFactory.create(LT(1));
+                    tmp143_AST = astFactory.create(LT(1));
                     astFactory.addASTChild(currentAST, tmp143_AST);
                 }
 				match(POUND);
 				I = LT(1);
-				I_AST = (AST)astFactory.create(I);
+				I_AST = astFactory.create(I);
 				astFactory.addASTChild(currentAST, I_AST);
 				match(NUM_INT);
 				if (0==inputState.guessing)
@@ -206,12 +206,12 @@ using System;
 						{
 							{
                                 AST tmp144_AST = null;
-                                tmp144_AST = (AST)astFactory.create(LT(1));
+                                tmp144_AST = astFactory.create(LT(1));
                                 astFactory.addASTChild(currentAST, tmp144_AST);
                             }
 							match(POUND);
 							I1 = LT(1);
-							I1_AST = (AST)astFactory.create(I1);
+							I1_AST = astFactory.create(I1);
 							astFactory.addASTChild(currentAST, I1_AST);
 							match(NUM_INT);
 							if (0==inputState.guessing)
@@ -228,8 +228,8 @@ using System;
 				} // ( ... )*
 				if (0 == inputState.guessing)
 				{
-					wsConstant_AST = (AST)currentAST.root;
-                    wsConstant_AST = (AST)astFactory.make( (new ASTArray(1)).add(astFactory.create(WS_CONSTANT, rval)));
+					wsConstant_AST = currentAST.root;
+                    wsConstant_AST = astFactory.make( (new ASTArray(1)).add(astFactory.create(WS_CONSTANT, rval)));
                     currentAST.root = wsConstant_AST;
 					if ( (null != wsConstant_AST) && (null != wsConstant_AST.getFirstChild()) )
 						currentAST.child = wsConstant_AST.getFirstChild();
@@ -237,7 +237,7 @@ using System;
 						currentAST.child = wsConstant_AST;
 					currentAST.advanceChildToEnd();
 				}
-				wsConstant_AST = (AST)currentAST.root;
+				wsConstant_AST = currentAST.root;
 			}
 			else
 			{
@@ -265,21 +265,21 @@ using System;
 				case COMMENT_SL:
 				{
 					a = LT(1);
-					a_AST = (AST)astFactory.create(a);
+					a_AST = astFactory.create(a);
 					match(COMMENT_SL);
 					break;
 				}
 				case COMMENT_ML1:
 				{
 					b = LT(1);
-					b_AST = (AST)astFactory.create(b);
+					b_AST = astFactory.create(b);
 					match(COMMENT_ML1);
 					break;
 				}
 				case COMMENT_ML2:
 				{
 					c = LT(1);
-					c_AST = (AST)astFactory.create(c);
+					c_AST = astFactory.create(c);
 					match(COMMENT_ML2);
 					break;
 				}
@@ -306,9 +306,9 @@ using System;
 			compoundStatement();
 			if (0 == inputState.guessing)
 			{
-				astFactory.addASTChild(currentAST, (AST)returnAST);
+				astFactory.addASTChild(currentAST, returnAST);
 			}
-			block_AST = (AST)currentAST.root;
+			block_AST = currentAST.root;
 			returnAST = block_AST;
 		}
 		
@@ -324,10 +324,10 @@ using System;
 			statements();
 			if (0 == inputState.guessing)
 			{
-				astFactory.addASTChild(currentAST, (AST)returnAST);
+				astFactory.addASTChild(currentAST, returnAST);
 			}
 			match(END);
-			compoundStatement_AST = (AST)currentAST.root;
+			compoundStatement_AST = currentAST.root;
 			returnAST = compoundStatement_AST;
 		}
 		
@@ -348,20 +348,20 @@ using System;
 					label();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
 					{
                         AST tmp147_AST = null;
-                        tmp147_AST = (AST)astFactory.create(LT(1));
+                        tmp147_AST = astFactory.create(LT(1));
                         astFactory.makeASTRoot(currentAST, tmp147_AST);
                     }
 					match(COLON);
 					unlabelledStatement();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					statement_AST = (AST)currentAST.root;
+					statement_AST = currentAST.root;
 					break;
 				}
 				case EOF:
@@ -404,9 +404,9 @@ using System;
 					unlabelledStatement();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					statement_AST = (AST)currentAST.root;
+					statement_AST = currentAST.root;
 					break;
 				}
 				default:
@@ -428,9 +428,9 @@ using System;
 			unsignedInteger();
 			if (0 == inputState.guessing)
 			{
-				astFactory.addASTChild(currentAST, (AST)returnAST);
+				astFactory.addASTChild(currentAST, returnAST);
 			}
-			label_AST = (AST)currentAST.root;
+			label_AST = currentAST.root;
 			returnAST = label_AST;
 		}
 		
@@ -458,9 +458,9 @@ using System;
 					declarationStatement();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					unlabelledStatement_AST = (AST)currentAST.root;
+					unlabelledStatement_AST = currentAST.root;
 					break;
 				}
 				case EOF:
@@ -487,9 +487,9 @@ using System;
 					simpleStatement();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					unlabelledStatement_AST = (AST)currentAST.root;
+					unlabelledStatement_AST = currentAST.root;
 					break;
 				}
 				case BEGIN:
@@ -504,9 +504,9 @@ using System;
 					structuredStatement();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					unlabelledStatement_AST = (AST)currentAST.root;
+					unlabelledStatement_AST = currentAST.root;
 					break;
 				}
 				default:
@@ -525,10 +525,10 @@ using System;
 			AST unsignedInteger_AST = null;
 			AST i_AST = null;
 			
-			i_AST = (AST)astFactory.create(LT(1));
+			i_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(currentAST, i_AST);
 			match(NUM_INT);
-			unsignedInteger_AST = (AST)currentAST.root;
+			unsignedInteger_AST = currentAST.root;
 			returnAST = unsignedInteger_AST;
 		}
 		
@@ -546,9 +546,9 @@ using System;
 					typeDefinitionPart();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					declarationStatement_AST = (AST)currentAST.root;
+					declarationStatement_AST = currentAST.root;
 					break;
 				}
 				case CONST:
@@ -556,9 +556,9 @@ using System;
 					constantDefinitionPart();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					declarationStatement_AST = (AST)currentAST.root;
+					declarationStatement_AST = currentAST.root;
 					break;
 				}
 				case VAR:
@@ -566,9 +566,9 @@ using System;
 					variableDeclarationPart();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					declarationStatement_AST = (AST)currentAST.root;
+					declarationStatement_AST = currentAST.root;
 					break;
 				}
 				case CLASS:
@@ -580,9 +580,9 @@ using System;
 					procedureAndFunctionDeclarationPart();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					declarationStatement_AST = (AST)currentAST.root;
+					declarationStatement_AST = currentAST.root;
 					break;
 				}
 				default:
@@ -628,9 +628,9 @@ using System;
 						assignmentStatement();
 						if (0 == inputState.guessing)
 						{
-							astFactory.addASTChild(currentAST, (AST)returnAST);
+							astFactory.addASTChild(currentAST, returnAST);
 						}
-						simpleStatement_AST = (AST)currentAST.root;
+						simpleStatement_AST = currentAST.root;
 					}
 					else
 					{
@@ -658,16 +658,16 @@ using System;
 							assignmentStatement();
 							if (0 == inputState.guessing)
 							{
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								astFactory.addASTChild(currentAST, returnAST);
 							}
-							simpleStatement_AST = (AST)currentAST.root;
+							simpleStatement_AST = currentAST.root;
 						}
 						else if ((tokenSet_1_.member(LA(1))) && (tokenSet_3_.member(LA(2))))
 						{
 							procedureStatement();
 							if (0 == inputState.guessing)
 							{
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								astFactory.addASTChild(currentAST, returnAST);
 							}
 							{    // ( ... )*
 								for (;;)
@@ -676,14 +676,14 @@ using System;
 									{
 										{
                                             AST tmp183_AST = null;
-                                            tmp183_AST = (AST)astFactory.create(LT(1));
+                                            tmp183_AST = astFactory.create(LT(1));
                                             astFactory.addASTChild(currentAST, tmp183_AST);
                                         }
 										match(DOT);
 										procedureStatement();
 										if (0 == inputState.guessing)
 										{
-											astFactory.addASTChild(currentAST, (AST)returnAST);
+											astFactory.addASTChild(currentAST, returnAST);
 										}
 									}
 									else
@@ -693,7 +693,7 @@ using System;
 									
 								}
 							} // ( ... )*
-							simpleStatement_AST = (AST)currentAST.root;
+							simpleStatement_AST = currentAST.root;
 						}
 						else
 						{
@@ -709,9 +709,9 @@ using System;
 					gotoStatement();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					simpleStatement_AST = (AST)currentAST.root;
+					simpleStatement_AST = currentAST.root;
 					break;
 				}
 				case RAISE:
@@ -719,9 +719,9 @@ using System;
 					raiseStatement();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					simpleStatement_AST = (AST)currentAST.root;
+					simpleStatement_AST = currentAST.root;
 					break;
 				}
 				case RETURNSTATEMENT:
@@ -730,9 +730,9 @@ using System;
 					returnStatement();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					simpleStatement_AST = (AST)currentAST.root;
+					simpleStatement_AST = currentAST.root;
 					break;
 				}
 				case EOF:
@@ -745,9 +745,9 @@ using System;
 					emptyStatement();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					simpleStatement_AST = (AST)currentAST.root;
+					simpleStatement_AST = currentAST.root;
 					break;
 				}
 					}
@@ -768,9 +768,9 @@ using System;
 							compoundStatement();
 							if (0 == inputState.guessing)
 							{
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								astFactory.addASTChild(currentAST, returnAST);
 							}
-							structuredStatement_AST = (AST)currentAST.root;
+							structuredStatement_AST = currentAST.root;
 							break;
 						}
 						case IF:
@@ -779,9 +779,9 @@ using System;
 							conditionalStatement();
 							if (0 == inputState.guessing)
 							{
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								astFactory.addASTChild(currentAST, returnAST);
 							}
-							structuredStatement_AST = (AST)currentAST.root;
+							structuredStatement_AST = currentAST.root;
 							break;
 						}
 						case WHILE:
@@ -791,9 +791,9 @@ using System;
 							repetetiveStatement();
 							if (0 == inputState.guessing)
 							{
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								astFactory.addASTChild(currentAST, returnAST);
 							}
-							structuredStatement_AST = (AST)currentAST.root;
+							structuredStatement_AST = currentAST.root;
 							break;
 						}
 						case TRY_LIT:
@@ -801,9 +801,9 @@ using System;
 							tryExceptStatement();
 							if (0 == inputState.guessing)
 							{
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								astFactory.addASTChild(currentAST, returnAST);
 							}
-							structuredStatement_AST = (AST)currentAST.root;
+							structuredStatement_AST = currentAST.root;
 							break;
 						}
 						case WITH:
@@ -811,9 +811,9 @@ using System;
 							withStatement();
 							if (0 == inputState.guessing)
 							{
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								astFactory.addASTChild(currentAST, returnAST);
 							}
-							structuredStatement_AST = (AST)currentAST.root;
+							structuredStatement_AST = currentAST.root;
 							break;
 						}
 						default:
@@ -843,16 +843,16 @@ using System;
 						case AT:
 						{
                             {
-                                AT_AST = (AST)astFactory.create(LT(1));
+                                AT_AST = astFactory.create(LT(1));
                                 astFactory.makeASTRoot(currentAST, AT_AST);
                             }
 							match(AT);
 							variable();
 							if (0 == inputState.guessing)
 							{
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								astFactory.addASTChild(currentAST, returnAST);
 							}
-							variable_AST = (AST)currentAST.root;
+							variable_AST = currentAST.root;
 							break;
 						}
 						case IDENT:
@@ -862,8 +862,8 @@ using System;
 							variableIdentifier();
 							if (0 == inputState.guessing)
 							{
-								vi_AST = (AST)returnAST;
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								vi_AST = returnAST;
+								astFactory.addASTChild(currentAST, returnAST);
 							}
 							{    // ( ... )*
 								bool more = true;
@@ -874,14 +874,14 @@ using System;
 										case LBRACK:
 										{
                                             {
-											OB_AST = (AST)astFactory.create(LT(1));
+											OB_AST = astFactory.create(LT(1));
 											astFactory.makeASTRoot(currentAST, OB_AST);
                                             }
 											match(LBRACK);
 											expression();
 											if (0 == inputState.guessing)
 											{
-												astFactory.addASTChild(currentAST, (AST)returnAST);
+												astFactory.addASTChild(currentAST, returnAST);
 											}
 											{    // ( ... )*
 												for (;;)
@@ -892,7 +892,7 @@ using System;
 														expression();
 														if (0 == inputState.guessing)
 														{
-															astFactory.addASTChild(currentAST, (AST)returnAST);
+															astFactory.addASTChild(currentAST, returnAST);
 														}
 													}
 													else
@@ -908,14 +908,14 @@ using System;
 										case LBRACK2:
 										{
                                             {
-                                                OB2_AST = (AST)astFactory.create(LT(1));
+                                                OB2_AST = astFactory.create(LT(1));
                                                 astFactory.makeASTRoot(currentAST, OB2_AST);
                                             }
 											match(LBRACK2);
 											expression();
 											if (0 == inputState.guessing)
 											{
-												astFactory.addASTChild(currentAST, (AST)returnAST);
+												astFactory.addASTChild(currentAST, returnAST);
 											}
 											{    // ( ... )*
 												for (;;)
@@ -926,7 +926,7 @@ using System;
 														expression();
 														if (0 == inputState.guessing)
 														{
-															astFactory.addASTChild(currentAST, (AST)returnAST);
+															astFactory.addASTChild(currentAST, returnAST);
 														}
 													}
 													else
@@ -942,7 +942,7 @@ using System;
 										case POINTER:
 										{
                                             {
-                                                CARET_AST = (AST)astFactory.create(LT(1));
+                                                CARET_AST = astFactory.create(LT(1));
                                                 astFactory.makeASTRoot(currentAST, CARET_AST);
                                             }
 											match(POINTER);
@@ -953,14 +953,14 @@ using System;
                                             if ((LA(1) == DOT) && (LA(2) == IDENT || LA(2) == POUND))
                                             {
                                                 {
-                                                    DOT_AST = (AST)astFactory.create(LT(1));
+                                                    DOT_AST = astFactory.create(LT(1));
                                                     astFactory.makeASTRoot(currentAST, DOT_AST);
                                                 }
                                                 match(DOT);
                                                 identifier();
                                                 if (0 == inputState.guessing)
                                                 {
-                                                    astFactory.addASTChild(currentAST, (AST)returnAST);
+                                                    astFactory.addASTChild(currentAST, returnAST);
                                                 }
                                             }
                                             else
@@ -973,7 +973,7 @@ using System;
 									 }
 								}
 							} // ( ... )*
-							variable_AST = (AST)currentAST.root;
+							variable_AST = currentAST.root;
 							break;
 						}
 						default:
@@ -1017,19 +1017,19 @@ using System;
 						simpleVariable();
 						if (0 == inputState.guessing)
 						{
-							astFactory.addASTChild(currentAST, (AST)returnAST);
+							astFactory.addASTChild(currentAST, returnAST);
 						}
                         {
-                            BECOMES_AST = (AST)astFactory.create(LT(1));
+                            BECOMES_AST = astFactory.create(LT(1));
                             astFactory.makeASTRoot(currentAST, BECOMES_AST);
                         }
 						match(ASSIGN);
 						expression();
 						if (0 == inputState.guessing)
 						{
-							astFactory.addASTChild(currentAST, (AST)returnAST);
+							astFactory.addASTChild(currentAST, returnAST);
 						}
-						assignmentStatement_AST = (AST)currentAST.root;
+						assignmentStatement_AST = currentAST.root;
 					}
 					else
 					{
@@ -1057,19 +1057,19 @@ using System;
 							procedureStatement();
 							if (0 == inputState.guessing)
 							{
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								astFactory.addASTChild(currentAST, returnAST);
 							}
                             {
-                                BECOMES_AST = (AST)astFactory.create(LT(1));
+                                BECOMES_AST = astFactory.create(LT(1));
                                 astFactory.makeASTRoot(currentAST, BECOMES_AST);
                             }
 							match(ASSIGN);
 							expression();
 							if (0 == inputState.guessing)
 							{
-								astFactory.addASTChild(currentAST, (AST)returnAST);
+								astFactory.addASTChild(currentAST, returnAST);
 							}
-							assignmentStatement_AST = (AST)currentAST.root;
+							assignmentStatement_AST = currentAST.root;
 						}
 						else
 						{
@@ -1097,19 +1097,19 @@ using System;
 								variable();
 								if (0 == inputState.guessing)
 								{
-									astFactory.addASTChild(currentAST, (AST)returnAST);
+									astFactory.addASTChild(currentAST, returnAST);
 								}
                                 {
-                                    BECOMES_AST = (AST)astFactory.create(LT(1));
+                                    BECOMES_AST = astFactory.create(LT(1));
                                     astFactory.makeASTRoot(currentAST, BECOMES_AST);
                                 }
 								match(ASSIGN);
 								expression();
 								if (0 == inputState.guessing)
 								{
-									astFactory.addASTChild(currentAST, (AST)returnAST);
+									astFactory.addASTChild(currentAST, returnAST);
 								}
-								assignmentStatement_AST = (AST)currentAST.root;
+								assignmentStatement_AST = currentAST.root;
 							}
 							else
 							{
@@ -1173,18 +1173,18 @@ using System;
 					if ( synPredMatched301 )
 					{
 						i = LT(1);
-						i_AST = (AST)astFactory.create(i);
+						i_AST = astFactory.create(i);
 						match(INHERITED);
 						procedureStatement();
 						if (0 == inputState.guessing)
 						{
-							p_AST = (AST)returnAST;
+							p_AST = returnAST;
 						}
 						if (0 == inputState.guessing)
 						{
-							procedureStatement_AST = (AST)currentAST.root;
+							procedureStatement_AST = currentAST.root;
                             procedureStatement_AST =
-                                (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(PROC_CALL,"proc_call")).add(i_AST).add(p_AST));
+                                astFactory.make( (new ASTArray(3)).add(astFactory.create(PROC_CALL,"proc_call")).add(i_AST).add(p_AST));
                             currentAST.root = procedureStatement_AST;
 							if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 								currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1192,7 +1192,7 @@ using System;
 								currentAST.child = procedureStatement_AST;
 							currentAST.advanceChildToEnd();
 						}
-						procedureStatement_AST = (AST)currentAST.root;
+						procedureStatement_AST = currentAST.root;
 					}
 					else
 					{
@@ -1221,19 +1221,19 @@ using System;
 							variable();
 							if (0 == inputState.guessing)
 							{
-								v_AST = (AST)returnAST;
+								v_AST = returnAST;
 							}
 							match(DOT);
 							procedureStatement();
 							if (0 == inputState.guessing)
 							{
-								p2_AST = (AST)returnAST;
+								p2_AST = returnAST;
 							}
 							if (0 == inputState.guessing)
 							{
-								procedureStatement_AST = (AST)currentAST.root;
+								procedureStatement_AST = currentAST.root;
                                 procedureStatement_AST =
-                                    (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(PROC_CALL,"proc_call")).add(v_AST).add(p2_AST));
+                                    astFactory.make( (new ASTArray(3)).add(astFactory.create(PROC_CALL,"proc_call")).add(v_AST).add(p2_AST));
                                 currentAST.root = procedureStatement_AST;
 								if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 									currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1241,7 +1241,7 @@ using System;
 									currentAST.child = procedureStatement_AST;
 								currentAST.advanceChildToEnd();
 							}
-							procedureStatement_AST = (AST)currentAST.root;
+							procedureStatement_AST = currentAST.root;
 						}
 						else
 						{
@@ -1273,26 +1273,26 @@ using System;
 								specialVariable();
 								if (0 == inputState.guessing)
 								{
-									vv_AST = (AST)returnAST;
+									vv_AST = returnAST;
 								}
 								match(LPAREN);
 								parameterList();
 								if (0 == inputState.guessing)
 								{
-									pp_AST = (AST)returnAST;
+									pp_AST = returnAST;
 								}
 								match(RPAREN);
 								match(DOT);
 								procedureStatement();
 								if (0 == inputState.guessing)
 								{
-									ss_AST = (AST)returnAST;
+									ss_AST = returnAST;
 								}
 								if (0 == inputState.guessing)
 								{
-									procedureStatement_AST = (AST)currentAST.root;
+									procedureStatement_AST = currentAST.root;
                                     procedureStatement_AST =
-                                        (AST)astFactory.make( (new ASTArray(4)).add(astFactory.create(PROC_CALL,"proc_call")).add(vv_AST).add(pp_AST).add(ss_AST));
+                                        astFactory.make( (new ASTArray(4)).add(astFactory.create(PROC_CALL,"proc_call")).add(vv_AST).add(pp_AST).add(ss_AST));
                                     currentAST.root = procedureStatement_AST;
 									if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 										currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1300,7 +1300,7 @@ using System;
 										currentAST.child = procedureStatement_AST;
 									currentAST.advanceChildToEnd();
 								}
-								procedureStatement_AST = (AST)currentAST.root;
+								procedureStatement_AST = currentAST.root;
 							}
 							else
 							{
@@ -1333,31 +1333,31 @@ using System;
 									specialVariable();
 									if (0 == inputState.guessing)
 									{
-										sp_AST = (AST)returnAST;
+										sp_AST = returnAST;
 									}
 									match(LPAREN);
 									parameterList();
 									if (0 == inputState.guessing)
 									{
-										sp2_AST = (AST)returnAST;
+										sp2_AST = returnAST;
 									}
 									match(RPAREN);
 									arrayArgs();
 									if (0 == inputState.guessing)
 									{
-										vs_AST = (AST)returnAST;
+										vs_AST = returnAST;
 									}
 									match(DOT);
 									procedureStatement();
 									if (0 == inputState.guessing)
 									{
-										vs2_AST = (AST)returnAST;
+										vs2_AST = returnAST;
 									}
 									if (0 == inputState.guessing)
 									{
-										procedureStatement_AST = (AST)currentAST.root;
+										procedureStatement_AST = currentAST.root;
                                         procedureStatement_AST =
-                                            (AST)astFactory.make( (new ASTArray(5)).add(astFactory.create(PROC_CALL,"proc_call")).add(sp_AST).add(sp2_AST).add(vs_AST).add(vs2_AST));
+                                            astFactory.make( (new ASTArray(5)).add(astFactory.create(PROC_CALL,"proc_call")).add(sp_AST).add(sp2_AST).add(vs_AST).add(vs2_AST));
                                         currentAST.root = procedureStatement_AST;
 										if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 											currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1365,7 +1365,7 @@ using System;
 											currentAST.child = procedureStatement_AST;
 										currentAST.advanceChildToEnd();
 									}
-									procedureStatement_AST = (AST)currentAST.root;
+									procedureStatement_AST = currentAST.root;
 								}
 								else
 								{
@@ -1396,25 +1396,25 @@ using System;
 										specialVariable();
 										if (0 == inputState.guessing)
 										{
-											p1_AST = (AST)returnAST;
+											p1_AST = returnAST;
 										}
 										match(LPAREN);
 										parameterList();
 										if (0 == inputState.guessing)
 										{
-											p22_AST = (AST)returnAST;
+											p22_AST = returnAST;
 										}
 										match(RPAREN);
 										arrayArgs();
 										if (0 == inputState.guessing)
 										{
-											p3_AST = (AST)returnAST;
+											p3_AST = returnAST;
 										}
 										if (0 == inputState.guessing)
 										{
-											procedureStatement_AST = (AST)currentAST.root;
+											procedureStatement_AST = currentAST.root;
                                             procedureStatement_AST =
-                                                (AST)astFactory.make( (new ASTArray(4)).add(astFactory.create(PROC_CALL,"proc_call")).add(p1_AST).add(p22_AST).add(p3_AST));
+                                                astFactory.make( (new ASTArray(4)).add(astFactory.create(PROC_CALL,"proc_call")).add(p1_AST).add(p22_AST).add(p3_AST));
                                             currentAST.root = procedureStatement_AST;
 											if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 												currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1422,7 +1422,7 @@ using System;
 												currentAST.child = procedureStatement_AST;
 											currentAST.advanceChildToEnd();
 										}
-										procedureStatement_AST = (AST)currentAST.root;
+										procedureStatement_AST = currentAST.root;
 									}
 									else
 									{
@@ -1452,20 +1452,20 @@ using System;
 											specialVariable();
 											if (0 == inputState.guessing)
 											{
-												pp2_AST = (AST)returnAST;
+												pp2_AST = returnAST;
 											}
 											match(LPAREN);
 											parameterList();
 											if (0 == inputState.guessing)
 											{
-												pp3_AST = (AST)returnAST;
+												pp3_AST = returnAST;
 											}
 											match(RPAREN);
 											if (0 == inputState.guessing)
 											{
-												procedureStatement_AST = (AST)currentAST.root;
+												procedureStatement_AST = currentAST.root;
                                                 procedureStatement_AST =
-                                                    (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(PROC_CALL,"proc_call")).add(pp2_AST).add(pp3_AST));
+                                                    astFactory.make( (new ASTArray(3)).add(astFactory.create(PROC_CALL,"proc_call")).add(pp2_AST).add(pp3_AST));
                                                 currentAST.root = procedureStatement_AST;
 												if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 													currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1473,20 +1473,20 @@ using System;
 													currentAST.child = procedureStatement_AST;
 												currentAST.advanceChildToEnd();
 											}
-											procedureStatement_AST = (AST)currentAST.root;
+											procedureStatement_AST = currentAST.root;
 										}
 										else if ((tokenSet_5_.member(LA(1))) && (tokenSet_8_.member(LA(2))))
 										{
 											variable();
 											if (0 == inputState.guessing)
 											{
-												vv_AST = (AST)returnAST;
+												vv_AST = returnAST;
 											}
 											if (0 == inputState.guessing)
 											{
-												procedureStatement_AST = (AST)currentAST.root;
+												procedureStatement_AST = currentAST.root;
                                                 procedureStatement_AST =
-                                                    (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(PROC_CALL,"proc_call")).add(vv_AST));
+                                                    astFactory.make( (new ASTArray(2)).add(astFactory.create(PROC_CALL,"proc_call")).add(vv_AST));
                                                 currentAST.root = procedureStatement_AST;
 												if ( (null != procedureStatement_AST) && (null != procedureStatement_AST.getFirstChild()) )
 													currentAST.child = procedureStatement_AST.getFirstChild();
@@ -1494,7 +1494,7 @@ using System;
 													currentAST.child = procedureStatement_AST;
 												currentAST.advanceChildToEnd();
 											}
-											procedureStatement_AST = (AST)currentAST.root;
+											procedureStatement_AST = currentAST.root;
 										}
 										else
 										{
@@ -1521,16 +1521,16 @@ using System;
 					
                     {
                         AST tmp224_AST = null;
-                        tmp224_AST = (AST)astFactory.create(LT(1));
+                        tmp224_AST = astFactory.create(LT(1));
                         astFactory.makeASTRoot(currentAST, tmp224_AST);
                     }
 					match(GOTO);
 					label();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					gotoStatement_AST = (AST)currentAST.root;
+					gotoStatement_AST = currentAST.root;
 					returnAST = gotoStatement_AST;
 				}
 				
@@ -1545,16 +1545,16 @@ using System;
 					
 					{
                         AST tmp225_AST = null;
-                        tmp225_AST = (AST)astFactory.create(LT(1));
+                        tmp225_AST = astFactory.create(LT(1));
                         astFactory.makeASTRoot(currentAST, tmp225_AST);
                     }
 					match(RAISE);
 					statement();
 					if (0 == inputState.guessing)
 					{
-						astFactory.addASTChild(currentAST, (AST)returnAST);
+						astFactory.addASTChild(currentAST, returnAST);
 					}
-					raiseStatement_AST = (AST)currentAST.root;
+					raiseStatement_AST = currentAST.root;
 					returnAST = raiseStatement_AST;
 				}
 		}

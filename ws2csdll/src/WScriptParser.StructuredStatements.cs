@@ -23,7 +23,7 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            repetetiveStatement_AST = (antlr.collections.AST)currentAST.root;
+            repetetiveStatement_AST = currentAST.root;
             break;
         }
         case REPEAT:
@@ -33,7 +33,7 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            repetetiveStatement_AST = (antlr.collections.AST)currentAST.root;
+            repetetiveStatement_AST = currentAST.root;
             break;
         }
         case FOR:
@@ -43,7 +43,7 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            repetetiveStatement_AST = (antlr.collections.AST)currentAST.root;
+            repetetiveStatement_AST = currentAST.root;
             break;
         }
         default:
@@ -60,7 +60,7 @@
         antlr.ASTPair currentAST = new antlr.ASTPair();
         antlr.collections.AST withStatement_AST = null;
         antlr.collections.AST tmp40_AST = null;
-        tmp40_AST = (antlr.collections.AST)astFactory.create(LT(1));
+        tmp40_AST = astFactory.create(LT(1));
         astFactory.makeASTRoot(currentAST, tmp40_AST);
         match(WITH);
         recordVariableList();
@@ -74,7 +74,7 @@
         {
             astFactory.addASTChild(currentAST, returnAST);
         }
-        withStatement_AST = (antlr.collections.AST)currentAST.root;
+        withStatement_AST = currentAST.root;
         returnAST = withStatement_AST;
     }
 
@@ -85,7 +85,7 @@
         antlr.ASTPair currentAST = new antlr.ASTPair();
         antlr.collections.AST ifStatement_AST = null;
         antlr.collections.AST tmp41_AST = null;
-        tmp41_AST = (antlr.collections.AST)astFactory.create(LT(1));
+        tmp41_AST = astFactory.create(LT(1));
         astFactory.makeASTRoot(currentAST, tmp41_AST);
         match(IF);
         expression();
@@ -116,7 +116,7 @@
             }
 
         }
-        ifStatement_AST = (antlr.collections.AST)currentAST.root;
+        ifStatement_AST = currentAST.root;
         returnAST = ifStatement_AST;
     }
 
@@ -133,20 +133,20 @@
         antlr.collections.AST default_elements_AST = null;
 
         c = LT(1);
-        c_AST = (antlr.collections.AST)astFactory.create(c);
+        c_AST = astFactory.create(c);
         astFactory.makeASTRoot(currentAST, c_AST);
         match(CASE);
         expression();
         if (0 == inputState.guessing)
         {
-            e_AST = (antlr.collections.AST)returnAST;
+            e_AST = returnAST;
             astFactory.addASTChild(currentAST, returnAST);
         }
         match(OF);
         caseListElements();
         if (0 == inputState.guessing)
         {
-            elements_AST = (antlr.collections.AST)returnAST;
+            elements_AST = returnAST;
             astFactory.addASTChild(currentAST, returnAST);
         }
         if ( 0==inputState.guessing )
@@ -167,7 +167,7 @@
                     defaultElements();
                     if( 0==inputState.guessing )
                     {
-                        default_elements_AST = (antlr.collections.AST)returnAST;
+                        default_elements_AST = returnAST;
                         astFactory.addASTChild(currentAST, returnAST);
                     }
                 }
@@ -180,7 +180,7 @@
             _loop_6:;
         }    // ( ... )*
         match(END);
-        caseStatement_AST = (antlr.collections.AST)currentAST.root;
+        caseStatement_AST = currentAST.root;
         returnAST = caseStatement_AST;
     }
 
@@ -195,7 +195,7 @@
         caseListElements1();
         if (0 == inputState.guessing)
         {
-            el_AST = (antlr.collections.AST)returnAST;
+            el_AST = returnAST;
             astFactory.addASTChild(currentAST, returnAST);
         }
         if ( 0==inputState.guessing )
@@ -208,7 +208,7 @@
                 __t35 = __t35.getNextSibling();
             }
         }
-        caseListElements_AST = (antlr.collections.AST)currentAST.root;
+        caseListElements_AST = currentAST.root;
         returnAST = caseListElements_AST;
     }
 
@@ -242,7 +242,7 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            defaultElements_AST = (antlr.collections.AST)currentAST.root;
+            defaultElements_AST = currentAST.root;
         }
         else {
             bool synPredMatched32 = false;
@@ -270,11 +270,11 @@
                 {
                     astFactory.addASTChild(currentAST, returnAST);
                 }
-                defaultElements_AST = (antlr.collections.AST)currentAST.root;
+                defaultElements_AST = currentAST.root;
             }
             else if ((LA(1)==SEMI) && (tokenSet_18_.member(LA(2)))) {
                 match(SEMI);
-                defaultElements_AST = (antlr.collections.AST)currentAST.root;
+                defaultElements_AST = currentAST.root;
             }
             else
             {
@@ -307,7 +307,7 @@
         caseListElement();
         if (0 == inputState.guessing)
         {
-            e_AST = (antlr.collections.AST)returnAST;
+            e_AST = returnAST;
             astFactory.addASTChild(currentAST, returnAST);
         }
         {    // ( ... )*
@@ -318,7 +318,7 @@
                     caseListElement();
                     if (0 == inputState.guessing)
                     {
-                        el_AST = (antlr.collections.AST)returnAST;
+                        el_AST = returnAST;
                         astFactory.addASTChild(currentAST, returnAST);
                     }
                 }
@@ -332,11 +332,11 @@
         }    // ( ... )*
         if ( 0==inputState.guessing )
         {
-            caseListElements1_AST = (antlr.collections.AST)currentAST.root;
+            caseListElements1_AST = currentAST.root;
             {
                 if (constListCases!=null)
                 {
-                    caseListElements1_AST = (antlr.collections.AST)astFactory.dupList(constListCases);
+                    caseListElements1_AST = astFactory.dupList(constListCases);
 		    antlr.collections.AST __t39 = constListCases;
 		    int _cnt39=0;
 		    while ( __t39 != null ) {
@@ -354,7 +354,7 @@
                 if (constRangeCases!=null)
                 {
                     if (constListCases==null)
-                        caseListElements1_AST = (antlr.collections.AST)astFactory.dupList(constRangeCases);
+                        caseListElements1_AST = astFactory.dupList(constRangeCases);
                     else {
                         antlr.collections.AST last = caseListElements1_AST;
                         while (last.getNextSibling() != null) last = last.getNextSibling();
@@ -399,7 +399,7 @@
 	    constRangeCases=(antlr.collections.AST)utilStack.Pop();
             constListCases=(antlr.collections.AST)utilStack.Pop();
         }
-        caseListElements1_AST = (antlr.collections.AST)currentAST.root;
+        caseListElements1_AST = currentAST.root;
         returnAST = caseListElements1_AST;
     }
 
@@ -420,7 +420,7 @@
         constList();
         if (0 == inputState.guessing)
         {
-            cl_AST = (antlr.collections.AST)returnAST;
+            cl_AST = returnAST;
         }
         {    // ( ... )*
             for (;;)
@@ -428,12 +428,12 @@
                 if ((LA(1)==COMMA)) {
                     {
                         antlr.collections.AST tmp43_AST = null;
-                        tmp43_AST = (antlr.collections.AST)astFactory.create(LT(1));
+                        tmp43_AST = astFactory.create(LT(1));
                         match(COMMA);
                         constList();
                         if (0 == inputState.guessing)
                         {
-                            cr_AST = (antlr.collections.AST)returnAST;
+                            cr_AST = returnAST;
                         }
                     }
                 }
@@ -446,12 +446,12 @@
             _loop_41:;
         }    // ( ... )*
         antlr.collections.AST tmp44_AST = null;
-        tmp44_AST = (antlr.collections.AST)astFactory.create(LT(1));
+        tmp44_AST = astFactory.create(LT(1));
         match(COLON);
         statement();
         if (0 == inputState.guessing)
         {
-            st_AST = (antlr.collections.AST)returnAST;
+            st_AST = returnAST;
         }
         if ( 0==inputState.guessing )
         {
@@ -498,7 +498,7 @@
 
 
         }
-        caseListElement_AST = (antlr.collections.AST)currentAST.root;
+        caseListElement_AST = currentAST.root;
         returnAST = caseListElement_AST;
     }
 
@@ -535,20 +535,20 @@
             constant();
             if (0 == inputState.guessing)
             {
-                el_AST = (antlr.collections.AST)returnAST;
+                el_AST = returnAST;
             }
             r = LT(1);
-            r_AST = (antlr.collections.AST)astFactory.create(r);
+            r_AST = astFactory.create(r);
             match(DOTDOT);
             constant();
             if (0 == inputState.guessing)
             {
-                er_AST = (antlr.collections.AST)returnAST;
+                er_AST = returnAST;
             }
             if ( 0==inputState.guessing )
             {
-                constList_AST = (antlr.collections.AST)currentAST.root;
-                constList_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(r_AST).add(el_AST).add(er_AST));
+                constList_AST = currentAST.root;
+                constList_AST = astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(r_AST).add(el_AST).add(er_AST));
 
                 caseRanges.Add(constList_AST);
 
@@ -562,11 +562,11 @@
             constant();
             if (0 == inputState.guessing)
             {
-                e_AST = (antlr.collections.AST)returnAST;
+                e_AST = returnAST;
             }
             if ( 0==inputState.guessing )
             {
-                constList_AST = (antlr.collections.AST)currentAST.root;
+                constList_AST = currentAST.root;
                 constList_AST = e_AST;
 
                 caseConstants.Add(constList_AST);
@@ -602,23 +602,23 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            constant_AST = (antlr.collections.AST)currentAST.root;
+            constant_AST = currentAST.root;
         }
         else if ((LA(1)==PLUS||LA(1)==MINUS) && (LA(2)==NUM_INT||LA(2)==NUM_REAL)) {
             sign();
             if (0 == inputState.guessing)
             {
-                s_AST_in = (antlr.collections.AST)returnAST;
+                s_AST_in = returnAST;
             }
             unsignedNumber();
             if (0 == inputState.guessing)
             {
-                un_AST = (antlr.collections.AST)returnAST;
+                un_AST = returnAST;
             }
             if ( 0==inputState.guessing )
             {
-                constant_AST = (antlr.collections.AST)currentAST.root;
-                constant_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(s_AST_in).add(un_AST));
+                constant_AST = currentAST.root;
+                constant_AST = astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(s_AST_in).add(un_AST));
                 currentAST.root = constant_AST;
                 currentAST.child = constant_AST!=null &&null != constant_AST.getFirstChild() ?
                     constant_AST.getFirstChild() : constant_AST;
@@ -631,23 +631,23 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            constant_AST = (antlr.collections.AST)currentAST.root;
+            constant_AST = currentAST.root;
         }
         else if ((LA(1)==PLUS||LA(1)==MINUS) && (LA(2)==IDENT||LA(2)==POUND)) {
             sign();
             if (0 == inputState.guessing)
             {
-                s_AST = (antlr.collections.AST)returnAST;
+                s_AST = returnAST;
             }
             identifier();
             if (0 == inputState.guessing)
             {
-                i_AST = (antlr.collections.AST)returnAST;
+                i_AST = returnAST;
             }
             if ( 0==inputState.guessing )
             {
-                constant_AST = (antlr.collections.AST)currentAST.root;
-                constant_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(s_AST).add(i_AST));
+                constant_AST = currentAST.root;
+                constant_AST = astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(s_AST).add(i_AST));
                 currentAST.root = constant_AST;
                 currentAST.child = constant_AST!=null &&null != constant_AST.getFirstChild() ?
                     constant_AST.getFirstChild() : constant_AST;
@@ -660,7 +660,7 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            constant_AST = (antlr.collections.AST)currentAST.root;
+            constant_AST = currentAST.root;
         }
         else if ((LA(1)==CHR) && (LA(2)==LPAREN)) {
             constantChr();
@@ -668,7 +668,7 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            constant_AST = (antlr.collections.AST)currentAST.root;
+            constant_AST = currentAST.root;
         }
         else if ((LA(1)==POUND) && (tokenSet_23_.member(LA(2)))) {
             wsConstant();
@@ -676,7 +676,7 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            constant_AST = (antlr.collections.AST)currentAST.root;
+            constant_AST = currentAST.root;
         }
         else if ((tokenSet_9_.member(LA(1))) && (tokenSet_24_.member(LA(2)))) {
             expression();
@@ -684,7 +684,7 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            constant_AST = (antlr.collections.AST)currentAST.root;
+            constant_AST = currentAST.root;
         }
         else
         {
@@ -701,7 +701,7 @@
         antlr.ASTPair currentAST = new antlr.ASTPair();
         antlr.collections.AST whileStatement_AST = null;
         antlr.collections.AST tmp67_AST = null;
-        tmp67_AST = (antlr.collections.AST)astFactory.create(LT(1));
+        tmp67_AST = astFactory.create(LT(1));
         astFactory.makeASTRoot(currentAST, tmp67_AST);
         match(WHILE);
         expression();
@@ -715,7 +715,7 @@
         {
             astFactory.addASTChild(currentAST, returnAST);
         }
-        whileStatement_AST = (antlr.collections.AST)currentAST.root;
+        whileStatement_AST = currentAST.root;
         returnAST = whileStatement_AST;
     }
 
@@ -726,7 +726,7 @@
         antlr.ASTPair currentAST = new antlr.ASTPair();
         antlr.collections.AST repeatStatement_AST = null;
         antlr.collections.AST tmp71_AST = null;
-        tmp71_AST = (antlr.collections.AST)astFactory.create(LT(1));
+        tmp71_AST = astFactory.create(LT(1));
         astFactory.makeASTRoot(currentAST, tmp71_AST);
         match(REPEAT);
         statements();
@@ -740,7 +740,7 @@
         {
             astFactory.addASTChild(currentAST, returnAST);
         }
-        repeatStatement_AST = (antlr.collections.AST)currentAST.root;
+        repeatStatement_AST = currentAST.root;
         returnAST = repeatStatement_AST;
     }
 
@@ -751,7 +751,7 @@
         antlr.ASTPair currentAST = new antlr.ASTPair();
         antlr.collections.AST forStatement_AST = null;
         antlr.collections.AST tmp75_AST = null;
-        tmp75_AST = (antlr.collections.AST)astFactory.create(LT(1));
+        tmp75_AST = astFactory.create(LT(1));
         astFactory.makeASTRoot(currentAST, tmp75_AST);
         match(FOR);
         variable();
@@ -771,7 +771,7 @@
         {
             astFactory.addASTChild(currentAST, returnAST);
         }
-        forStatement_AST = (antlr.collections.AST)currentAST.root;
+        forStatement_AST = currentAST.root;
         returnAST = forStatement_AST;
     }
 
@@ -792,7 +792,7 @@
         case TO:
         {
             antlr.collections.AST tmp77_AST = null;
-            tmp77_AST = (antlr.collections.AST)astFactory.create(LT(1));
+            tmp77_AST = astFactory.create(LT(1));
             astFactory.makeASTRoot(currentAST, tmp77_AST);
             match(TO);
             break;
@@ -800,7 +800,7 @@
         case DOWNTO:
         {
             antlr.collections.AST tmp78_AST = null;
-            tmp78_AST = (antlr.collections.AST)astFactory.create(LT(1));
+            tmp78_AST = astFactory.create(LT(1));
             astFactory.makeASTRoot(currentAST, tmp78_AST);
             match(DOWNTO);
             break;
@@ -815,7 +815,7 @@
         {
             astFactory.addASTChild(currentAST, returnAST);
         }
-        forList_AST = (antlr.collections.AST)currentAST.root;
+        forList_AST = currentAST.root;
         returnAST = forList_AST;
     }
 
@@ -831,7 +831,7 @@
         {
             astFactory.addASTChild(currentAST, returnAST);
         }
-        initialValue_AST = (antlr.collections.AST)currentAST.root;
+        initialValue_AST = currentAST.root;
         returnAST = initialValue_AST;
     }
 
@@ -847,7 +847,7 @@
         {
             astFactory.addASTChild(currentAST, returnAST);
         }
-        finalValue_AST = (antlr.collections.AST)currentAST.root;
+        finalValue_AST = currentAST.root;
         returnAST = finalValue_AST;
     }
 
@@ -882,7 +882,7 @@
             }
             _loop_85:;
         }    // ( ... )*
-        recordVariableList_AST = (antlr.collections.AST)currentAST.root;
+        recordVariableList_AST = currentAST.root;
         returnAST = recordVariableList_AST;
     }
 
@@ -893,7 +893,7 @@
         antlr.ASTPair currentAST = new antlr.ASTPair();
         antlr.collections.AST constantDefinitionPart_AST = null;
         antlr.collections.AST tmp79_AST = null;
-        tmp79_AST = (antlr.collections.AST)astFactory.create(LT(1));
+        tmp79_AST = astFactory.create(LT(1));
         astFactory.makeASTRoot(currentAST, tmp79_AST);
         match(CONST);
         constantDefinition();
@@ -901,7 +901,7 @@
         {
             astFactory.addASTChild(currentAST, returnAST);
         }
-        constantDefinitionPart_AST = (antlr.collections.AST)currentAST.root;
+        constantDefinitionPart_AST = currentAST.root;
         returnAST = constantDefinitionPart_AST;
     }
 
@@ -912,7 +912,7 @@
         antlr.ASTPair currentAST = new antlr.ASTPair();
         antlr.collections.AST typeDefinitionPart_AST = null;
         antlr.collections.AST tmp80_AST = null;
-        tmp80_AST = (antlr.collections.AST)astFactory.create(LT(1));
+        tmp80_AST = astFactory.create(LT(1));
         astFactory.makeASTRoot(currentAST, tmp80_AST);
         match(TYPE);
         typeDefinition();
@@ -920,7 +920,7 @@
         {
             astFactory.addASTChild(currentAST, returnAST);
         }
-        typeDefinitionPart_AST = (antlr.collections.AST)currentAST.root;
+        typeDefinitionPart_AST = currentAST.root;
         returnAST = typeDefinitionPart_AST;
     }
 
@@ -973,15 +973,15 @@
         }
         if ( synPredMatched92 ) {
             v = LT(1);
-            v_AST = (antlr.collections.AST)astFactory.create(v);
+            v_AST = astFactory.create(v);
             match(VAR);
             identifierList();
             if (0 == inputState.guessing)
             {
-                i_AST = (antlr.collections.AST)returnAST;
+                i_AST = returnAST;
             }
             c = LT(1);
-            c_AST = (antlr.collections.AST)astFactory.create(c);
+            c_AST = astFactory.create(c);
             match(COLON);
             if ( 0==inputState.guessing )
             {
@@ -990,21 +990,21 @@
             typeIdentifier();
             if (0 == inputState.guessing)
             {
-                t_AST = (antlr.collections.AST)returnAST;
+                t_AST = returnAST;
             }
             antlr.collections.AST tmp126_AST = null;
-            tmp126_AST = (antlr.collections.AST)astFactory.create(LT(1));
+            tmp126_AST = astFactory.create(LT(1));
             match(EQUAL);
             expression();
             if (0 == inputState.guessing)
             {
-                e_AST = (antlr.collections.AST)returnAST;
+                e_AST = returnAST;
             }
             if ( 0==inputState.guessing )
             {
-                variableDeclarationPart_AST = (antlr.collections.AST)currentAST.root;
-                antlr.collections.AST id1 = (antlr.collections.AST)astFactory.dupList(i_AST), id2 = (antlr.collections.AST)astFactory.dupList(i_AST);
-		variableDeclarationPart_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(VAR2,"var2")).add(astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(v_AST).add(astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(c_AST).add(id1).add(t_AST))))).add(astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(ASSIGN,"=")).add(id2).add(e_AST))));
+                variableDeclarationPart_AST = currentAST.root;
+                antlr.collections.AST id1 = astFactory.dupList(i_AST), id2 = astFactory.dupList(i_AST);
+		variableDeclarationPart_AST = astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(VAR2,"var2")).add(astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(v_AST).add(astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(c_AST).add(id1).add(t_AST))))).add(astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(ASSIGN,"=")).add(id2).add(e_AST))));
                 currentAST.root = variableDeclarationPart_AST;
                 currentAST.child = variableDeclarationPart_AST!=null &&null != variableDeclarationPart_AST.getFirstChild() ?
                     variableDeclarationPart_AST.getFirstChild() : variableDeclarationPart_AST;
@@ -1033,15 +1033,15 @@
             }
             if ( synPredMatched95 ) {
                 se = LT(1);
-                se_AST = (antlr.collections.AST)astFactory.create(se);
+                se_AST = astFactory.create(se);
                 match(VAR);
                 identifierList();
                 if (0 == inputState.guessing)
                 {
-                    svar_AST = (antlr.collections.AST)returnAST;
+                    svar_AST = returnAST;
                 }
                 sc = LT(1);
-                sc_AST = (antlr.collections.AST)astFactory.create(sc);
+                sc_AST = astFactory.create(sc);
                 match(COLON);
                 if ( 0==inputState.guessing )
                 {
@@ -1050,12 +1050,12 @@
                 type();
                 if (0 == inputState.guessing)
                 {
-                    sct_AST = (antlr.collections.AST)returnAST;
+                    sct_AST = returnAST;
                 }
                 if ( 0==inputState.guessing )
                 {
-                    variableDeclarationPart_AST = (antlr.collections.AST)currentAST.root;
-                    variableDeclarationPart_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(se_AST).add(astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(sc_AST).add(svar_AST).add(sct_AST))));
+                    variableDeclarationPart_AST = currentAST.root;
+                    variableDeclarationPart_AST = astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(se_AST).add(astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(sc_AST).add(svar_AST).add(sct_AST))));
                     currentAST.root = variableDeclarationPart_AST;
                     currentAST.child = variableDeclarationPart_AST!=null &&null != variableDeclarationPart_AST.getFirstChild() ?
                         variableDeclarationPart_AST.getFirstChild() : variableDeclarationPart_AST;
@@ -1084,13 +1084,13 @@
                 }
                 if ( synPredMatched98 ) {
                     ee = LT(1);
-                    ee_AST = (antlr.collections.AST)astFactory.create(ee);
+                    ee_AST = astFactory.create(ee);
                     match(VAR);
                     ec = LT(1);
-                    ec_AST = (antlr.collections.AST)astFactory.create(ec);
+                    ec_AST = astFactory.create(ec);
                     match(CHAR);
                     dc = LT(1);
-                    dc_AST = (antlr.collections.AST)astFactory.create(dc);
+                    dc_AST = astFactory.create(dc);
                     match(COLON);
                     if ( 0==inputState.guessing )
                     {
@@ -1099,7 +1099,7 @@
                     type();
                     if (0 == inputState.guessing)
                     {
-                        esvar_AST = (antlr.collections.AST)returnAST;
+                        esvar_AST = returnAST;
                     }
                     if ( 0==inputState.guessing )
                     {
@@ -1113,7 +1113,7 @@
                 throw new antlr.NoViableAltException(LT(1), getFilename());
             }
             }}
-            variableDeclarationPart_AST = (antlr.collections.AST)currentAST.root;
+            variableDeclarationPart_AST = currentAST.root;
             returnAST = variableDeclarationPart_AST;
         }
 
@@ -1129,7 +1129,7 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            procedureAndFunctionDeclarationPart_AST = (antlr.collections.AST)currentAST.root;
+            procedureAndFunctionDeclarationPart_AST = currentAST.root;
             returnAST = procedureAndFunctionDeclarationPart_AST;
         }
 
@@ -1155,13 +1155,13 @@
             case COLON:
             {
                 c = LT(1);
-                c_AST = (antlr.collections.AST)astFactory.create(c);
+                c_AST = astFactory.create(c);
                 astFactory.addASTChild(currentAST, c_AST);
                 match(COLON);
                 typeIdentifier();
                 if (0 == inputState.guessing)
                 {
-                    csts_AST = (antlr.collections.AST)returnAST;
+                    csts_AST = returnAST;
                     astFactory.addASTChild(currentAST, returnAST);
                 }
                 break;
@@ -1176,7 +1176,7 @@
             }
             }
             e = LT(1);
-            e_AST = (antlr.collections.AST)astFactory.create(e);
+            e_AST = astFactory.create(e);
             astFactory.makeASTRoot(currentAST, e_AST);
             match(EQUAL);
             constant();
@@ -1184,7 +1184,7 @@
             {
                 astFactory.addASTChild(currentAST, returnAST);
             }
-            constantDefinition_AST = (antlr.collections.AST)currentAST.root;
+            constantDefinition_AST = currentAST.root;
             returnAST = constantDefinition_AST;
         }
 
@@ -1200,19 +1200,19 @@
             case PLUS:
             {
                 antlr.collections.AST tmp134_AST = null;
-                tmp134_AST = (antlr.collections.AST)astFactory.create(LT(1));
+                tmp134_AST = astFactory.create(LT(1));
                 astFactory.addASTChild(currentAST, tmp134_AST);
                 match(PLUS);
-                sign_AST = (antlr.collections.AST)currentAST.root;
+                sign_AST = currentAST.root;
                 break;
             }
             case MINUS:
             {
                 antlr.collections.AST tmp135_AST = null;
-                tmp135_AST = (antlr.collections.AST)astFactory.create(LT(1));
+                tmp135_AST = astFactory.create(LT(1));
                 astFactory.addASTChild(currentAST, tmp135_AST);
                 match(MINUS);
-                sign_AST = (antlr.collections.AST)currentAST.root;
+                sign_AST = currentAST.root;
                 break;
             }
             default:
@@ -1230,10 +1230,10 @@
             antlr.ASTPair currentAST = new antlr.ASTPair();
             antlr.collections.AST unsignedReal_AST = null;
             antlr.collections.AST tmp136_AST = null;
-            tmp136_AST = (antlr.collections.AST)astFactory.create(LT(1));
+            tmp136_AST = astFactory.create(LT(1));
             astFactory.addASTChild(currentAST, tmp136_AST);
             match(NUM_REAL);
-            unsignedReal_AST = (antlr.collections.AST)currentAST.root;
+            unsignedReal_AST = currentAST.root;
             returnAST = unsignedReal_AST;
         }
 
@@ -1272,11 +1272,11 @@
                 identifier();
                 if (0 == inputState.guessing)
                 {
-                    i_AST = (antlr.collections.AST)returnAST;
+                    i_AST = returnAST;
                     astFactory.addASTChild(currentAST, returnAST);
                 }
                 e = LT(1);
-                e_AST = (antlr.collections.AST)astFactory.create(e);
+                e_AST = astFactory.create(e);
                 astFactory.makeASTRoot(currentAST, e_AST);
                 match(EQUAL);
                 if ( 0==inputState.guessing )
@@ -1286,14 +1286,14 @@
                 classType();
                 if (0 == inputState.guessing)
                 {
-                    c_AST = (antlr.collections.AST)returnAST;
+                    c_AST = returnAST;
                     astFactory.addASTChild(currentAST, returnAST);
                 }
                 if ( 0==inputState.guessing )
                 {
                     CurrentClassNameAST=null; CurrentClassName="";
                 }
-                typeDefinition_AST = (antlr.collections.AST)currentAST.root;
+                typeDefinition_AST = currentAST.root;
             }
             else if ((LA(1)==IDENT||LA(1)==POUND) && (tokenSet_25_.member(LA(2)))) {
                 identifier();
@@ -1302,7 +1302,7 @@
                     astFactory.addASTChild(currentAST, returnAST);
                 }
                 te = LT(1);
-                te_AST = (antlr.collections.AST)astFactory.create(te);
+                te_AST = astFactory.create(te);
                 astFactory.makeASTRoot(currentAST, te_AST);
                 match(EQUAL);
                 if ( 0==inputState.guessing )
@@ -1336,7 +1336,7 @@
                         throw new antlr.NoViableAltException(LT(1), getFilename());
                     }
                 }
-                typeDefinition_AST = (antlr.collections.AST)currentAST.root;
+                typeDefinition_AST = currentAST.root;
             }
             else
             {

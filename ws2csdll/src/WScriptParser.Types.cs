@@ -15,7 +15,7 @@ public 	partial class WScriptParser : LLkParser
 		AST c_AST = null;
 		
 		c = LT(1);
-		c_AST = (AST)astFactory.create(c);
+		c_AST = astFactory.create(c);
 		astFactory.addASTChild(ref currentAST, c_AST);
 		match(CLASS);
 		{
@@ -25,7 +25,7 @@ public 	partial class WScriptParser : LLkParser
 		{
 			match(LPAREN);
 			AST tmp2_AST = null;
-			tmp2_AST = (AST)astFactory.create(LT(1));
+			tmp2_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(ref currentAST, tmp2_AST);
 			match(IDENT);
 			match(RPAREN);
@@ -139,7 +139,7 @@ public 	partial class WScriptParser : LLkParser
 		}
 		 }
 		AST tmp4_AST = null;
-		tmp4_AST = (AST)astFactory.create(LT(1));
+		tmp4_AST = astFactory.create(LT(1));
 		astFactory.addASTChild(ref currentAST, tmp4_AST);
 		match(END);
 		{    // ( ... )*
@@ -218,7 +218,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			type_AST = (AST)currentAST.root;
+			type_AST = currentAST.root;
 			break;
 		}
 		case POINTER:
@@ -228,7 +228,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			type_AST = (AST)currentAST.root;
+			type_AST = currentAST.root;
 			break;
 		}
 		case PACKED:
@@ -241,7 +241,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			type_AST = (AST)currentAST.root;
+			type_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -273,7 +273,7 @@ public 	partial class WScriptParser : LLkParser
 		case CLASS:
 		{
 			c = LT(1);
-			c_AST = (AST)astFactory.create(c);
+			c_AST = astFactory.create(c);
 			astFactory.addASTChild(ref currentAST, c_AST);
 			match(CLASS);
 			break;
@@ -297,7 +297,7 @@ public 	partial class WScriptParser : LLkParser
 			if ((LA(1) == VIRTUAL) && (LA(2) == SEMI))
 			{
 				v1 = LT(1);
-				v1_AST = (AST)astFactory.create(v1);
+				v1_AST = astFactory.create(v1);
 				match(VIRTUAL);
 				match(SEMI);
 			}
@@ -314,7 +314,7 @@ public 	partial class WScriptParser : LLkParser
 		case OVERRIDE:
 		{
 			ov1 = LT(1);
-			ov1_AST = (AST)astFactory.create(ov1);
+			ov1_AST = astFactory.create(ov1);
 			match(OVERRIDE);
 			match(SEMI);
 			break;
@@ -352,7 +352,7 @@ public 	partial class WScriptParser : LLkParser
 		case VIRTUAL:
 		{
 			v2 = LT(1);
-			v2_AST = (AST)astFactory.create(v2);
+			v2_AST = astFactory.create(v2);
 			match(VIRTUAL);
 			match(SEMI);
 			break;
@@ -386,7 +386,7 @@ public 	partial class WScriptParser : LLkParser
 		 }
 		if (0 == inputState.guessing)
 		{
-			functionDefinition_AST = (AST)currentAST.root;
+			functionDefinition_AST = currentAST.root;
 			
 						if (ov1_AST != null)
 						{
@@ -413,7 +413,7 @@ public 	partial class WScriptParser : LLkParser
 						if (currentAST.root != null && null != currentAST.root.getFirstChild()) currentAST.child = currentAST.root.getFirstChild(); else currentAST.child = currentAST.root;
 						currentAST.advanceChildToEnd();
 		}
-		functionDefinition_AST = (AST)currentAST.root;
+		functionDefinition_AST = currentAST.root;
 		returnAST = functionDefinition_AST;
 	}
 	
@@ -439,7 +439,7 @@ public 	partial class WScriptParser : LLkParser
 		case CLASS:
 		{
 			c = LT(1);
-			c_AST = (AST)astFactory.create(c);
+			c_AST = astFactory.create(c);
 			astFactory.addASTChild(ref currentAST, c_AST);
 			match(CLASS);
 			break;
@@ -454,7 +454,7 @@ public 	partial class WScriptParser : LLkParser
 		}
 		 }
 		p = LT(1);
-		p_AST = (AST)astFactory.create(p);
+		p_AST = astFactory.create(p);
 		astFactory.makeASTRoot(ref currentAST, p_AST);
 		match(PROCEDURE_LIT);
 		if (((LA(1) == IDENT || LA(1) == POUND)) && (tokenSet_32_.member(LA(2))))
@@ -465,7 +465,7 @@ public 	partial class WScriptParser : LLkParser
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
 			AST tmp11_AST = null;
-			tmp11_AST = (AST)astFactory.create(LT(1));
+			tmp11_AST = astFactory.create(LT(1));
 			astFactory.addASTChild(ref currentAST, tmp11_AST);
 			match(DOT);
 		}
@@ -505,7 +505,7 @@ public 	partial class WScriptParser : LLkParser
 		if ((LA(1) == VIRTUAL) && (LA(2) == SEMI))
 		{
 			v1 = LT(1);
-			v1_AST = (AST)astFactory.create(v1);
+			v1_AST = astFactory.create(v1);
 			match(VIRTUAL);
 			match(SEMI);
 		}
@@ -521,7 +521,7 @@ public 	partial class WScriptParser : LLkParser
 		case OVERRIDE:
 		{
 			ov1 = LT(1);
-			ov1_AST = (AST)astFactory.create(ov1);
+			ov1_AST = astFactory.create(ov1);
 			match(OVERRIDE);
 			match(SEMI);
 			break;
@@ -559,7 +559,7 @@ public 	partial class WScriptParser : LLkParser
 		case VIRTUAL:
 		{
 			v2 = LT(1);
-			v2_AST = (AST)astFactory.create(v2);
+			v2_AST = astFactory.create(v2);
 			match(VIRTUAL);
 			match(SEMI);
 			break;
@@ -609,7 +609,7 @@ public 	partial class WScriptParser : LLkParser
 				p_AST.setFirstChild(v2_AST);
 			}
 		}
-		procedureDefinition_AST = (AST)currentAST.root;
+		procedureDefinition_AST = currentAST.root;
 		returnAST = procedureDefinition_AST;
 	}
 	
@@ -627,7 +627,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			simpleType_AST = (AST)currentAST.root;
+			simpleType_AST = currentAST.root;
 		}
 		else if ((tokenSet_9_.member(LA(1))) && (tokenSet_19_.member(LA(2)))) {
 			subrangeType();
@@ -635,7 +635,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			simpleType_AST = (AST)currentAST.root;
+			simpleType_AST = currentAST.root;
 		}
 		else if ((tokenSet_13_.member(LA(1))) && (tokenSet_34_.member(LA(2)))) {
 			typeIdentifier();
@@ -643,7 +643,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			simpleType_AST = (AST)currentAST.root;
+			simpleType_AST = currentAST.root;
 		}
 		else if ((LA(1) == STRING) && (LA(2) == LBRACK)) {
 			stringtype();
@@ -651,7 +651,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			simpleType_AST = (AST)currentAST.root;
+			simpleType_AST = currentAST.root;
 		}
 		else
 		{
@@ -673,7 +673,7 @@ public 	partial class WScriptParser : LLkParser
 		case PACKED:
 		{
 			AST tmp12_AST = null;
-			tmp12_AST = (AST)astFactory.create(LT(1));
+			tmp12_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(ref currentAST, tmp12_AST);
 			match(PACKED);
 			unpackedStructuredType();
@@ -681,7 +681,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			structuredType_AST = (AST)currentAST.root;
+			structuredType_AST = currentAST.root;
 			break;
 		}
 		case ARRAY:
@@ -693,7 +693,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			structuredType_AST = (AST)currentAST.root;
+			structuredType_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -712,7 +712,7 @@ public 	partial class WScriptParser : LLkParser
 		AST pointerType_AST = null;
 		
 		AST tmp13_AST = null;
-		tmp13_AST = (AST)astFactory.create(LT(1));
+		tmp13_AST = astFactory.create(LT(1));
 		astFactory.makeASTRoot(ref currentAST, tmp13_AST);
 		match(POINTER);
 		typeIdentifier();
@@ -720,7 +720,7 @@ public 	partial class WScriptParser : LLkParser
 		{
 			astFactory.addASTChild(ref currentAST, returnAST);
 		}
-		pointerType_AST = (AST)currentAST.root;
+		pointerType_AST = currentAST.root;
 		returnAST = pointerType_AST;
 	}
 	
@@ -732,7 +732,7 @@ public 	partial class WScriptParser : LLkParser
 		AST scalarType_AST = null;
 		
 		AST tmp14_AST = null;
-		tmp14_AST = (AST)astFactory.create(LT(1));
+		tmp14_AST = astFactory.create(LT(1));
 		astFactory.addASTChild(ref currentAST, tmp14_AST);
 		match(LPAREN);
 		identifierList();
@@ -743,10 +743,10 @@ public 	partial class WScriptParser : LLkParser
 		match(RPAREN);
 		if (0 == inputState.guessing)
 		{
-			scalarType_AST = (AST)currentAST.root;
+			scalarType_AST = currentAST.root;
 			scalarType_AST.setType(SCALARTYPE);
 		}
-		scalarType_AST = (AST)currentAST.root;
+		scalarType_AST = currentAST.root;
 		returnAST = scalarType_AST;
 	}
 	
@@ -763,7 +763,7 @@ public 	partial class WScriptParser : LLkParser
 			astFactory.addASTChild(ref currentAST, returnAST);
 		}
 		AST tmp15_AST = null;
-		tmp15_AST = (AST)astFactory.create(LT(1));
+		tmp15_AST = astFactory.create(LT(1));
 		astFactory.makeASTRoot(ref currentAST, tmp15_AST);
 		match(DOTDOT);
 		constant();
@@ -771,7 +771,7 @@ public 	partial class WScriptParser : LLkParser
 		{
 			astFactory.addASTChild(ref currentAST, returnAST);
 		}
-		subrangeType_AST = (AST)currentAST.root;
+		subrangeType_AST = currentAST.root;
 		returnAST = subrangeType_AST;
 	}
 	
@@ -783,7 +783,7 @@ public 	partial class WScriptParser : LLkParser
 		AST stringtype_AST = null;
 		
 		AST tmp16_AST = null;
-		tmp16_AST = (AST)astFactory.create(LT(1));
+		tmp16_AST = astFactory.create(LT(1));
 		astFactory.makeASTRoot(ref currentAST, tmp16_AST);
 		match(STRING);
 		match(LBRACK);
@@ -819,7 +819,7 @@ public 	partial class WScriptParser : LLkParser
 		}
 		 }
 		match(RBRACK);
-		stringtype_AST = (AST)currentAST.root;
+		stringtype_AST = currentAST.root;
 		returnAST = stringtype_AST;
 	}
 	
@@ -856,13 +856,13 @@ public 	partial class WScriptParser : LLkParser
 		}    // ( ... )*
 		if (0 == inputState.guessing)
 		{
-			identifierList_AST = (AST)currentAST.root;
-			identifierList_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST,"idlist")).add(identifierList_AST));
+			identifierList_AST = currentAST.root;
+			identifierList_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST,"idlist")).add(identifierList_AST));
 			currentAST.root = identifierList_AST;
 			if (identifierList_AST != null && null != identifierList_AST.getFirstChild()) currentAST.child = identifierList_AST.getFirstChild(); else currentAST.child = identifierList_AST;
 			currentAST.advanceChildToEnd();
 		}
-		identifierList_AST = (AST)currentAST.root;
+		identifierList_AST = currentAST.root;
 		returnAST = identifierList_AST;
 	}
 	
@@ -882,7 +882,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			unpackedStructuredType_AST = (AST)currentAST.root;
+			unpackedStructuredType_AST = currentAST.root;
 			break;
 		}
 		case RECORD:
@@ -892,7 +892,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			unpackedStructuredType_AST = (AST)currentAST.root;
+			unpackedStructuredType_AST = currentAST.root;
 			break;
 		}
 		case SET:
@@ -902,7 +902,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			unpackedStructuredType_AST = (AST)currentAST.root;
+			unpackedStructuredType_AST = currentAST.root;
 			break;
 		}
 		default:
@@ -923,7 +923,7 @@ public 	partial class WScriptParser : LLkParser
 		if ((LA(1) == ARRAY) && (LA(2) == LBRACK))
 		{
 			AST tmp17_AST = null;
-			tmp17_AST = (AST)astFactory.create(LT(1));
+			tmp17_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(ref currentAST, tmp17_AST);
 			match(ARRAY);
 			match(LBRACK);
@@ -939,11 +939,11 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			arrayType_AST = (AST)currentAST.root;
+			arrayType_AST = currentAST.root;
 		}
 		else if ((LA(1) == ARRAY) && (LA(2) == LBRACK2)) {
 			AST tmp19_AST = null;
-			tmp19_AST = (AST)astFactory.create(LT(1));
+			tmp19_AST = astFactory.create(LT(1));
 			astFactory.makeASTRoot(ref currentAST, tmp19_AST);
 			match(ARRAY);
 			match(LBRACK2);
@@ -959,7 +959,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			arrayType_AST = (AST)currentAST.root;
+			arrayType_AST = currentAST.root;
 		}
 		else
 		{
@@ -977,7 +977,7 @@ public 	partial class WScriptParser : LLkParser
 		AST recordType_AST = null;
 		
 		AST tmp20_AST = null;
-		tmp20_AST = (AST)astFactory.create(LT(1));
+		tmp20_AST = astFactory.create(LT(1));
 		astFactory.makeASTRoot(ref currentAST, tmp20_AST);
 		match(RECORD);
 		fieldList();
@@ -986,7 +986,7 @@ public 	partial class WScriptParser : LLkParser
 			astFactory.addASTChild(ref currentAST, returnAST);
 		}
 		match(END);
-		recordType_AST = (AST)currentAST.root;
+		recordType_AST = currentAST.root;
 		returnAST = recordType_AST;
 	}
 	
@@ -998,7 +998,7 @@ public 	partial class WScriptParser : LLkParser
 		AST setType_AST = null;
 		
 		AST tmp21_AST = null;
-		tmp21_AST = (AST)astFactory.create(LT(1));
+		tmp21_AST = astFactory.create(LT(1));
 		astFactory.makeASTRoot(ref currentAST, tmp21_AST);
 		match(SET);
 		match(OF);
@@ -1007,7 +1007,7 @@ public 	partial class WScriptParser : LLkParser
 		{
 			astFactory.addASTChild(ref currentAST, returnAST);
 		}
-		setType_AST = (AST)currentAST.root;
+		setType_AST = currentAST.root;
 		returnAST = setType_AST;
 	}
 	
@@ -1044,13 +1044,13 @@ public 	partial class WScriptParser : LLkParser
 		}    // ( ... )*
 		if (0 == inputState.guessing)
 		{
-			typeList_AST = (AST)currentAST.root;
-			typeList_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(TYPELIST,"typeList")).add(typeList_AST));
+			typeList_AST = currentAST.root;
+			typeList_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(TYPELIST,"typeList")).add(typeList_AST));
 			currentAST.root = typeList_AST;
 			if (typeList_AST != null && null != typeList_AST.getFirstChild()) currentAST.child = typeList_AST.getFirstChild(); else currentAST.child = typeList_AST;
 			currentAST.advanceChildToEnd();
 		}
-		typeList_AST = (AST)currentAST.root;
+		typeList_AST = currentAST.root;
 		returnAST = typeList_AST;
 	}
 	
@@ -1068,7 +1068,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			componentType_AST = (AST)currentAST.root;
+			componentType_AST = currentAST.root;
 		}
 		else if ((tokenSet_26_.member(LA(1))) && (tokenSet_36_.member(LA(2)))) {
 			type();
@@ -1076,7 +1076,7 @@ public 	partial class WScriptParser : LLkParser
 			{
 				astFactory.addASTChild(ref currentAST, returnAST);
 			}
-			componentType_AST = (AST)currentAST.root;
+			componentType_AST = currentAST.root;
 		}
 		else
 		{
@@ -1098,7 +1098,7 @@ public 	partial class WScriptParser : LLkParser
 		{
 			astFactory.addASTChild(ref currentAST, returnAST);
 		}
-		indexType_AST = (AST)currentAST.root;
+		indexType_AST = currentAST.root;
 		returnAST = indexType_AST;
 	}
 	
@@ -1158,13 +1158,13 @@ public 	partial class WScriptParser : LLkParser
 		 }
 		if (0 == inputState.guessing)
 		{
-			fieldList_AST = (AST)currentAST.root;
-			fieldList_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(FIELDLIST,"fieldlist")).add(fieldList_AST));
+			fieldList_AST = currentAST.root;
+			fieldList_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(FIELDLIST,"fieldlist")).add(fieldList_AST));
 			currentAST.root = fieldList_AST;
 			if (fieldList_AST != null && null != fieldList_AST.getFirstChild()) currentAST.child = fieldList_AST.getFirstChild(); else currentAST.child = fieldList_AST;
 			currentAST.advanceChildToEnd();
 		}
-		fieldList_AST = (AST)currentAST.root;
+		fieldList_AST = currentAST.root;
 		returnAST = fieldList_AST;
 	}
 	
@@ -1199,7 +1199,7 @@ public 	partial class WScriptParser : LLkParser
 				
 			}
 		}    // ( ... )*
-		fixedPart_AST = (AST)currentAST.root;
+		fixedPart_AST = currentAST.root;
 		returnAST = fixedPart_AST;
 	}
 	
@@ -1211,7 +1211,7 @@ public 	partial class WScriptParser : LLkParser
 		AST variantPart_AST = null;
 		
 		AST tmp25_AST = null;
-		tmp25_AST = (AST)astFactory.create(LT(1));
+		tmp25_AST = astFactory.create(LT(1));
 		astFactory.makeASTRoot(ref currentAST, tmp25_AST);
 		match(CASE);
 		tag();
@@ -1247,7 +1247,7 @@ public 	partial class WScriptParser : LLkParser
 				
 			}
 		}    // ( ... )*
-		variantPart_AST = (AST)currentAST.root;
+		variantPart_AST = currentAST.root;
 		returnAST = variantPart_AST;
 	}
 	
@@ -1271,13 +1271,13 @@ public 	partial class WScriptParser : LLkParser
 		}
 		if (0 == inputState.guessing)
 		{
-			recordSection_AST = (AST)currentAST.root;
-			recordSection_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(FIELD,"field")).add(recordSection_AST));
+			recordSection_AST = currentAST.root;
+			recordSection_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(FIELD,"field")).add(recordSection_AST));
 			currentAST.root = recordSection_AST;
 			if (recordSection_AST != null && null != recordSection_AST.getFirstChild()) currentAST.child = recordSection_AST.getFirstChild(); else currentAST.child = recordSection_AST;
 			currentAST.advanceChildToEnd();
 		}
-		recordSection_AST = (AST)currentAST.root;
+		recordSection_AST = currentAST.root;
 		returnAST = recordSection_AST;
 	}
 	
@@ -1298,7 +1298,7 @@ public 	partial class WScriptParser : LLkParser
 				id_AST = returnAST;
 			}
 			AST tmp27_AST = null;
-			tmp27_AST = (AST)astFactory.create(LT(1));
+			tmp27_AST = astFactory.create(LT(1));
 			match(COLON);
 			typeIdentifier();
 			if (0 == inputState.guessing)
@@ -1307,8 +1307,8 @@ public 	partial class WScriptParser : LLkParser
 			}
 			if (0 == inputState.guessing)
 			{
-				tag_AST = (AST)currentAST.root;
-				tag_AST = (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(VARIANT_TAG,"vt")).add(id_AST).add(ti_AST));
+				tag_AST = currentAST.root;
+				tag_AST = astFactory.make( (new ASTArray(3)).add(astFactory.create(VARIANT_TAG,"vt")).add(id_AST).add(ti_AST));
 				currentAST.root = tag_AST;
 				if (tag_AST != null && null != tag_AST.getFirstChild()) currentAST.child = tag_AST.getFirstChild(); else currentAST.child = tag_AST;
 				currentAST.advanceChildToEnd();
@@ -1322,8 +1322,8 @@ public 	partial class WScriptParser : LLkParser
 			}
 			if (0 == inputState.guessing)
 			{
-				tag_AST = (AST)currentAST.root;
-				tag_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(VARIANT_TAG_NO_ID,"vtnoid")).add(ti_AST));
+				tag_AST = currentAST.root;
+				tag_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VARIANT_TAG_NO_ID,"vtnoid")).add(ti_AST));
 				currentAST.root = tag_AST;
 				if (tag_AST != null && null != tag_AST.getFirstChild()) currentAST.child = tag_AST.getFirstChild(); else currentAST.child = tag_AST;
 				currentAST.advanceChildToEnd();
@@ -1334,7 +1334,7 @@ public 	partial class WScriptParser : LLkParser
 			throw new NoViableAltException(LT(1), getFilename());
 		}
 		
-		tag_AST = (AST)currentAST.root;
+		tag_AST = currentAST.root;
 		returnAST = tag_AST;
 	}
 	
@@ -1353,7 +1353,7 @@ public 	partial class WScriptParser : LLkParser
 			astFactory.addASTChild(ref currentAST, returnAST);
 		}
 		c = LT(1);
-		c_AST = (AST)astFactory.create(c);
+		c_AST = astFactory.create(c);
 		astFactory.makeASTRoot(ref currentAST, c_AST);
 		match(COLON);
 		if (0 == inputState.guessing)
@@ -1367,7 +1367,7 @@ public 	partial class WScriptParser : LLkParser
 			astFactory.addASTChild(ref currentAST, returnAST);
 		}
 		match(RPAREN);
-		variant_AST = (AST)currentAST.root;
+		variant_AST = currentAST.root;
 		returnAST = variant_AST;
 	}
 	
@@ -1383,7 +1383,7 @@ public 	partial class WScriptParser : LLkParser
 		{
 			astFactory.addASTChild(ref currentAST, returnAST);
 		}
-		baseType_AST = (AST)currentAST.root;
+		baseType_AST = currentAST.root;
 		returnAST = baseType_AST;
 	}
 	

@@ -939,7 +939,7 @@ public partial class WScriptParser : antlr.LLkParser {
 		
 		statements();
 		if (0 == inputState.guessing) {
-			s_AST = (AST)returnAST;
+			s_AST = returnAST;
 			astFactory.addASTChild(currentAST, returnAST);
 		}
 		programstatements_AST = currentAST.root;

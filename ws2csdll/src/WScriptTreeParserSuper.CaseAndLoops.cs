@@ -4,7 +4,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 {
 	public void caseListElements(antlr.collections.AST _t) {
 		
-		antlr.collections.AST caseListElements_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST caseListElements_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST caseListElements_AST = null;
@@ -51,7 +51,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	
 	public void defaultStatements(antlr.collections.AST _t) {
 		
-		antlr.collections.AST defaultStatements_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST defaultStatements_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST defaultStatements_AST = null;
@@ -101,7 +101,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	
 	public void caseListElement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST caseListElement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST caseListElement_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST caseListElement_AST = null;
@@ -179,7 +179,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				if ( synPredMatched1073 )
 				{
 					{
-						stRange = (_t == ASTNULL) ? null :(antlr.collections.AST)_t;
+						stRange = (_t == ASTNULL) ? null :_t;
 						constListRanges(_t);
 						_t = retTree_;
 						if (0 == inputState.guessing)
@@ -218,7 +218,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	
 	public void constLists(antlr.collections.AST _t) {
 		
-		antlr.collections.AST constLists_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST constLists_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST constLists_AST = null;
@@ -233,8 +233,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 		
 		try {      // for error handling
 			antlr.collections.AST __t1070 = _t;
-			l = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
-			l_AST = (antlr.collections.AST)astFactory.create(l);
+			l = (_t == ASTNULL) ? null : _t;
+			l_AST = astFactory.create(l);
 			astFactory.addASTChild(currentAST, l_AST);
 			antlr.ASTPair __currentAST1070 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -247,7 +247,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			stList = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+			stList = (_t == ASTNULL) ? null : _t;
 			statement(_t);
 			_t = retTree_;
 			if (0 == inputState.guessing)
@@ -280,7 +280,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	
 	public void constListRanges(antlr.collections.AST _t) {
 		
-		antlr.collections.AST constListRanges_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST constListRanges_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST constListRanges_AST = null;
@@ -295,8 +295,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 		
 		try {      // for error handling
 			antlr.collections.AST __t1074 = _t;
-			l = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
-			l_AST = (antlr.collections.AST)astFactory.create(l);
+			l = (_t == ASTNULL) ? null : _t;
+			l_AST = astFactory.create(l);
 			astFactory.addASTChild(currentAST, l_AST);
 			antlr.ASTPair __currentAST1074 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -309,7 +309,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			stList = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+			stList = (_t == ASTNULL) ? null : _t;
 			statement(_t);
 			_t = retTree_;
 			if (0 == inputState.guessing)
@@ -342,7 +342,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	
 	public void constList(antlr.collections.AST _t) {
 		
-		antlr.collections.AST constList_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST constList_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST constList_AST = null;
@@ -350,7 +350,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					antlr.collections.AST __t1076 = _t;
 					antlr.collections.AST t2_AST = null;
 					antlr.collections.AST t2 = null;
-					t2_AST = (antlr.collections.AST)astFactory.create(_t);
+					t2_AST = astFactory.create(_t);
 					t2 = _t;
 					astFactory.addASTChild(currentAST, t2_AST);
 					antlr.ASTPair __currentAST1076 = currentAST.copy();
@@ -405,7 +405,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	
 	public void constListRange(antlr.collections.AST _t) {
 		
-		antlr.collections.AST constListRange_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST constListRange_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST constListRange_AST = null;
@@ -413,7 +413,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					antlr.collections.AST __t1080 = _t;
 					antlr.collections.AST t2_AST = null;
 					antlr.collections.AST t2 = null;
-					t2_AST = (antlr.collections.AST)astFactory.create(_t);
+					t2_AST = astFactory.create(_t);
 					t2 = _t;
 					astFactory.addASTChild(currentAST, t2_AST);
 					antlr.ASTPair __currentAST1080 = currentAST.copy();
@@ -432,7 +432,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 						antlr.collections.AST __t1082 = _t;
 						antlr.collections.AST first_AST = null;
 						antlr.collections.AST first = null;
-						first_AST = (antlr.collections.AST)astFactory.create(_t);
+						first_AST = astFactory.create(_t);
 						first = _t;
 						astFactory.addASTChild(currentAST, first_AST);
 						antlr.ASTPair __currentAST1082 = currentAST.copy();
@@ -488,7 +488,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	
 	public void constant(antlr.collections.AST _t) {
 		
-		antlr.collections.AST constant_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST constant_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST constant_AST = null;
@@ -506,16 +506,16 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 		try {      // for error handling
 			if (_t == null) _t=ASTNULL;
 			if ((_t.Type==NUM_INT)) {
-				antlr.collections.AST num_AST_in = (antlr.collections.AST)_t;
-				num_AST = (antlr.collections.AST)astFactory.create(num_AST_in);
+				antlr.collections.AST num_AST_in = _t;
+				num_AST = astFactory.create(num_AST_in);
 				astFactory.addASTChild(currentAST, num_AST);
 				match(_t,NUM_INT);
 				_t = _t.getNextSibling();
 				constant_AST = currentAST.root;
 			}
 			else if ((_t.Type==NUM_REAL)) {
-				antlr.collections.AST rl_AST_in = (antlr.collections.AST)_t;
-				rl_AST = (antlr.collections.AST)astFactory.create(rl_AST_in);
+				antlr.collections.AST rl_AST_in = _t;
+				rl_AST = astFactory.create(rl_AST_in);
 				astFactory.addASTChild(currentAST, rl_AST);
 				match(_t,NUM_REAL);
 				_t = _t.getNextSibling();
@@ -529,7 +529,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				antlr.collections.AST __t1089 = _t;
 				antlr.collections.AST p2_AST = null;
 				antlr.collections.AST p = null;
-				p2_AST = (antlr.collections.AST)astFactory.create(_t);
+				p2_AST = astFactory.create(_t);
 				p = _t;
 				astFactory.addASTChild(currentAST, p2_AST);
 				antlr.ASTPair __currentAST1089 = currentAST.copy();
@@ -542,8 +542,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				{
 				case NUM_INT:
 				{
-					antlr.collections.AST num_AST_in = (antlr.collections.AST)_t;
-					num_AST = (antlr.collections.AST)astFactory.create(num_AST_in);
+					antlr.collections.AST num_AST_in = _t;
+					num_AST = astFactory.create(num_AST_in);
 					astFactory.addASTChild(currentAST, num_AST);
 					match(_t,NUM_INT);
 					_t = _t.getNextSibling();
@@ -551,8 +551,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				}
 				case NUM_REAL:
 				{
-					antlr.collections.AST rl_AST_in = (antlr.collections.AST)_t;
-					rl_AST = (antlr.collections.AST)astFactory.create(rl_AST_in);
+					antlr.collections.AST rl_AST_in = _t;
+					rl_AST = astFactory.create(rl_AST_in);
 					astFactory.addASTChild(currentAST, rl_AST);
 					match(_t,NUM_REAL);
 					_t = _t.getNextSibling();
@@ -564,8 +564,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				}
 				case IDENT:
 				{
-					antlr.collections.AST a2_AST_in = (antlr.collections.AST)_t;
-					a2_AST = (antlr.collections.AST)astFactory.create(a2_AST_in);
+					antlr.collections.AST a2_AST_in = _t;
+					a2_AST = astFactory.create(a2_AST_in);
 					astFactory.addASTChild(currentAST, a2_AST);
 					match(_t,IDENT);
 					_t = _t.getNextSibling();
@@ -640,7 +640,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				antlr.collections.AST __t1096 = _t;
 				antlr.collections.AST m_AST = null;
 				antlr.collections.AST m = null;
-				m_AST = (antlr.collections.AST)astFactory.create(_t);
+				m_AST = astFactory.create(_t);
 				m = _t;
 				astFactory.addASTChild(currentAST, m_AST);
 				antlr.ASTPair __currentAST1096 = currentAST.copy();
@@ -653,8 +653,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				{
 				case NUM_INT:
 				{
-					antlr.collections.AST num_AST_in = (antlr.collections.AST)_t;
-					num_AST = (antlr.collections.AST)astFactory.create(num_AST_in);
+					antlr.collections.AST num_AST_in = _t;
+					num_AST = astFactory.create(num_AST_in);
 					astFactory.addASTChild(currentAST, num_AST);
 					match(_t,NUM_INT);
 					_t = _t.getNextSibling();
@@ -662,8 +662,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				}
 				case NUM_REAL:
 				{
-					antlr.collections.AST rl_AST_in = (antlr.collections.AST)_t;
-					rl_AST = (antlr.collections.AST)astFactory.create(rl_AST_in);
+					antlr.collections.AST rl_AST_in = _t;
+					rl_AST = astFactory.create(rl_AST_in);
 					astFactory.addASTChild(currentAST, rl_AST);
 					match(_t,NUM_REAL);
 					_t = _t.getNextSibling();
@@ -675,8 +675,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				}
 				case IDENT:
 				{
-					antlr.collections.AST a2_AST_in = (antlr.collections.AST)_t;
-					a2_AST = (antlr.collections.AST)astFactory.create(a2_AST_in);
+					antlr.collections.AST a2_AST_in = _t;
+					a2_AST = astFactory.create(a2_AST_in);
 					astFactory.addASTChild(currentAST, a2_AST);
 					match(_t,IDENT);
 					_t = _t.getNextSibling();
@@ -748,8 +748,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				constant_AST = currentAST.root;
 			}
 			else if ((_t.Type==IDENT)) {
-				antlr.collections.AST l_AST_in = (antlr.collections.AST)_t;
-				l_AST = (antlr.collections.AST)astFactory.create(l_AST_in);
+				antlr.collections.AST l_AST_in = _t;
+				l_AST = astFactory.create(l_AST_in);
 				astFactory.addASTChild(currentAST, l_AST);
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
@@ -762,8 +762,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					constant_AST = currentAST.root;
 			}
 			else if ((_t.Type==STRING_LITERAL)) {
-				antlr.collections.AST a_AST_in = (antlr.collections.AST)_t;
-				a_AST = (antlr.collections.AST)astFactory.create(a_AST_in);
+				antlr.collections.AST a_AST_in = _t;
+				a_AST = astFactory.create(a_AST_in);
 				astFactory.addASTChild(currentAST, a_AST);
 				match(_t,STRING_LITERAL);
 				_t = _t.getNextSibling();
@@ -776,8 +776,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			else if ((_t.Type==CHR)) {
 				antlr.collections.AST __t1098 = _t;
 				antlr.collections.AST c_AST = null;
-				antlr.collections.AST c_AST_in = (antlr.collections.AST)_t;
-				c_AST = (antlr.collections.AST)astFactory.create(c_AST_in);
+				antlr.collections.AST c_AST_in = _t;
+				c_AST = astFactory.create(c_AST_in);
 				astFactory.addASTChild(currentAST, c_AST);
 				antlr.ASTPair __currentAST1098 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -801,8 +801,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			}
 			else if ((_t.Type==WS_CONSTANT)) {
 				antlr.collections.AST ws_AST = null;
-				antlr.collections.AST ws_AST_in = (antlr.collections.AST)_t;
-				ws_AST = (antlr.collections.AST)astFactory.create(ws_AST_in);
+				antlr.collections.AST ws_AST_in = _t;
+				ws_AST = astFactory.create(ws_AST_in);
 				astFactory.addASTChild(currentAST, ws_AST);
 				match(_t,WS_CONSTANT);
 				_t = _t.getNextSibling();
@@ -846,15 +846,15 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	
 	public void whileStatement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST whileStatement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST whileStatement_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST whileStatement_AST = null;
 		
 					antlr.collections.AST __t1137 = _t;
 					antlr.collections.AST w_AST = null;
-					antlr.collections.AST w_AST_in = (antlr.collections.AST)_t;
-					w_AST = (antlr.collections.AST)astFactory.create(w_AST_in);
+					antlr.collections.AST w_AST_in = _t;
+					w_AST = astFactory.create(w_AST_in);
 					antlr.collections.AST w = _t;
 					astFactory.addASTChild(currentAST, w_AST);
 					antlr.ASTPair __currentAST1137 = currentAST.copy();
@@ -902,15 +902,15 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	
 	public void repeatStatement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST repeatStatement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST repeatStatement_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST repeatStatement_AST = null;
 		
 					antlr.collections.AST __t1139 = _t;
 					antlr.collections.AST r_AST = null;
-					antlr.collections.AST r_AST_in = (antlr.collections.AST)_t;
-					r_AST = (antlr.collections.AST)astFactory.create(r_AST_in);
+					antlr.collections.AST r_AST_in = _t;
+					r_AST = astFactory.create(r_AST_in);
 					antlr.collections.AST r = _t;
 					astFactory.addASTChild(currentAST, r_AST);
 					antlr.ASTPair __currentAST1139 = currentAST.copy();
@@ -958,7 +958,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	
 	public void forStatement(antlr.collections.AST _t) {
 		
-		antlr.collections.AST forStatement_AST_in = (antlr.collections.AST)_t;
+		antlr.collections.AST forStatement_AST_in = _t;
 		returnAST = null;
 		antlr.ASTPair currentAST = new antlr.ASTPair();
 		antlr.collections.AST forStatement_AST = null;
@@ -987,16 +987,16 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 		
 		try {      // for error handling
 			antlr.collections.AST __t1141 = _t;
-			f = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
-			antlr.collections.AST f_AST_in = (antlr.collections.AST)_t;
-			f_AST = (antlr.collections.AST)astFactory.create(f);
+			f = (_t == ASTNULL) ? null : _t;
+			antlr.collections.AST f_AST_in = _t;
+			f_AST = astFactory.create(f);
 			astFactory.addASTChild(currentAST, f_AST);
 			antlr.ASTPair __currentAST1141 = currentAST.copy();
 			currentAST.root = currentAST.child;
 			currentAST.child = null;
 			match(_t,FOR);
 			_t = _t.getFirstChild();
-			v = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+			v = (_t == ASTNULL) ? null : _t;
 			variable(_t);
 			_t = retTree_;
 			if (0 == inputState.guessing)
@@ -1010,16 +1010,16 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			case TO:
 			{
 				antlr.collections.AST __t1143 = _t;
-				dt = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
-				antlr.collections.AST dt_AST_in = (antlr.collections.AST)_t;
-				dt_AST = (antlr.collections.AST)astFactory.create(dt);
+				dt = (_t == ASTNULL) ? null : _t;
+				antlr.collections.AST dt_AST_in = _t;
+				dt_AST = astFactory.create(dt);
 				astFactory.addASTChild(currentAST, dt_AST);
 				antlr.ASTPair __currentAST1143 = currentAST.copy();
 				currentAST.root = currentAST.child;
 				currentAST.child = null;
 				match(_t,TO);
 				_t = _t.getFirstChild();
-				iv = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+				iv = (_t == ASTNULL) ? null : _t;
 				initialValue(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -1027,7 +1027,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					iv_AST = returnAST;
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				fv = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+				fv = (_t == ASTNULL) ? null : _t;
 				finalValue(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -1043,16 +1043,16 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			case DOWNTO:
 			{
 				antlr.collections.AST __t1145 = _t;
-				dw = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
-				antlr.collections.AST dw_AST_in = (antlr.collections.AST)_t;
-				dw_AST = (antlr.collections.AST)astFactory.create(dw);
+				dw = (_t == ASTNULL) ? null : _t;
+				antlr.collections.AST dw_AST_in = _t;
+				dw_AST = astFactory.create(dw);
 				astFactory.addASTChild(currentAST, dw_AST);
 				antlr.ASTPair __currentAST1145 = currentAST.copy();
 				currentAST.root = currentAST.child;
 				currentAST.child = null;
 				match(_t,DOWNTO);
 				_t = _t.getFirstChild();
-				div = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+				div = (_t == ASTNULL) ? null : _t;
 				initialValue(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -1060,7 +1060,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					div_AST = returnAST;
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				dfv = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+				dfv = (_t == ASTNULL) ? null : _t;
 				finalValue(_t);
 				_t = retTree_;
 				if (0 == inputState.guessing)
@@ -1078,7 +1078,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				throw new antlr.NoViableAltException(_t);
 			}
 			 }
-			st = (_t == ASTNULL) ? null : (antlr.collections.AST)_t;
+			st = (_t == ASTNULL) ? null : _t;
 			statement(_t);
 			_t = retTree_;
 			if (0 == inputState.guessing)
@@ -1095,11 +1095,11 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					  
 			    if (dt_AST != null )
 					    {
-			        forStatement_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(FOR)).add(astFactory.make( (new antlr.collections.impl.ASTArray(6)).add(astFactory.create(TO)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(iv_AST)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(fv_AST)).add(astFactory.dupTree(loopVar_AST)))).add(astFactory.dupList( st_AST )));
+			        forStatement_AST = astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(FOR)).add(astFactory.make( (new antlr.collections.impl.ASTArray(6)).add(astFactory.create(TO)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(iv_AST)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(fv_AST)).add(astFactory.dupTree(loopVar_AST)))).add(astFactory.dupList( st_AST )));
 					    }
 			    else if (dw_AST != null)
 					    {
-			        forStatement_AST = (antlr.collections.AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(FOR)).add(astFactory.make( (new antlr.collections.impl.ASTArray(6)).add(astFactory.create(DOWNTO)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(div_AST)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(dfv_AST)).add(astFactory.dupTree(loopVar_AST)))).add(astFactory.dupList( st_AST )));
+			        forStatement_AST = astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(astFactory.create(FOR)).add(astFactory.make( (new antlr.collections.impl.ASTArray(6)).add(astFactory.create(DOWNTO)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(div_AST)).add(astFactory.dupTree(loopVar_AST)).add(astFactory.dupTree(dfv_AST)).add(astFactory.dupTree(loopVar_AST)))).add(astFactory.dupList( st_AST )));
 					    }
 			
 			    currentAST.root = forStatement_AST;

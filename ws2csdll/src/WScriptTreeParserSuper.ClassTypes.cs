@@ -7,7 +7,7 @@ using System;
 public partial class WScriptTreeParserSuper : antlr.TreeParser
 {
 	public void arrayType(antlr.collections.AST _t) {
-		antlr.collections.AST arrayType_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST arrayType_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST arrayType_AST = null;
@@ -18,7 +18,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t63 = _t;
 			antlr.collections.AST tmp80_AST_in = (_t == ASTNULL) ? null : _t;
 			antlr.collections.AST tmp80_AST = null;
-			tmp80_AST = (antlr.collections.AST)astFactory.create(tmp80_AST_in);
+			tmp80_AST = astFactory.create(tmp80_AST_in);
 			antlr.ASTPair __currentAST63 = currentAST.copy();
 			currentAST.root = currentAST.child;
 			currentAST.child = null;
@@ -27,16 +27,16 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			typeList(_t);
 			_t = retTree_;
 			if (0 == inputState.guessing) {
-				arrayExpression_AST = (antlr.collections.AST)returnAST;
+				arrayExpression_AST = returnAST;
 			}
 			type(_t);
 			_t = retTree_;
 			if (0 == inputState.guessing) {
-				elementType_AST = (antlr.collections.AST)returnAST;
+				elementType_AST = returnAST;
 			}
 			if (0 == inputState.guessing) {
-				arrayType_AST = (antlr.collections.AST)currentAST.root;
-				arrayType_AST = (antlr.collections.AST)astFactory.make((new antlr.collections.impl.ASTArray(3)).add(tmp80_AST).add(elementType_AST).add(arrayExpression_AST));
+				arrayType_AST = currentAST.root;
+				arrayType_AST = astFactory.make((new antlr.collections.impl.ASTArray(3)).add(tmp80_AST).add(elementType_AST).add(arrayExpression_AST));
 				currentAST.root = arrayType_AST;
 				if ((null != arrayType_AST) && (null != arrayType_AST.getFirstChild()))
 					currentAST.child = arrayType_AST.getFirstChild();
@@ -63,7 +63,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void recordType(antlr.collections.AST _t) {
-		antlr.collections.AST recordType_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST recordType_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST recordType_AST = null;
@@ -72,7 +72,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t74 = _t;
 			antlr.collections.AST tmp91_AST_in = (_t == null) ? null : _t;
 			antlr.collections.AST tmp91_AST = null;
-			tmp91_AST = (antlr.collections.AST)astFactory.create(tmp91_AST_in);
+			tmp91_AST = astFactory.create(tmp91_AST_in);
 			astFactory.addASTChild(currentAST, tmp91_AST);
 			antlr.ASTPair __currentAST74 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -87,7 +87,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			currentAST = __currentAST74;
 			_t = __t74;
 			_t = _t.getNextSibling();
-			recordType_AST = (antlr.collections.AST)currentAST.root;
+			recordType_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -104,7 +104,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void setType(antlr.collections.AST _t) {
-		antlr.collections.AST setType_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST setType_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST setType_AST = null;
@@ -113,7 +113,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t68 = _t;
 			antlr.collections.AST tmp96_AST_in = (_t == null) ? null : _t;
 			antlr.collections.AST tmp96_AST = null;
-			tmp96_AST = (antlr.collections.AST)astFactory.create(tmp96_AST_in);
+			tmp96_AST = astFactory.create(tmp96_AST_in);
 			astFactory.addASTChild(currentAST, tmp96_AST);
 			antlr.ASTPair __currentAST68 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -128,7 +128,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			currentAST = __currentAST68;
 			_t = __t68;
 			_t = _t.getNextSibling();
-			setType_AST = (antlr.collections.AST)currentAST.root;
+			setType_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -145,7 +145,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void typeList(antlr.collections.AST _t) {
-		antlr.collections.AST typeList_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST typeList_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST typeList_AST = null;
@@ -154,7 +154,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t87 = _t;
 			antlr.collections.AST tmp98_AST_in = (_t == null) ? null : _t;
 			antlr.collections.AST tmp98_AST = null;
-			tmp98_AST = (antlr.collections.AST)astFactory.create(tmp98_AST_in);
+			tmp98_AST = astFactory.create(tmp98_AST_in);
 			astFactory.addASTChild(currentAST, tmp98_AST);
 			antlr.ASTPair __currentAST87 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -182,7 +182,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			currentAST = __currentAST87;
 			_t = __t87;
 			_t = _t.getNextSibling();
-			typeList_AST = (antlr.collections.AST)currentAST.root;
+			typeList_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -199,7 +199,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 
 	public void fixedPart(antlr.collections.AST _t) {
-		antlr.collections.AST fixedPart_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST fixedPart_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST fixedPart_AST = null;
@@ -223,7 +223,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					_cnt127++;
 				}
 			}    // ( ... )+
-			fixedPart_AST = (antlr.collections.AST)currentAST.root;
+			fixedPart_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -240,7 +240,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void variantPart(antlr.collections.AST _t) {
-		antlr.collections.AST variantPart_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST variantPart_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST variantPart_AST = null;
@@ -249,7 +249,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t129 = _t;
 			antlr.collections.AST tmp112_AST_in = (_t == null) ? null : _t;
 			antlr.collections.AST tmp112_AST = null;
-			tmp112_AST = (antlr.collections.AST)astFactory.create(tmp112_AST_in);
+			tmp112_AST = astFactory.create(tmp112_AST_in);
 			astFactory.addASTChild(currentAST, tmp112_AST);
 			antlr.ASTPair __currentAST129 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -282,7 +282,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			currentAST = __currentAST129;
 			_t = __t129;
 			_t = _t.getNextSibling();
-			variantPart_AST = (antlr.collections.AST)currentAST.root;
+			variantPart_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -299,7 +299,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void recordSection(antlr.collections.AST _t) {
-		antlr.collections.AST recordSection_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST recordSection_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST recordSection_AST = null;
@@ -310,7 +310,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t139 = _t;
 			antlr.collections.AST tmp118_AST_in = (_t == ASTNULL) ? null : _t;
 			antlr.collections.AST tmp118_AST = null;
-			tmp118_AST = (antlr.collections.AST)astFactory.create(tmp118_AST_in);
+			tmp118_AST = astFactory.create(tmp118_AST_in);
 			antlr.ASTPair __currentAST139 = currentAST.copy();
 			currentAST.root = currentAST.child;
 			currentAST.child = null;
@@ -319,16 +319,16 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			identifierList(_t);
 			_t = retTree_;
 			if (0 == inputState.guessing) {
-				recordSectionIds_AST = (antlr.collections.AST)returnAST;
+				recordSectionIds_AST = returnAST;
 			}
 			type(_t);
 			_t = retTree_;
 			if (0 == inputState.guessing) {
-				fieldType_AST = (antlr.collections.AST)returnAST;
+				fieldType_AST = returnAST;
 			}
 			if (0 == inputState.guessing) {
-				recordSection_AST = (antlr.collections.AST)currentAST.root;
-				recordSection_AST = (antlr.collections.AST)astFactory.make((new antlr.collections.impl.ASTArray(3)).add(tmp118_AST).add(fieldType_AST).add(recordSectionIds_AST));
+				recordSection_AST = currentAST.root;
+				recordSection_AST = astFactory.make((new antlr.collections.impl.ASTArray(3)).add(tmp118_AST).add(fieldType_AST).add(recordSectionIds_AST));
 				currentAST.root = recordSection_AST;
 				if ((null != recordSection_AST) && (null != recordSection_AST.getFirstChild()))
 					currentAST.child = recordSection_AST.getFirstChild();
@@ -355,7 +355,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 
 	public void tag(antlr.collections.AST _t) {
-		antlr.collections.AST tag_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST tag_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST tag_AST = null;
@@ -368,7 +368,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				antlr.collections.AST __t133 = _t;
 				antlr.collections.AST tmp119_AST_in = (_t == null) ? null : _t;
 				antlr.collections.AST tmp119_AST = null;
-				tmp119_AST = (antlr.collections.AST)astFactory.create(tmp119_AST_in);
+				tmp119_AST = astFactory.create(tmp119_AST_in);
 				astFactory.addASTChild(currentAST, tmp119_AST);
 				ASTPair __currentAST133 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -388,7 +388,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				currentAST = __currentAST133;
 				_t = __t133;
 				_t = _t.getNextSibling();
-				tag_AST = (antlr.collections.AST)currentAST.root;
+				tag_AST = currentAST.root;
 				break;
 			}
 			case VARIANT_TAG_NO_ID:
@@ -396,7 +396,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				antlr.collections.AST __t135 = _t;
 				antlr.collections.AST tmp120_AST_in = (_t == null) ? null : _t;
 				antlr.collections.AST tmp120_AST = null;
-				tmp120_AST = (antlr.collections.AST)astFactory.create(tmp120_AST_in);
+				tmp120_AST = astFactory.create(tmp120_AST_in);
 				astFactory.addASTChild(currentAST, tmp120_AST);
 				ASTPair __currentAST135 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -411,7 +411,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				currentAST = __currentAST135;
 				_t = __t135;
 				_t = _t.getNextSibling();
-				tag_AST = (antlr.collections.AST)currentAST.root;
+				tag_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -435,7 +435,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void variant(antlr.collections.AST _t) {
-		antlr.collections.AST variant_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST variant_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST variant_AST = null;
@@ -444,7 +444,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t141 = _t;
 			antlr.collections.AST tmp122_AST_in = (_t == null) ? null : _t;
 			antlr.collections.AST tmp122_AST = null;
-			tmp122_AST = (antlr.collections.AST)astFactory.create(tmp122_AST_in);
+			tmp122_AST = astFactory.create(tmp122_AST_in);
 			astFactory.addASTChild(currentAST, tmp122_AST);
 			antlr.ASTPair __currentAST141 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -464,7 +464,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			currentAST = __currentAST141;
 			_t = __t141;
 			_t = _t.getNextSibling();
-			variant_AST = (antlr.collections.AST)currentAST.root;
+			variant_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -481,7 +481,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 
 	public void constructorPreDefinition(antlr.collections.AST _t) {
-		antlr.collections.AST constructorPreDefinition_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST constructorPreDefinition_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST constructorPreDefinition_AST = null;
@@ -492,7 +492,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t264 = _t;
 			antlr.collections.AST tmp184_AST_in = (_t == null) ? null : _t;
 			antlr.collections.AST tmp184_AST = null;
-			tmp184_AST = (antlr.collections.AST)astFactory.create(tmp184_AST_in);
+			tmp184_AST = astFactory.create(tmp184_AST_in);
 			astFactory.addASTChild(currentAST, tmp184_AST);
 			antlr.ASTPair __currentAST264 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -505,7 +505,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			{
 				antlr.collections.AST tmp185_AST_in = (_t == null) ? null : _t;
 				antlr.collections.AST tmp185_AST = null;
-				tmp185_AST = (antlr.collections.AST)astFactory.create(tmp185_AST_in);
+				tmp185_AST = astFactory.create(tmp185_AST_in);
 				astFactory.addASTChild(currentAST, tmp185_AST);
 				match(_t, CLASS);
 				_t = _t.getNextSibling();
@@ -528,7 +528,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			{
 				antlr.collections.AST tmp186_AST_in = (_t == null) ? null : _t;
 				antlr.collections.AST tmp186_AST = null;
-				tmp186_AST = (antlr.collections.AST)astFactory.create(tmp186_AST_in);
+				tmp186_AST = astFactory.create(tmp186_AST_in);
 				astFactory.addASTChild(currentAST, tmp186_AST);
 				match(_t, VIRTUAL);
 				_t = _t.getNextSibling();
@@ -538,7 +538,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			{
 				antlr.collections.AST tmp187_AST_in = (_t == null) ? null : _t;
 				antlr.collections.AST tmp187_AST = null;
-				tmp187_AST = (antlr.collections.AST)astFactory.create(tmp187_AST_in);
+				tmp187_AST = astFactory.create(tmp187_AST_in);
 				astFactory.addASTChild(currentAST, tmp187_AST);
 				match(_t, OVERRIDE);
 				_t = _t.getNextSibling();
@@ -559,7 +559,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			{
 				antlr.collections.AST tmp188_AST_in = (_t == null) ? null : _t;
 				antlr.collections.AST tmp188_AST = null;
-				tmp188_AST = (antlr.collections.AST)astFactory.create(tmp188_AST_in);
+				tmp188_AST = astFactory.create(tmp188_AST_in);
 				astFactory.addASTChild(currentAST, tmp188_AST);
 				match(_t, VIRTUAL);
 				_t = _t.getNextSibling();
@@ -575,7 +575,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			}
 			}
 			i_AST_in = (_t == null) ? null : (antlr.collections.AST)(_t);
-			i_AST = (antlr.collections.AST)astFactory.create(i_AST_in);
+			i_AST = astFactory.create(i_AST_in);
 			astFactory.addASTChild(currentAST, i_AST);
 			match(_t, IDENT);
 			_t = _t.getNextSibling();
@@ -610,7 +610,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				
 				
 			}
-			constructorPreDefinition_AST = (antlr.collections.AST)currentAST.root;
+			constructorPreDefinition_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -627,7 +627,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 
 	public void privateDeclarations(antlr.collections.AST _t) {
-		antlr.collections.AST privateDeclarations_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST privateDeclarations_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST privateDeclarations_AST = null;
@@ -636,7 +636,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t147 = _t;
 			antlr.collections.AST tmp161_AST_in = (_t == null) ? null : _t;
 			antlr.collections.AST tmp161_AST = null;
-			tmp161_AST = (antlr.collections.AST)astFactory.create(tmp161_AST_in);
+			tmp161_AST = astFactory.create(tmp161_AST_in);
 			astFactory.addASTChild(currentAST, tmp161_AST);
 			antlr.ASTPair __currentAST147 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -672,7 +672,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			currentAST = __currentAST147;
 			_t = __t147;
 			_t = _t.getNextSibling();
-			privateDeclarations_AST = (antlr.collections.AST)currentAST.root;
+			privateDeclarations_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -689,7 +689,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void protectedDeclarations(antlr.collections.AST _t) {
-		antlr.collections.AST protectedDeclarations_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST protectedDeclarations_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST protectedDeclarations_AST = null;
@@ -698,7 +698,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t152 = _t;
 			antlr.collections.AST tmp163_AST_in = (_t == null) ? null : _t;
 			antlr.collections.AST tmp163_AST = null;
-			tmp163_AST = (antlr.collections.AST)astFactory.create(tmp163_AST_in);
+			tmp163_AST = astFactory.create(tmp163_AST_in);
 			astFactory.addASTChild(currentAST, tmp163_AST);
 			antlr.ASTPair __currentAST152 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -734,7 +734,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			currentAST = __currentAST152;
 			_t = __t152;
 			_t = _t.getNextSibling();
-			protectedDeclarations_AST = (antlr.collections.AST)currentAST.root;
+			protectedDeclarations_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -751,7 +751,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void publicDeclarations(antlr.collections.AST _t) {
-		antlr.collections.AST publicDeclarations_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST publicDeclarations_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST publicDeclarations_AST = null;
@@ -760,7 +760,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			antlr.collections.AST __t157 = _t;
 			antlr.collections.AST tmp165_AST_in = (_t == null) ? null : _t;
 			antlr.collections.AST tmp165_AST = null;
-			tmp165_AST = (antlr.collections.AST)astFactory.create(tmp165_AST_in);
+			tmp165_AST = astFactory.create(tmp165_AST_in);
 			astFactory.addASTChild(currentAST, tmp165_AST);
 			antlr.ASTPair __currentAST157 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -796,7 +796,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			currentAST = __currentAST157;
 			_t = __t157;
 			_t = _t.getNextSibling();
-			publicDeclarations_AST = (antlr.collections.AST)currentAST.root;
+			publicDeclarations_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -813,7 +813,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 
 	public void classTypeParts(antlr.collections.AST _t) {
-		antlr.collections.AST classTypeParts_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST classTypeParts_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST classTypeParts_AST = null;
@@ -824,7 +824,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			classTypeParts2(_t);
 			_t = retTree_;
 			if (0 == inputState.guessing) {
-				temp_AST = (antlr.collections.AST)returnAST;
+				temp_AST = returnAST;
 			}
 			if (0 == inputState.guessing) {
 				
@@ -862,7 +862,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void classTypeParts2(antlr.collections.AST _t) {
-		antlr.collections.AST classTypeParts2_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST classTypeParts2_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST classTypeParts2_AST = null;
@@ -884,7 +884,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 					
 				}
 			}    // ( ... )*
-			classTypeParts2_AST = (antlr.collections.AST)currentAST.root;
+			classTypeParts2_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -901,7 +901,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void classProcedureAndFunctionDeclarationPart(antlr.collections.AST _t) {
-		antlr.collections.AST classProcedureAndFunctionDeclarationPart_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST classProcedureAndFunctionDeclarationPart_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST classProcedureAndFunctionDeclarationPart_AST = null;
@@ -911,7 +911,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			if (0 == inputState.guessing) {
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			classProcedureAndFunctionDeclarationPart_AST = (antlr.collections.AST)currentAST.root;
+			classProcedureAndFunctionDeclarationPart_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -928,7 +928,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 	}
 	
 	public void privatePublicDefinitions(antlr.collections.AST _t) {
-		antlr.collections.AST privatePublicDefinitions_AST_in = (_t == null) ? null : ((antlr.collections.AST)_t);
+		antlr.collections.AST privatePublicDefinitions_AST_in = (_t == null) ? null : (_t);
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		antlr.collections.AST privatePublicDefinitions_AST = null;
@@ -942,7 +942,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				if (0 == inputState.guessing) {
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				privatePublicDefinitions_AST = (antlr.collections.AST)currentAST.root;
+				privatePublicDefinitions_AST = currentAST.root;
 				break;
 			}
 			case FUNCTION_LIT:
@@ -952,7 +952,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				if (0 == inputState.guessing) {
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				privatePublicDefinitions_AST = (antlr.collections.AST)currentAST.root;
+				privatePublicDefinitions_AST = currentAST.root;
 				break;
 			}
 			case PROCEDURE_LIT:
@@ -962,7 +962,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				if (0 == inputState.guessing) {
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				privatePublicDefinitions_AST = (antlr.collections.AST)currentAST.root;
+				privatePublicDefinitions_AST = currentAST.root;
 				break;
 			}
 			case CONSTRUCTOR:
@@ -972,7 +972,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				if (0 == inputState.guessing) {
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				privatePublicDefinitions_AST = (antlr.collections.AST)currentAST.root;
+				privatePublicDefinitions_AST = currentAST.root;
 				break;
 			}
 			case DESTRUCTOR:
@@ -982,7 +982,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				if (0 == inputState.guessing) {
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				privatePublicDefinitions_AST = (antlr.collections.AST)currentAST.root;
+				privatePublicDefinitions_AST = currentAST.root;
 				break;
 			}
 			case PROPERTYDECL:
@@ -992,7 +992,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				if (0 == inputState.guessing) {
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				privatePublicDefinitions_AST = (antlr.collections.AST)currentAST.root;
+				privatePublicDefinitions_AST = currentAST.root;
 				break;
 			}
 			default:

@@ -8,7 +8,7 @@ using antlr.collections;
 public partial class WScriptTreeParserSuper : TreeParser
 {
 	public void initialValue(AST _t) {
-		AST initialValue_AST_in = (_t == null) ? null : (AST)_t;
+		AST initialValue_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST initialValue_AST = null;
@@ -19,7 +19,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			if ( 0==inputState.guessing ) {
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			initialValue_AST = (AST)currentAST.root;
+			initialValue_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -37,7 +37,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void finalValue(AST _t) {
-		AST finalValue_AST_in = (_t == null) ? null : (AST)_t;
+		AST finalValue_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST finalValue_AST = null;
@@ -48,7 +48,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			if ( 0==inputState.guessing ) {
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			finalValue_AST = (AST)currentAST.root;
+			finalValue_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -66,7 +66,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void forList(AST _t) {
-		AST forList_AST_in = (_t == null) ? null : (AST)_t;
+		AST forList_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST forList_AST = null;
@@ -77,10 +77,10 @@ public partial class WScriptTreeParserSuper : TreeParser
 			{
 			case TO:
 			{
-				AST tmp66_AST_in = (AST)_t;
+				AST tmp66_AST_in = _t;
 				AST tmp66_AST = null;
-				AST tmp66_AST_to_link = (AST)_t;
-				tmp66_AST = (AST)astFactory.create(_t);
+				AST tmp66_AST_to_link = _t;
+				tmp66_AST = astFactory.create(_t);
 				astFactory.addASTChild(currentAST, tmp66_AST);
 				ASTPair __currentAST178 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -100,15 +100,15 @@ public partial class WScriptTreeParserSuper : TreeParser
 				currentAST = __currentAST178;
 				_t = tmp66_AST_in;
 				_t = _t.getNextSibling();
-				forList_AST = (AST)currentAST.root;
+				forList_AST = currentAST.root;
 				break;
 			}
 			case DOWNTO:
 			{
-				AST tmp69_AST_in = (AST)_t;
+				AST tmp69_AST_in = _t;
 				AST tmp69_AST = null;
-				AST tmp69_AST_to_link = (AST)_t;
-				tmp69_AST = (AST)astFactory.create(_t);
+				AST tmp69_AST_to_link = _t;
+				tmp69_AST = astFactory.create(_t);
 				astFactory.addASTChild(currentAST, tmp69_AST);
 				ASTPair __currentAST181 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -128,7 +128,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 				currentAST = __currentAST181;
 				_t = tmp69_AST_in;
 				_t = _t.getNextSibling();
-				forList_AST = (AST)currentAST.root;
+				forList_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -153,7 +153,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void recordVariableList(AST _t) {
-		AST recordVariableList_AST_in = (_t == null) ? null : (AST)_t;
+		AST recordVariableList_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST recordVariableList_AST = null;
@@ -180,7 +180,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 				_cnt373++;
 			}
 			}    // ( ... )+
-			recordVariableList_AST = (AST)currentAST.root;
+			recordVariableList_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -198,16 +198,16 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void constantDefinitionPart(AST _t) {
-		AST constantDefinitionPart_AST_in = (_t == null) ? null : (AST)_t;
+		AST constantDefinitionPart_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST constantDefinitionPart_AST = null;
 		
 		try {      // for error handling
-			AST tmp50_AST_in = (AST)_t;
+			AST tmp50_AST_in = _t;
 			AST tmp50_AST = null;
-			AST tmp50_AST_to_link = (AST)_t;
-			tmp50_AST = (AST)astFactory.create(_t);
+			AST tmp50_AST_to_link = _t;
+			tmp50_AST = astFactory.create(_t);
 			astFactory.addASTChild(currentAST, tmp50_AST);
 			ASTPair __currentAST73 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -238,7 +238,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			currentAST = __currentAST73;
 			_t = tmp50_AST_in;
 			_t = _t.getNextSibling();
-			constantDefinitionPart_AST = (AST)currentAST.root;
+			constantDefinitionPart_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -256,16 +256,16 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void typeDefinitionPart(AST _t) {
-		AST typeDefinitionPart_AST_in = (_t == null) ? null : (AST)_t;
+		AST typeDefinitionPart_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST typeDefinitionPart_AST = null;
 		
 		try {      // for error handling
-			AST tmp51_AST_in = (AST)_t;
+			AST tmp51_AST_in = _t;
 			AST tmp51_AST = null;
-			AST tmp51_AST_to_link = (AST)_t;
-			tmp51_AST = (AST)astFactory.create(_t);
+			AST tmp51_AST_to_link = _t;
+			tmp51_AST = astFactory.create(_t);
 			astFactory.addASTChild(currentAST, tmp51_AST);
 			ASTPair __currentAST77 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -296,7 +296,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			currentAST = __currentAST77;
 			_t = tmp51_AST_in;
 			_t = _t.getNextSibling();
-			typeDefinitionPart_AST = (AST)currentAST.root;
+			typeDefinitionPart_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -314,16 +314,16 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void variableDeclarationPart(AST _t) {
-		AST variableDeclarationPart_AST_in = (_t == null) ? null : (AST)_t;
+		AST variableDeclarationPart_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST variableDeclarationPart_AST = null;
 		
 		try {      // for error handling
-			AST tmp52_AST_in = (AST)_t;
+			AST tmp52_AST_in = _t;
 			AST tmp52_AST = null;
-			AST tmp52_AST_to_link = (AST)_t;
-			tmp52_AST = (AST)astFactory.create(_t);
+			AST tmp52_AST_to_link = _t;
+			tmp52_AST = astFactory.create(_t);
 			astFactory.addASTChild(currentAST, tmp52_AST);
 			ASTPair __currentAST82 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -360,7 +360,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			currentAST = __currentAST82;
 			_t = tmp52_AST_in;
 			_t = _t.getNextSibling();
-			variableDeclarationPart_AST = (AST)currentAST.root;
+			variableDeclarationPart_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -378,7 +378,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void procedureAndFunctionDeclarationPart(AST _t) {
-		AST procedureAndFunctionDeclarationPart_AST_in = (_t == null) ? null : (AST)_t;
+		AST procedureAndFunctionDeclarationPart_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST procedureAndFunctionDeclarationPart_AST = null;
@@ -389,7 +389,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			if ( 0==inputState.guessing ) {
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			procedureAndFunctionDeclarationPart_AST = (AST)currentAST.root;
+			procedureAndFunctionDeclarationPart_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -407,7 +407,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void constantDefinition(AST _t) {
-		AST constantDefinition_AST_in = (_t == null) ? null : (AST)_t;
+		AST constantDefinition_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST constantDefinition_AST = null;
@@ -425,17 +425,17 @@ public partial class WScriptTreeParserSuper : TreeParser
 		
 		try {      // for error handling
 			AST __t83 = _t;
-			tmp53_AST = (AST)_t;
-			tmp53_AST_in = (_t == ASTNULL) ? null : (AST)_t;
-			tmp53_AST = (AST)astFactory.create((AST)tmp53_AST_in);
+			tmp53_AST = _t;
+			tmp53_AST_in = (_t == ASTNULL) ? null : _t;
+			tmp53_AST = astFactory.create((AST)tmp53_AST_in);
 			AST tmp56_AST = null;
 			ASTPair __currentAST83 = currentAST.copy();
 			currentAST.root = currentAST.child;
 			currentAST.child = null;
 			match(_t,EQUAL);
 			_t = _t.getFirstChild();
-			id_AST_in = (AST)_t;
-			id_AST = (AST)astFactory.create(id_AST_in);
+			id_AST_in = _t;
+			id_AST = astFactory.create(id_AST_in);
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
 			if ( 0==inputState.guessing ) {
@@ -486,15 +486,15 @@ public partial class WScriptTreeParserSuper : TreeParser
 			{
 				AST tmp57_AST = null;
 				AST tmp57_AST_in = null;
-				tmp57_AST = (AST)astFactory.create(_t);
-				tmp57_AST_in = (AST)_t;
+				tmp57_AST = astFactory.create(_t);
+				tmp57_AST_in = _t;
 				match(_t,COLON);
 				_t = _t.getNextSibling();
-				type_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				type_AST_in = (_t == ASTNULL) ? null : _t;
 				typeIdentifier(_t);
 				_t = retTree_;
 				if ( 0==inputState.guessing ) {
-					type_AST = (AST)returnAST;
+					type_AST = returnAST;
 				}
 				break;
 			}
@@ -503,20 +503,20 @@ public partial class WScriptTreeParserSuper : TreeParser
 				throw new NoViableAltException(_t);
 			}
 			}
-			element_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+			element_AST_in = (_t == ASTNULL) ? null : _t;
 			constant(_t);
 			_t = retTree_;
 			if ( 0==inputState.guessing ) {
-				element_AST = (AST)returnAST;
+				element_AST = returnAST;
 			}
 			currentAST = __currentAST83;
 			_t = __t83;
 			_t = _t.getNextSibling();
 			if ( 0==inputState.guessing ) {
-				constantDefinition_AST = (AST)currentAST.root;
+				constantDefinition_AST = currentAST.root;
 				
 				if (type_AST != null) constType = type_AST.getText();
-				constantDefinition_AST =  (AST)astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(astFactory.create(IDENT, constType)).add(astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(tmp53_AST).add(id_AST).add(element_AST))));
+				constantDefinition_AST =  astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(astFactory.create(IDENT, constType)).add(astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(tmp53_AST).add(id_AST).add(element_AST))));
 				constType=null;
 				currentAST.root = constantDefinition_AST;
 				if ( constantDefinition_AST!=null &&constantDefinition_AST.getFirstChild()!=null )
@@ -542,7 +542,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void typeDefinition(AST _t) {
-		AST typeDefinition_AST_in = (_t == null) ? null : (AST)_t;
+		AST typeDefinition_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST typeDefinition_AST = null;
@@ -567,18 +567,18 @@ public partial class WScriptTreeParserSuper : TreeParser
 			{
 			case CLASSDECL:
 			{
-				classType2_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				classType2_AST_in = (_t == ASTNULL) ? null : _t;
 				classType(_t);
 				_t = retTree_;
 				if ( 0==inputState.guessing ) {
-					classType2_AST = (AST)returnAST;
+					classType2_AST = returnAST;
 				}
 				if ( 0==inputState.guessing ) {
-					typeDefinition_AST = (AST)currentAST.root;
+					typeDefinition_AST = currentAST.root;
 					
 					classDeclsAST.addChild(classType2_AST);
 					string debug = "class " + (classType2_AST == null ? "" : classType2_AST.getFirstChild().getText());
-					typeDefinition_AST =  (AST)astFactory.make( (new antlr.collections.impl.ASTArray(1)).add(astFactory.create(PLACEHOLDER, debug)));
+					typeDefinition_AST =  astFactory.make( (new antlr.collections.impl.ASTArray(1)).add(astFactory.create(PLACEHOLDER, debug)));
 					currentAST.root = typeDefinition_AST;
 					if ( typeDefinition_AST!=null &&typeDefinition_AST.getFirstChild()!=null )
 					  currentAST.child = typeDefinition_AST.getFirstChild();
@@ -621,40 +621,40 @@ public partial class WScriptTreeParserSuper : TreeParser
 					AST tmp82_AST = null;
 					AST tmp82_AST_in = null;
 					AST __t113 = _t;
-					tmp82_AST = (AST)_t;
-					tmp82_AST_in = (AST)_t;
-					tmp82_AST = (AST)astFactory.create((AST)tmp82_AST_in);
+					tmp82_AST = _t;
+					tmp82_AST_in = _t;
+					tmp82_AST = astFactory.create((AST)tmp82_AST_in);
 					AST tmp87_AST = null;
 					ASTPair __currentAST113 = currentAST.copy();
 					currentAST.root = currentAST.child;
 					currentAST.child = null;
 					match(_t,TYPEDECL);
 					_t = _t.getFirstChild();
-					id_AST_in = (AST)_t;
-					id_AST = (AST)astFactory.create(id_AST_in);
+					id_AST_in = _t;
+					id_AST = astFactory.create(id_AST_in);
 					match(_t,IDENT);
 					_t = _t.getNextSibling();
-					st_AST_in = (AST)_t;
-					st_AST = (AST)astFactory.create(st_AST_in);
+					st_AST_in = _t;
+					st_AST = astFactory.create(st_AST_in);
 					match(_t,SCALARTYPE);
 					_t = _t.getNextSibling();
-					identList_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+					identList_AST_in = (_t == ASTNULL) ? null : _t;
 					identifierList(_t);
 					_t = retTree_;
 					if ( 0==inputState.guessing ) {
-						identList_AST = (AST)returnAST;
+						identList_AST = returnAST;
 					}
 					currentAST = __currentAST113;
 					_t = __t113;
 					_t = _t.getNextSibling();
 					if ( 0==inputState.guessing ) 
 					{
-						typeDefinition_AST = (AST)currentAST.root;
+						typeDefinition_AST = currentAST.root;
 						
 										classMemberDeclsAST.addChild(
-											(AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(st_AST).add(id_AST).add(identList_AST)));
+											astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(st_AST).add(id_AST).add(identList_AST)));
 										string debug = "enum " + id_AST.getText();
-						typeDefinition_AST =  (AST)astFactory.make( (new antlr.collections.impl.ASTArray(1)).add(astFactory.create(PLACEHOLDER, debug)));
+						typeDefinition_AST =  astFactory.make( (new antlr.collections.impl.ASTArray(1)).add(astFactory.create(PLACEHOLDER, debug)));
 						
 										string enumTypeName = id_AST.getText();
 										WScriptParser.enumTypes.Add( enumTypeName.ToLower(), enumTypeName);
@@ -712,32 +712,32 @@ public partial class WScriptTreeParserSuper : TreeParser
 						AST tmp93_AST = null;
 						AST tmp93_AST_in = null;
 						AST __t125 = _t;
-						tmp93_AST = (AST)_t;
-						tmp93_AST_in = (AST)_t;
-						tmp93_AST = (AST)astFactory.create((AST)tmp93_AST_in);
+						tmp93_AST = _t;
+						tmp93_AST_in = _t;
+						tmp93_AST = astFactory.create((AST)tmp93_AST_in);
 						AST tmp98_AST = null;
 						ASTPair __currentAST125 = currentAST.copy();
 						currentAST.root = currentAST.child;
 						currentAST.child = null;
 						match(_t,TYPEDECL);
 						_t = _t.getFirstChild();
-						name_AST_in = (AST)_t;
-						name_AST = (AST)astFactory.create(name_AST_in);
+						name_AST_in = _t;
+						name_AST = astFactory.create(name_AST_in);
 						match(_t,IDENT);
 						_t = _t.getNextSibling();
-						rec_AST_in = (_t == ASTNULL) ? null : (AST)_t;
-						rec_AST = (AST)astFactory.create(rec_AST_in);
+						rec_AST_in = (_t == ASTNULL) ? null : _t;
+						rec_AST = astFactory.create(rec_AST_in);
 						AST __t127 = _t;
 						match(_t,RECORD);
 						_t = _t.getFirstChild();
-						fieldList_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+						fieldList_AST_in = (_t == ASTNULL) ? null : _t;
 						ASTPair __currentAST127 = currentAST.copy();
 						currentAST.root = currentAST.child;
 						currentAST.child = null;
 						fieldList(_t);
 						_t = retTree_;
 						if ( 0==inputState.guessing ) {
-							fieldList_AST = (AST)returnAST;
+							fieldList_AST = returnAST;
 						}
 						currentAST = __currentAST127;
 						_t = __t127;
@@ -747,13 +747,13 @@ public partial class WScriptTreeParserSuper : TreeParser
 						_t = _t.getNextSibling();
 						if ( 0==inputState.guessing ) 
 						{
-							typeDefinition_AST = (AST)currentAST.root;
+							typeDefinition_AST = currentAST.root;
 							
 											classMemberDeclsAST.addChild(
-												(AST)astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(rec_AST).add(name_AST).add(fieldList_AST)));
+												astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(rec_AST).add(name_AST).add(fieldList_AST)));
 					
 											string debug = "record/struct " + name_AST.getText();
-							typeDefinition_AST =  (AST)astFactory.make( (new antlr.collections.impl.ASTArray(1)).add(astFactory.create(PLACEHOLDER, debug)));
+							typeDefinition_AST =  astFactory.make( (new antlr.collections.impl.ASTArray(1)).add(astFactory.create(PLACEHOLDER, debug)));
 							currentAST.root = typeDefinition_AST;
 							if ( typeDefinition_AST!=null &&typeDefinition_AST.getFirstChild()!=null )
 							  currentAST.child = typeDefinition_AST.getFirstChild();
@@ -766,9 +766,9 @@ public partial class WScriptTreeParserSuper : TreeParser
 						AST tmp100_AST = null;
 						AST tmp100_AST_in = null;
 						AST __t131 = _t;
-						tmp100_AST = (AST)_t;
-						tmp100_AST_in = (AST)_t;
-						tmp100_AST = (AST)astFactory.create((AST)tmp100_AST_in);
+						tmp100_AST = _t;
+						tmp100_AST_in = _t;
+						tmp100_AST = astFactory.create((AST)tmp100_AST_in);
 						astFactory.addASTChild(currentAST, tmp100_AST);
 						ASTPair __currentAST131 = currentAST.copy();
 						currentAST.root = currentAST.child;
@@ -777,8 +777,8 @@ public partial class WScriptTreeParserSuper : TreeParser
 						_t = _t.getFirstChild();
 						AST tmp102_AST = null;
 						AST tmp102_AST_in = null;
-						tmp102_AST = (AST)astFactory.create(_t);
-						tmp102_AST_in = (AST)_t;
+						tmp102_AST = astFactory.create(_t);
+						tmp102_AST_in = _t;
 						astFactory.addASTChild(currentAST, tmp102_AST);
 						match(_t,IDENT);
 						_t = _t.getNextSibling();
@@ -832,7 +832,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 						currentAST = __currentAST131;
 						_t = __t131;
 						_t = _t.getNextSibling();
-						typeDefinition_AST = (AST)currentAST.root;
+						typeDefinition_AST = currentAST.root;
 					}
 					else {
 						throw new NoViableAltException(_t);
@@ -857,7 +857,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void classType(AST _t) {
-		AST classType_AST_in = (_t == null) ? null : (AST)_t;
+		AST classType_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST classType_AST = null;
@@ -877,9 +877,9 @@ public partial class WScriptTreeParserSuper : TreeParser
 		
 		try {      // for error handling
 			AST __t117 = _t;
-			tmp104_AST = (AST)_t;
-			tmp104_AST_in = (AST)_t;
-			tmp104_AST = (AST)astFactory.create((AST)tmp104_AST_in);
+			tmp104_AST = _t;
+			tmp104_AST_in = _t;
+			tmp104_AST = astFactory.create((AST)tmp104_AST_in);
 			astFactory.addASTChild(currentAST, tmp104_AST);
 			AST tmp110_AST = null;
 			ASTPair __currentAST117 = currentAST.copy();
@@ -887,8 +887,8 @@ public partial class WScriptTreeParserSuper : TreeParser
 			currentAST.child = null;
 			match(_t,CLASSDECL);
 			_t = _t.getFirstChild();
-			name_AST_in = (AST)_t;
-			name_AST = (AST)astFactory.create(name_AST_in);
+			name_AST_in = _t;
+			name_AST = astFactory.create(name_AST_in);
 			astFactory.addASTChild(currentAST, name_AST);
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
@@ -896,9 +896,9 @@ public partial class WScriptTreeParserSuper : TreeParser
 				currentClassName = name_AST.getText();
 				functionProcedureClassName = currentClassName;
 			}
-			tmp106_AST = (AST)_t;
-			tmp106_AST_in = (AST)_t;
-			tmp106_AST = (AST)astFactory.create((AST)tmp106_AST_in);
+			tmp106_AST = _t;
+			tmp106_AST_in = _t;
+			tmp106_AST = astFactory.create((AST)tmp106_AST_in);
 			astFactory.addASTChild(currentAST, tmp106_AST);
 			match(_t,CLASS);
 			_t = _t.getNextSibling();
@@ -907,8 +907,8 @@ public partial class WScriptTreeParserSuper : TreeParser
 			{
 			case IDENT:
 			{
-				id_AST_in = (AST)_t;
-				id_AST = (AST)astFactory.create(id_AST_in);
+				id_AST_in = _t;
+				id_AST = astFactory.create(id_AST_in);
 				astFactory.addASTChild(currentAST, id_AST);
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
@@ -993,9 +993,9 @@ public partial class WScriptTreeParserSuper : TreeParser
 				}
 			}
 			}    // ( ... )*
-			tmp109_AST = (AST)_t;
-			tmp109_AST_in = (AST)_t;
-			tmp109_AST = (AST)astFactory.create((AST)tmp109_AST_in);
+			tmp109_AST = _t;
+			tmp109_AST_in = _t;
+			tmp109_AST = astFactory.create((AST)tmp109_AST_in);
 			astFactory.addASTChild(currentAST, tmp109_AST);
 			match(_t,END);
 			_t = _t.getNextSibling();
@@ -1010,7 +1010,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			currentAST = __currentAST117;
 			_t = __t117;
 			_t = _t.getNextSibling();
-			classType_AST = (AST)currentAST.root;
+			classType_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -1029,16 +1029,16 @@ public partial class WScriptTreeParserSuper : TreeParser
 	}
 	
 	public void fieldList(AST _t) {
-		AST fieldList_AST_in = (_t == null) ? null : (AST)_t;
+		AST fieldList_AST_in = (_t == null) ? null : _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST fieldList_AST = null;
 		
 		try {      // for error handling
-			AST tmp117_AST_in = (AST)_t;
+			AST tmp117_AST_in = _t;
 			AST tmp117_AST = null;
-			AST tmp117_AST_to_link = (AST)_t;
-			tmp117_AST = (AST)astFactory.create(_t);
+			AST tmp117_AST_to_link = _t;
+			tmp117_AST = astFactory.create(_t);
 			astFactory.addASTChild(currentAST, tmp117_AST);
 			ASTPair __currentAST161 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -1095,7 +1095,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			currentAST = __currentAST161;
 			_t = tmp117_AST_in;
 			_t = _t.getNextSibling();
-			fieldList_AST = (AST)currentAST.root;
+			fieldList_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {

@@ -83,7 +83,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			case DOTDOT:
 			{
 				AST __t34 = _t;
-				arrayRangeOperator_AST = (_t == ASTNULL) ? null : (AST)_t;
+				arrayRangeOperator_AST = (_t == ASTNULL) ? null : _t;
 				dotdot_AST = astFactory.create(arrayRangeOperator_AST);
 				ASTPair __currentAST34 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -261,7 +261,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 			}
 			if ( synPredMatched119 ) {
 				AST __t120 = _t;
-				r = (_t == ASTNULL) ? null : (AST)_t;
+				r = (_t == ASTNULL) ? null : _t;
 				t_AST = astFactory.create(r);
 				astFactory.addASTChild(currentAST, t_AST);
 				ASTPair __currentAST120 = currentAST.copy();
@@ -556,7 +556,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				case RECORD:
 				case SET:
 				{
-					resultType_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+					resultType_AST_in = (_t == ASTNULL) ? null : _t;
 					resultType(_t);
 					_t = retTree_;
 					if (0 == inputState.guessing) {

@@ -25,10 +25,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case EQUAL:
                 {
                     AST __t2 = _t;
-                    AST tmp1_AST_in = (AST)_t;
+                    AST tmp1_AST_in = _t;
                     AST tmp1_AST = null;
-                    AST tmp2_AST_in = (AST)_t;
-                    tmp1_AST = (AST)astFactory.create(_t);
+                    AST tmp2_AST_in = _t;
+                    tmp1_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp1_AST);
                     ASTPair __currentAST2 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -57,10 +57,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case NOT_EQUAL:
                 {
                     AST __t3 = _t;
-                    AST tmp3_AST_in = (AST)_t;
+                    AST tmp3_AST_in = _t;
                     AST tmp3_AST = null;
-                    AST tmp4_AST_in = (AST)_t;
-                    tmp3_AST = (AST)astFactory.create(_t);
+                    AST tmp4_AST_in = _t;
+                    tmp3_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp3_AST);
                     ASTPair __currentAST3 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -89,10 +89,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case LESST:
                 {
                     AST __t4 = _t;
-                    AST tmp5_AST_in = (AST)_t;
+                    AST tmp5_AST_in = _t;
                     AST tmp5_AST = null;
-                    AST tmp6_AST_in = (AST)_t;
-                    tmp5_AST = (AST)astFactory.create(_t);
+                    AST tmp6_AST_in = _t;
+                    tmp5_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp5_AST);
                     ASTPair __currentAST4 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -121,10 +121,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case LE:
                 {
                     AST __t5 = _t;
-                    AST tmp7_AST_in = (AST)_t;
+                    AST tmp7_AST_in = _t;
                     AST tmp7_AST = null;
-                    AST tmp8_AST_in = (AST)_t;
-                    tmp7_AST = (AST)astFactory.create(_t);
+                    AST tmp8_AST_in = _t;
+                    tmp7_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp7_AST);
                     ASTPair __currentAST5 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -153,10 +153,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case GE:
                 {
                     AST __t6 = _t;
-                    AST tmp9_AST_in = (AST)_t;
+                    AST tmp9_AST_in = _t;
                     AST tmp9_AST = null;
-                    AST tmp10_AST_in = (AST)_t;
-                    tmp9_AST = (AST)astFactory.create(_t);
+                    AST tmp10_AST_in = _t;
+                    tmp9_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp9_AST);
                     ASTPair __currentAST6 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -185,10 +185,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case GT:
                 {
                     AST __t7 = _t;
-                    AST tmp11_AST_in = (AST)_t;
+                    AST tmp11_AST_in = _t;
                     AST tmp11_AST = null;
-                    AST tmp12_AST_in = (AST)_t;
-                    tmp11_AST = (AST)astFactory.create(_t);
+                    AST tmp12_AST_in = _t;
+                    tmp11_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp11_AST);
                     ASTPair __currentAST7 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -217,10 +217,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case IN:
                 {
                     AST __t8 = _t;
-                    AST tmp13_AST_in = (AST)_t;
+                    AST tmp13_AST_in = _t;
                     AST tmp13_AST = null;
-                    AST tmp14_AST_in = (AST)_t;
-                    tmp13_AST = (AST)astFactory.create(_t);
+                    AST tmp14_AST_in = _t;
+                    tmp13_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp13_AST);
                     ASTPair __currentAST8 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -249,10 +249,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case PLUS:
                 {
                     AST __t9 = _t;
-                    AST tmp15_AST_in = (AST)_t;
+                    AST tmp15_AST_in = _t;
                     AST tmp15_AST = null;
-                    AST tmp16_AST_in = (AST)_t;
-                    tmp15_AST = (AST)astFactory.create(_t);
+                    AST tmp16_AST_in = _t;
+                    tmp15_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp15_AST);
                     ASTPair __currentAST9 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -281,10 +281,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case UPLUS:
                 {
                     AST __t10 = _t;
-                    AST tmp17_AST_in = (AST)_t;
+                    AST tmp17_AST_in = _t;
                     AST tmp17_AST = null;
-                    AST tmp18_AST_in = (AST)_t;
-                    tmp17_AST = (AST)astFactory.create(_t);
+                    AST tmp18_AST_in = _t;
+                    tmp17_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp17_AST);
                     ASTPair __currentAST10 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -307,10 +307,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case MINUS:
                 {
                     AST __t11 = _t;
-                    AST tmp19_AST_in = (AST)_t;
+                    AST tmp19_AST_in = _t;
                     AST tmp19_AST = null;
-                    AST tmp20_AST_in = (AST)_t;
-                    tmp19_AST = (AST)astFactory.create(_t);
+                    AST tmp20_AST_in = _t;
+                    tmp19_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp19_AST);
                     ASTPair __currentAST11 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -339,10 +339,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case UMINUS:
                 {
                     AST __t12 = _t;
-                    AST tmp21_AST_in = (AST)_t;
+                    AST tmp21_AST_in = _t;
                     AST tmp21_AST = null;
-                    AST tmp22_AST_in = (AST)_t;
-                    tmp21_AST = (AST)astFactory.create(_t);
+                    AST tmp22_AST_in = _t;
+                    tmp21_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp21_AST);
                     ASTPair __currentAST12 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -365,10 +365,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case OR:
                 {
                     AST __t13 = _t;
-                    AST tmp23_AST_in = (AST)_t;
+                    AST tmp23_AST_in = _t;
                     AST tmp23_AST = null;
-                    AST tmp24_AST_in = (AST)_t;
-                    tmp23_AST = (AST)astFactory.create(_t);
+                    AST tmp24_AST_in = _t;
+                    tmp23_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp23_AST);
                     ASTPair __currentAST13 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -397,10 +397,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case STAR:
                 {
                     AST __t14 = _t;
-                    AST tmp25_AST_in = (AST)_t;
+                    AST tmp25_AST_in = _t;
                     AST tmp25_AST = null;
-                    AST tmp26_AST_in = (AST)_t;
-                    tmp25_AST = (AST)astFactory.create(_t);
+                    AST tmp26_AST_in = _t;
+                    tmp25_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp25_AST);
                     ASTPair __currentAST14 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -429,10 +429,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case SLASH:
                 {
                     AST __t15 = _t;
-                    AST tmp27_AST_in = (AST)_t;
+                    AST tmp27_AST_in = _t;
                     AST tmp27_AST = null;
-                    AST tmp28_AST_in = (AST)_t;
-                    tmp27_AST = (AST)astFactory.create(_t);
+                    AST tmp28_AST_in = _t;
+                    tmp27_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp27_AST);
                     ASTPair __currentAST15 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -461,10 +461,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case DIV:
                 {
                     AST __t16 = _t;
-                    AST tmp29_AST_in = (AST)_t;
+                    AST tmp29_AST_in = _t;
                     AST tmp29_AST = null;
-                    AST tmp30_AST_in = (AST)_t;
-                    tmp29_AST = (AST)astFactory.create(_t);
+                    AST tmp30_AST_in = _t;
+                    tmp29_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp29_AST);
                     ASTPair __currentAST16 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -493,10 +493,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case MOD:
                 {
                     AST __t17 = _t;
-                    AST tmp31_AST_in = (AST)_t;
+                    AST tmp31_AST_in = _t;
                     AST tmp31_AST = null;
-                    AST tmp32_AST_in = (AST)_t;
-                    tmp31_AST = (AST)astFactory.create(_t);
+                    AST tmp32_AST_in = _t;
+                    tmp31_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp31_AST);
                     ASTPair __currentAST17 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -525,10 +525,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case AND:
                 {
                     AST __t18 = _t;
-                    AST tmp33_AST_in = (AST)_t;
+                    AST tmp33_AST_in = _t;
                     AST tmp33_AST = null;
-                    AST tmp34_AST_in = (AST)_t;
-                    tmp33_AST = (AST)astFactory.create(_t);
+                    AST tmp34_AST_in = _t;
+                    tmp33_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp33_AST);
                     ASTPair __currentAST18 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -557,10 +557,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case NOT:
                 {
                     AST __t19 = _t;
-                    AST tmp35_AST_in = (AST)_t;
+                    AST tmp35_AST_in = _t;
                     AST tmp35_AST = null;
-                    AST tmp36_AST_in = (AST)_t;
-                    tmp35_AST = (AST)astFactory.create(_t);
+                    AST tmp36_AST_in = _t;
+                    tmp35_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp35_AST);
                     ASTPair __currentAST19 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -583,26 +583,26 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case AS:
                 {
                     AST __t20 = _t;
-                    AST tmp37_AST_in = (AST)_t;
+                    AST tmp37_AST_in = _t;
                     AST tmp37_AST = null;
-                    AST tmp38_AST_in = (AST)_t;
-                    tmp37_AST = (AST)astFactory.create(_t);
+                    AST tmp38_AST_in = _t;
+                    tmp37_AST = astFactory.create(_t);
                     ASTPair __currentAST20 = currentAST.copy();
                     currentAST.root = currentAST.child; 
                     currentAST.child = null;
                     
                     match(_t,AS);
                     _t = _t.getFirstChild();
-                    AST tmp39_AST_in = (AST)_t;
-                    exprIn = (_t == ASTNULL) ? null : (AST)_t;
+                    AST tmp39_AST_in = _t;
+                    exprIn = (_t == ASTNULL) ? null : _t;
                     expression(_t);
                     _t = retTree_;
                     if (0 == inputState.guessing)
                     {
                         exprAST = returnAST;
                     }
-                    AST tmp40_AST_in = (AST)_t;
-                    typeIn = (_t == ASTNULL) ? null : (AST)_t;
+                    AST tmp40_AST_in = _t;
+                    typeIn = (_t == ASTNULL) ? null : _t;
                     identifier(_t);
                     _t = retTree_;
                     if (0 == inputState.guessing)
@@ -615,7 +615,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     if (0 == inputState.guessing)
                     {
                         expression_AST = currentAST.root;
-                        expression_AST = (AST)astFactory.make( (new ASTArray(3)).add(astFactory.create(tmp37_AST)).add(typeAST).add(exprAST));
+                        expression_AST = astFactory.make( (new ASTArray(3)).add(astFactory.create(tmp37_AST)).add(typeAST).add(exprAST));
                         currentAST.root = expression_AST;
                         if ( (null != expression_AST) && (null != expression_AST.getFirstChild()) )
                             currentAST.child = expression_AST.getFirstChild();
@@ -650,8 +650,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case NUM_INT:
                 {
                     AST tmp41_AST = null;
-                    AST tmp41_AST_in = (AST)_t;
-                    tmp41_AST = (AST)astFactory.create(_t);
+                    AST tmp41_AST_in = _t;
+                    tmp41_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp41_AST);
                     match(_t,NUM_INT);
                     _t = _t.getNextSibling();
@@ -661,8 +661,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case NUM_REAL:
                 {
                     AST tmp42_AST = null;
-                    AST tmp42_AST_in = (AST)_t;
-                    tmp42_AST = (AST)astFactory.create(_t);
+                    AST tmp42_AST_in = _t;
+                    tmp42_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp42_AST);
                     match(_t,NUM_REAL);
                     _t = _t.getNextSibling();
@@ -672,10 +672,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case CHR:
                 {
                     AST __t21 = _t;
-                    AST tmp43_AST_in = (AST)_t;
+                    AST tmp43_AST_in = _t;
                     AST tmp43_AST = null;
-                    AST tmp44_AST_in = (AST)_t;
-                    tmp43_AST = (AST)astFactory.create(_t);
+                    AST tmp44_AST_in = _t;
+                    tmp43_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp43_AST);
                     ASTPair __currentAST21 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -709,8 +709,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case WS_CONSTANT:
                 {
                     AST tmp45_AST = null;
-                    AST tmp45_AST_in = (AST)_t;
-                    tmp45_AST = (AST)astFactory.create(_t);
+                    AST tmp45_AST_in = _t;
+                    tmp45_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp45_AST);
                     match(_t,WS_CONSTANT);
                     _t = _t.getNextSibling();
@@ -720,8 +720,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case NIL:
                 {
                     AST tmp46_AST = null;
-                    AST tmp46_AST_in = (AST)_t;
-                    tmp46_AST = (AST)astFactory.create(_t);
+                    AST tmp46_AST_in = _t;
+                    tmp46_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp46_AST);
                     match(_t,NIL);
                     _t = _t.getNextSibling();
@@ -733,10 +733,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                 if (_t.Type == LPAREN)
                 {
                     AST __t22 = _t;
-                    AST tmp47_AST_in = (AST)_t;
+                    AST tmp47_AST_in = _t;
                     AST tmp47_AST = null;
-                    AST tmp48_AST_in = (AST)_t;
-                    tmp47_AST = (AST)astFactory.create(_t);
+                    AST tmp48_AST_in = _t;
+                    tmp47_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp47_AST);
                     ASTPair __currentAST22 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -807,10 +807,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case AT:
                 {
                     AST __t107 = _t;
-                    AST tmp49_AST_in = (AST)_t;
+                    AST tmp49_AST_in = _t;
                     AST tmp49_AST = null;
-                    AST tmp50_AST_in = (AST)_t;
-                    tmp49_AST = (AST)astFactory.create(_t);
+                    AST tmp50_AST_in = _t;
+                    tmp49_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp49_AST);
                     ASTPair __currentAST107 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -833,10 +833,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case LBRACK2:
                 {
                     AST __t108 = _t;
-                    AST tmp51_AST_in = (AST)_t;
+                    AST tmp51_AST_in = _t;
                     AST tmp51_AST = null;
-                    AST tmp52_AST_in = (AST)_t;
-                    tmp51_AST = (AST)astFactory.create(_t);
+                    AST tmp52_AST_in = _t;
+                    tmp51_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp51_AST);
                     ASTPair __currentAST108 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -878,15 +878,15 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case DOT:
                 {
                     AST __t109 = _t;
-                    dotIn = _t==ASTNULL ? null :(AST)_t;
-                    dotAST = (AST)astFactory.create(dotIn);
+                    dotIn = _t==ASTNULL ? null :_t;
+                    dotAST = astFactory.create(dotIn);
                     ASTPair __currentAST109 = currentAST.copy();
                     currentAST.root = currentAST.child; 
                     currentAST.child = null;
                     
                     match(_t,DOT);
                     _t = _t.getFirstChild();
-                    leftIn = (_t == ASTNULL) ? null : (AST)_t;
+                    leftIn = (_t == ASTNULL) ? null : _t;
                     variable(_t);
                     _t = retTree_;
                     if (0 == inputState.guessing)
@@ -894,9 +894,9 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                         leftAST = returnAST;
                     }
                     identIn = _t;
-                    AST tmp53_AST_in = (AST)_t;
+                    AST tmp53_AST_in = _t;
                     AST tmp53_AST = null;
-                    tmp53_AST = (AST)astFactory.create(identIn);
+                    tmp53_AST = astFactory.create(identIn);
                     match(_t,IDENT);
                     _t = _t.getNextSibling();
                     if (0 == inputState.guessing)
@@ -904,12 +904,12 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                         variable_AST = currentAST.root;
                         if ( (tmp53_AST != null) && ("create").Equals(tmp53_AST.getText().ToLower()) ) {
                             if (leftAST != null)
-                                variable_AST = (AST)astFactory.make( (new ASTArray(2)).add(astFactory.create(INSTANTIATION_CALL)).add(leftAST));
+                                variable_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(INSTANTIATION_CALL)).add(leftAST));
                             else
-                                variable_AST = (AST)astFactory.make( (new ASTArray(1)).add(astFactory.create(INSTANTIATION_CALL)));
+                                variable_AST = astFactory.make( (new ASTArray(1)).add(astFactory.create(INSTANTIATION_CALL)));
                         }
                         else {
-                            variable_AST = (AST)astFactory.make( (new ASTArray(3)).add(dotAST).add(leftAST).add(tmp53_AST));
+                            variable_AST = astFactory.make( (new ASTArray(3)).add(dotAST).add(leftAST).add(tmp53_AST));
                         }
                         currentAST.root = variable_AST;
                         if ( (null != variable_AST) && (null != variable_AST.getFirstChild()) )
@@ -926,10 +926,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
             case POINTER:
                 {
                     AST __t111 = _t;
-                    AST tmp54_AST_in = (AST)_t;
+                    AST tmp54_AST_in = _t;
                     AST tmp54_AST = null;
-                    AST tmp55_AST_in = (AST)_t;
-                    tmp54_AST = (AST)astFactory.create(_t);
+                    AST tmp55_AST_in = _t;
+                    tmp54_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp54_AST);
                     ASTPair __currentAST111 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -983,10 +983,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                 if (synPredMatched113)
                 {
                     AST __t115 = _t;
-                    AST tmp56_AST_in = (AST)_t;
+                    AST tmp56_AST_in = _t;
                     AST tmp56_AST = null;
-                    AST tmp57_AST_in = (AST)_t;
-                    tmp56_AST = (AST)astFactory.create(_t);
+                    AST tmp57_AST_in = _t;
+                    tmp56_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp56_AST);
                     ASTPair __currentAST115 = currentAST.copy();
                     currentAST.root = currentAST.child; 
@@ -995,8 +995,8 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     match(_t,LBRACK);
                     _t = _t.getFirstChild();
                     AST tmp58_AST = null;
-                    AST tmp58_AST_in = (AST)_t;
-                    tmp58_AST = (AST)astFactory.create(_t);
+                    AST tmp58_AST_in = _t;
+                    tmp58_AST = astFactory.create(_t);
                     astFactory.addASTChild(currentAST,tmp58_AST);
                     match(_t,IDENT);
                     _t = _t.getNextSibling();
@@ -1058,10 +1058,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                     if (synPredMatched119)
                     {
                         AST __t121 = _t;
-                        AST tmp59_AST_in = (AST)_t;
+                        AST tmp59_AST_in = _t;
                         AST tmp59_AST = null;
-                        AST tmp60_AST_in = (AST)_t;
-                        tmp59_AST = (AST)astFactory.create(_t);
+                        AST tmp60_AST_in = _t;
+                        tmp59_AST = astFactory.create(_t);
                         astFactory.addASTChild(currentAST,tmp59_AST);
                         ASTPair __currentAST121 = currentAST.copy();
                         currentAST.root = currentAST.child; 
@@ -1133,10 +1133,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                         if (synPredMatched125)
                         {
                             AST __t127 = _t;
-                            AST tmp61_AST_in = (AST)_t;
+                            AST tmp61_AST_in = _t;
                             AST tmp61_AST = null;
-                            AST tmp62_AST_in = (AST)_t;
-                            tmp61_AST = (AST)astFactory.create(_t);
+                            AST tmp62_AST_in = _t;
+                            tmp61_AST = astFactory.create(_t);
                             astFactory.addASTChild(currentAST,tmp61_AST);
                             ASTPair __currentAST127 = currentAST.copy();
                             currentAST.root = currentAST.child; 
@@ -1179,10 +1179,10 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
                             case LPAREN:
                                 {
                                     AST __t131 = _t;
-                                    AST tmp63_AST_in = (AST)_t;
+                                    AST tmp63_AST_in = _t;
                                     AST tmp63_AST = null;
-                                    AST tmp64_AST_in = (AST)_t;
-                                    tmp63_AST = (AST)astFactory.create(_t);
+                                    AST tmp64_AST_in = _t;
+                                    tmp63_AST = astFactory.create(_t);
                                     astFactory.addASTChild(currentAST,tmp63_AST);
                                     ASTPair __currentAST131 = currentAST.copy();
                                     currentAST.root = currentAST.child; 

@@ -4,7 +4,7 @@ using antlr.collections;
 public 	partial class WScriptTreeParserSuper : antlr.TreeParser	{
 	
 	public void identifierList(AST _t) {
-		AST identifierList_AST_in = (AST)_t;
+		AST identifierList_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST identifierList_AST = null;
@@ -15,7 +15,7 @@ public 	partial class WScriptTreeParserSuper : antlr.TreeParser	{
 			AST __t301 = _t;
 			AST tmp70_AST = null;
 			AST tmp70_AST_in = null;
-			tmp70_AST = (AST)astFactory.create(_t);
+			tmp70_AST = astFactory.create(_t);
 			tmp70_AST_in = _t;
 			astFactory.addASTChild(currentAST, tmp70_AST);
 			ASTPair __currentAST301 = currentAST.copy();
@@ -31,7 +31,7 @@ public 	partial class WScriptTreeParserSuper : antlr.TreeParser	{
 					s1 = _t;
 					AST tmp71_AST = null;
 					AST tmp71_AST_in = null;
-					tmp71_AST = (AST)astFactory.create(s1);
+					tmp71_AST = astFactory.create(s1);
 					tmp71_AST_in = _t;
 					astFactory.addASTChild(currentAST, tmp71_AST);
 					match(_t,IDENT);
@@ -54,7 +54,7 @@ public 	partial class WScriptTreeParserSuper : antlr.TreeParser	{
 			currentAST = __currentAST301;
 			_t = __t301;
 			_t = _t.getNextSibling();
-			identifierList_AST = (AST)currentAST.root;
+			identifierList_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing)
@@ -75,7 +75,7 @@ public 	partial class WScriptTreeParserSuper : antlr.TreeParser	{
 	}
 	
 	public void variableIdentifier(AST _t) {
-		AST variableIdentifier_AST_in = (AST)_t;
+		AST variableIdentifier_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST variableIdentifier_AST = null;
@@ -89,7 +89,7 @@ public 	partial class WScriptTreeParserSuper : antlr.TreeParser	{
 				AST __t303 = _t;
 				AST tmp72_AST = null;
 				AST tmp72_AST_in = null;
-				tmp72_AST = (AST)astFactory.create(_t);
+				tmp72_AST = astFactory.create(_t);
 				tmp72_AST_in = _t;
 				astFactory.addASTChild(currentAST, tmp72_AST);
 				ASTPair __currentAST303 = currentAST.copy();
@@ -106,19 +106,19 @@ public 	partial class WScriptTreeParserSuper : antlr.TreeParser	{
 				currentAST = __currentAST303;
 				_t = __t303;
 				_t = _t.getNextSibling();
-				variableIdentifier_AST = (AST)currentAST.root;
+				variableIdentifier_AST = currentAST.root;
 				break;
 			}
 			case IDENT:
 			{
 				AST tmp73_AST = null;
 				AST tmp73_AST_in = null;
-				tmp73_AST = (AST)astFactory.create(_t);
+				tmp73_AST = astFactory.create(_t);
 				tmp73_AST_in = _t;
 				astFactory.addASTChild(currentAST, tmp73_AST);
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
-				variableIdentifier_AST = (AST)currentAST.root;
+				variableIdentifier_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -146,7 +146,7 @@ public 	partial class WScriptTreeParserSuper : antlr.TreeParser	{
 	}
 	
 	public void set(AST _t) {
-		AST set_AST_in = (AST)_t;
+		AST set_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST set_AST = null;
@@ -155,7 +155,7 @@ public 	partial class WScriptTreeParserSuper : antlr.TreeParser	{
 			AST __t305 = _t;
 			AST tmp74_AST = null;
 			AST tmp74_AST_in = null;
-			tmp74_AST = (AST)astFactory.create(_t);
+			tmp74_AST = astFactory.create(_t);
 			tmp74_AST_in = _t;
 			astFactory.addASTChild(currentAST, tmp74_AST);
 			ASTPair __currentAST305 = currentAST.copy();
@@ -185,7 +185,7 @@ _loop307_breakloop:			;
 			currentAST = __currentAST305;
 			_t = __t305;
 			_t = _t.getNextSibling();
-			set_AST = (AST)currentAST.root;
+			set_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing)
@@ -206,7 +206,7 @@ _loop307_breakloop:			;
 	}
 	
 	public void stringlit(AST _t) {
-		AST stringlit_AST_in = (AST)_t;
+		AST stringlit_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST stringlit_AST = null;
@@ -214,12 +214,12 @@ _loop307_breakloop:			;
 		try {      // for error handling
 			AST tmp75_AST = null;
 			AST tmp75_AST_in = null;
-			tmp75_AST = (AST)astFactory.create(_t);
+			tmp75_AST = astFactory.create(_t);
 			tmp75_AST_in = _t;
 			astFactory.addASTChild(currentAST, tmp75_AST);
 			match(_t,STRING_LITERAL);
 			_t = _t.getNextSibling();
-			stringlit_AST = (AST)currentAST.root;
+			stringlit_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing)
@@ -240,7 +240,7 @@ _loop307_breakloop:			;
 	}
 	
 	public void element(AST _t) {
-		AST element_AST_in = (AST)_t;
+		AST element_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST element_AST = null;
@@ -255,9 +255,9 @@ _loop307_breakloop:			;
 			case DOTDOT:
 			{
 				AST __t313 = _t;
-				d1 = (_t==ASTNULL) ? null : (AST)_t;
+				d1 = (_t==ASTNULL) ? null : _t;
 				AST tmp77_AST = null;
-				tmp77_AST = (AST)astFactory.create(d1);
+				tmp77_AST = astFactory.create(d1);
 				ASTPair __currentAST313 = currentAST.copy();
 				currentAST.root = currentAST.child;
 				currentAST.child = null;
@@ -267,17 +267,17 @@ _loop307_breakloop:			;
 				_t = retTree_;
 				if(0 == inputState.guessing)
 				{
-					e3_AST = (AST)returnAST;
+					e3_AST = returnAST;
 				}
 				expression(_t);
 				_t = retTree_;
 				if(0 == inputState.guessing)
 				{
-					e4_AST = (AST)returnAST;
+					e4_AST = returnAST;
 				}
 				if(0 == inputState.guessing)
 				{
-					element_AST = (AST)currentAST.root;
+					element_AST = currentAST.root;
 					
 					element_AST = astFactory.make( (new antlr.collections.impl.ASTArray(2)).add(element_AST).add(astFactory.make( (new antlr.collections.impl.ASTArray(3)).add(tmp77_AST).add(e4_AST).add(e3_AST))));
 					
@@ -334,7 +334,7 @@ _loop307_breakloop:			;
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				element_AST = (AST)currentAST.root;
+				element_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -362,7 +362,7 @@ _loop307_breakloop:			;
 	}
 	
 	public void specialVariable(AST _t) {
-		AST specialVariable_AST_in = (AST)_t;
+		AST specialVariable_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST specialVariable_AST = null;
@@ -376,7 +376,7 @@ _loop307_breakloop:			;
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				specialVariable_AST = (AST)currentAST.root;
+				specialVariable_AST = currentAST.root;
 			}
 			else if ((tokenSet_4_.member(_t.Type))) {
 				typeIdentifier(_t);
@@ -385,7 +385,7 @@ _loop307_breakloop:			;
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				specialVariable_AST = (AST)currentAST.root;
+				specialVariable_AST = currentAST.root;
 			}
 			else {
 				throw new antlr.NoViableAltException(_t);
@@ -411,7 +411,7 @@ _loop307_breakloop:			;
 	}
 	
 	public void parameterList(AST _t) {
-		AST parameterList_AST_in = (AST)_t;
+		AST parameterList_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST parameterList_AST = null;
@@ -420,7 +420,7 @@ _loop307_breakloop:			;
 			AST __t318 = _t;
 			AST tmp78_AST = null;
 			AST tmp78_AST_in = null;
-			tmp78_AST = (AST)astFactory.create(_t);
+			tmp78_AST = astFactory.create(_t);
 			tmp78_AST_in = _t;
 			astFactory.addASTChild(currentAST, tmp78_AST);
 			ASTPair __currentAST318 = currentAST.copy();
@@ -450,7 +450,7 @@ _loop320_breakloop:			;
 			currentAST = __currentAST318;
 			_t = __t318;
 			_t = _t.getNextSibling();
-			parameterList_AST = (AST)currentAST.root;
+			parameterList_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing)
@@ -471,7 +471,7 @@ _loop320_breakloop:			;
 	}
 	
 	public void arrayArgs(AST _t) {
-		AST arrayArgs_AST_in = (AST)_t;
+		AST arrayArgs_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST arrayArgs_AST = null;
@@ -485,7 +485,7 @@ _loop320_breakloop:			;
 				AST __t316 = _t;
 				AST tmp79_AST = null;
 				AST tmp79_AST_in = null;
-				tmp79_AST = (AST)astFactory.create(_t);
+				tmp79_AST = astFactory.create(_t);
 				tmp79_AST_in = _t;
 				astFactory.addASTChild(currentAST, tmp79_AST);
 				ASTPair __currentAST316 = currentAST.copy();
@@ -516,7 +516,7 @@ _loop320_breakloop:			;
 				currentAST = __currentAST316;
 				_t = __t316;
 				_t = _t.getNextSibling();
-				arrayArgs_AST = (AST)currentAST.root;
+				arrayArgs_AST = currentAST.root;
 				break;
 			}
 			case LBRACK2:
@@ -524,7 +524,7 @@ _loop320_breakloop:			;
 				AST __t319 = _t;
 				AST tmp80_AST = null;
 				AST tmp80_AST_in = null;
-				tmp80_AST = (AST)astFactory.create(_t);
+				tmp80_AST = astFactory.create(_t);
 				tmp80_AST_in = _t;
 				astFactory.addASTChild(currentAST, tmp80_AST);
 				ASTPair __currentAST319 = currentAST.copy();
@@ -555,7 +555,7 @@ _loop320_breakloop:			;
 				currentAST = __currentAST319;
 				_t = __t319;
 				_t = _t.getNextSibling();
-				arrayArgs_AST = (AST)currentAST.root;
+				arrayArgs_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -583,7 +583,7 @@ _loop320_breakloop:			;
 	}
 	
 	public void typeIdentifier(AST _t) {
-		AST typeIdentifier_AST_in = (AST)_t;
+		AST typeIdentifier_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST typeIdentifier_AST = null;
@@ -596,60 +596,60 @@ _loop320_breakloop:			;
 			{
 				AST tmp81_AST = null;
 				AST tmp81_AST_in = null;
-				tmp81_AST = (AST)astFactory.create(_t);
+				tmp81_AST = astFactory.create(_t);
 				tmp81_AST_in = _t;
 				astFactory.addASTChild(currentAST, tmp81_AST);
 				match(_t,IDENT);
 				_t = _t.getNextSibling();
-				typeIdentifier_AST = (AST)currentAST.root;
+				typeIdentifier_AST = currentAST.root;
 				break;
 			}
 			case CHAR:
 			{
 				AST tmp82_AST = null;
 				AST tmp82_AST_in = null;
-				tmp82_AST = (AST)astFactory.create(_t);
+				tmp82_AST = astFactory.create(_t);
 				tmp82_AST_in = _t;
 				astFactory.addASTChild(currentAST, tmp82_AST);
 				match(_t,CHAR);
 				_t = _t.getNextSibling();
-				typeIdentifier_AST = (AST)currentAST.root;
+				typeIdentifier_AST = currentAST.root;
 				break;
 			}
 			case BOOL:
 			{
 				AST tmp83_AST = null;
 				AST tmp83_AST_in = null;
-				tmp83_AST = (AST)astFactory.create(_t);
+				tmp83_AST = astFactory.create(_t);
 				tmp83_AST_in = _t;
 				astFactory.addASTChild(currentAST, tmp83_AST);
 				match(_t,BOOL);
 				_t = _t.getNextSibling();
-				typeIdentifier_AST = (AST)currentAST.root;
+				typeIdentifier_AST = currentAST.root;
 				break;
 			}
 			case INTEGER:
 			{
 				AST tmp84_AST = null;
 				AST tmp84_AST_in = null;
-				tmp84_AST = (AST)astFactory.create(_t);
+				tmp84_AST = astFactory.create(_t);
 				tmp84_AST_in = _t;
 				astFactory.addASTChild(currentAST, tmp84_AST);
 				match(_t,INTEGER);
 				_t = _t.getNextSibling();
-				typeIdentifier_AST = (AST)currentAST.root;
+				typeIdentifier_AST = currentAST.root;
 				break;
 			}
 			case REAL:
 			{
 				AST tmp85_AST = null;
 				AST tmp85_AST_in = null;
-				tmp85_AST = (AST)astFactory.create(_t);
+				tmp85_AST = astFactory.create(_t);
 				tmp85_AST_in = _t;
 				astFactory.addASTChild(currentAST, tmp85_AST);
 				match(_t,REAL);
 				_t = _t.getNextSibling();
-				typeIdentifier_AST = (AST)currentAST.root;
+				typeIdentifier_AST = currentAST.root;
 				break;
 			}
 			case STRING:
@@ -657,7 +657,7 @@ _loop320_breakloop:			;
 				AST __t324 = _t;
 				AST tmp86_AST = null;
 				AST tmp86_AST_in = null;
-				tmp86_AST = (AST)astFactory.create(_t);
+				tmp86_AST = astFactory.create(_t);
 				tmp86_AST_in = _t;
 				astFactory.addASTChild(currentAST, tmp86_AST);
 				ASTPair __currentAST324 = currentAST.copy();
@@ -672,7 +672,7 @@ _loop320_breakloop:			;
 				{
 					AST tmp87_AST = null;
 					AST tmp87_AST_in = null;
-					tmp87_AST = (AST)astFactory.create(_t);
+					tmp87_AST = astFactory.create(_t);
 					tmp87_AST_in = _t;
 					astFactory.addASTChild(currentAST, tmp87_AST);
 					match(_t,IDENT);
@@ -683,7 +683,7 @@ _loop320_breakloop:			;
 				{
 					AST tmp88_AST = null;
 					AST tmp88_AST_in = null;
-					tmp88_AST = (AST)astFactory.create(_t);
+					tmp88_AST = astFactory.create(_t);
 					tmp88_AST_in = _t;
 					astFactory.addASTChild(currentAST, tmp88_AST);
 					match(_t,NUM_INT);
@@ -694,7 +694,7 @@ _loop320_breakloop:			;
 				{
 					AST tmp89_AST = null;
 					AST tmp89_AST_in = null;
-					tmp89_AST = (AST)astFactory.create(_t);
+					tmp89_AST = astFactory.create(_t);
 					tmp89_AST_in = _t;
 					astFactory.addASTChild(currentAST, tmp89_AST);
 					match(_t,NUM_REAL);
@@ -713,7 +713,7 @@ _loop320_breakloop:			;
 				currentAST = __currentAST324;
 				_t = __t324;
 				_t = _t.getNextSibling();
-				typeIdentifier_AST = (AST)currentAST.root;
+				typeIdentifier_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -741,7 +741,7 @@ _loop320_breakloop:			;
 	}
 	
 	public void actualParameter(AST _t) {
-		AST actualParameter_AST_in = (AST)_t;
+		AST actualParameter_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST actualParameter_AST = null;
@@ -753,7 +753,7 @@ _loop320_breakloop:			;
 			{
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			actualParameter_AST = (AST)currentAST.root;
+			actualParameter_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing)
@@ -774,7 +774,7 @@ _loop320_breakloop:			;
 	}
 	
 	public void initStatement2(AST _t) {
-		AST initStatement2_AST_in = (AST)_t;
+		AST initStatement2_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST initStatement2_AST = null;
@@ -783,7 +783,7 @@ _loop320_breakloop:			;
 			AST __t328 = _t;
 			AST tmp90_AST = null;
 			AST tmp90_AST_in = null;
-			tmp90_AST = (AST)astFactory.create(_t);
+			tmp90_AST = astFactory.create(_t);
 			tmp90_AST_in = _t;
 			astFactory.addASTChild(currentAST, tmp90_AST);
 			ASTPair __currentAST328 = currentAST.copy();
@@ -813,7 +813,7 @@ _loop330_breakloop:			;
 			currentAST = __currentAST328;
 			_t = __t328;
 			_t = _t.getNextSibling();
-			initStatement2_AST = (AST)currentAST.root;
+			initStatement2_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing)
@@ -834,7 +834,7 @@ _loop330_breakloop:			;
 	}
 	
 	public void tryExceptStatement(AST _t) {
-		AST tryExceptStatement_AST_in = (AST)_t;
+		AST tryExceptStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST tryExceptStatement_AST = null;
@@ -843,7 +843,7 @@ _loop330_breakloop:			;
 			AST __t342 = _t;
 			AST tmp91_AST = null;
 			AST tmp91_AST_in = null;
-			tmp91_AST = (AST)astFactory.create(_t);
+			tmp91_AST = astFactory.create(_t);
 			tmp91_AST_in = _t;
 			astFactory.addASTChild(currentAST, tmp91_AST);
 			ASTPair __currentAST342 = currentAST.copy();
@@ -859,7 +859,7 @@ _loop330_breakloop:			;
 			}
 			AST tmp92_AST = null;
 			AST tmp92_AST_in = null;
-			tmp92_AST = (AST)astFactory.create(_t);
+			tmp92_AST = astFactory.create(_t);
 			tmp92_AST_in = _t;
 			astFactory.addASTChild(currentAST, tmp92_AST);
 			match(_t,EXCEPT);
@@ -872,7 +872,7 @@ _loop330_breakloop:			;
 			}
 			AST tmp93_AST = null;
 			AST tmp93_AST_in = null;
-			tmp93_AST = (AST)astFactory.create(_t);
+			tmp93_AST = astFactory.create(_t);
 			tmp93_AST_in = _t;
 			astFactory.addASTChild(currentAST, tmp93_AST);
 			match(_t,END);
@@ -880,7 +880,7 @@ _loop330_breakloop:			;
 			currentAST = __currentAST342;
 			_t = __t342;
 			_t = _t.getNextSibling();
-			tryExceptStatement_AST = (AST)currentAST.root;
+			tryExceptStatement_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing)
@@ -901,7 +901,7 @@ _loop330_breakloop:			;
 	}
 	
 	public void conditionalStatement(AST _t) {
-		AST conditionalStatement_AST_in = (AST)_t;
+		AST conditionalStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST conditionalStatement_AST = null;
@@ -918,7 +918,7 @@ _loop330_breakloop:			;
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				conditionalStatement_AST = (AST)currentAST.root;
+				conditionalStatement_AST = currentAST.root;
 				break;
 			}
 			case CASE:
@@ -929,7 +929,7 @@ _loop330_breakloop:			;
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				conditionalStatement_AST = (AST)currentAST.root;
+				conditionalStatement_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -957,7 +957,7 @@ _loop330_breakloop:			;
 	}
 	
 	public void repetetiveStatement(AST _t) {
-		AST repetetiveStatement_AST_in = (AST)_t;
+		AST repetetiveStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST repetetiveStatement_AST = null;
@@ -974,7 +974,7 @@ _loop330_breakloop:			;
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				repetetiveStatement_AST = (AST)currentAST.root;
+				repetetiveStatement_AST = currentAST.root;
 				break;
 			}
 			case REPEAT:
@@ -985,7 +985,7 @@ _loop330_breakloop:			;
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				repetetiveStatement_AST = (AST)currentAST.root;
+				repetetiveStatement_AST = currentAST.root;
 				break;
 			}
 			case FOR:
@@ -996,7 +996,7 @@ _loop330_breakloop:			;
 				{
 					astFactory.addASTChild(currentAST, returnAST);
 				}
-				repetetiveStatement_AST = (AST)currentAST.root;
+				repetetiveStatement_AST = currentAST.root;
 				break;
 			}
 			default:
@@ -1024,7 +1024,7 @@ _loop330_breakloop:			;
 	}
 	
 	public void withStatement(AST _t) {
-		AST withStatement_AST_in = (AST)_t;
+		AST withStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST withStatement_AST = null;
@@ -1033,7 +1033,7 @@ _loop330_breakloop:			;
 			AST __t350 = _t;
 			AST tmp94_AST = null;
 			AST tmp94_AST_in = null;
-			tmp94_AST = (AST)astFactory.create(_t);
+			tmp94_AST = astFactory.create(_t);
 			tmp94_AST_in = _t;
 			astFactory.addASTChild(currentAST, tmp94_AST);
 			ASTPair __currentAST350 = currentAST.copy();
@@ -1056,7 +1056,7 @@ _loop330_breakloop:			;
 			currentAST = __currentAST350;
 			_t = __t350;
 			_t = _t.getNextSibling();
-			withStatement_AST = (AST)currentAST.root;
+			withStatement_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing)
@@ -1077,7 +1077,7 @@ _loop330_breakloop:			;
 	}
 	
 	public void ifStatement(AST _t) {
-		AST ifStatement_AST_in = (AST)_t;
+		AST ifStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST ifStatement_AST = null;
@@ -1086,7 +1086,7 @@ _loop330_breakloop:			;
 			AST __t337 = _t;
 			AST tmp95_AST = null;
 			AST tmp95_AST_in = null;
-			tmp95_AST = (AST)astFactory.create(_t);
+			tmp95_AST = astFactory.create(_t);
 			tmp95_AST_in = _t;
 			astFactory.addASTChild(currentAST, tmp95_AST);
 			ASTPair __currentAST337 = currentAST.copy();
@@ -1157,7 +1157,7 @@ _loop330_breakloop:			;
 			currentAST = __currentAST337;
 			_t = __t337;
 			_t = _t.getNextSibling();
-			ifStatement_AST = (AST)currentAST.root;
+			ifStatement_AST = currentAST.root;
 		}
 		catch (antlr.RecognitionException ex) {
 			if (0 == inputState.guessing)
@@ -1178,7 +1178,7 @@ _loop330_breakloop:			;
 	}
 	
 	public void caseStatement(AST _t) {
-		AST caseStatement_AST_in = (AST)_t;
+		AST caseStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST caseStatement_AST = null;
@@ -1192,44 +1192,44 @@ _loop330_breakloop:			;
 		
 		try {      // for error handling
 			AST __t332 = _t;
-			c1 = (_t==ASTNULL) ? null : (AST)_t;
+			c1 = (_t==ASTNULL) ? null : _t;
 			AST tmp96_AST = null;
 			AST tmp96_AST_in = null;
-			tmp96_AST = (AST)astFactory.create(c1);
-			tmp96_AST_in = (AST)_t;
+			tmp96_AST = astFactory.create(c1);
+			tmp96_AST_in = _t;
 			ASTPair __currentAST332 = currentAST.copy();
 			currentAST.root = currentAST.child;
 			currentAST.child = null;
 			match(_t,CASE);
 			_t = _t.getFirstChild();
-			e2_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+			e2_AST_in = (_t == ASTNULL) ? null : _t;
 			expression(_t);
 			_t = retTree_;
 			if(0 == inputState.guessing)
 			{
-				c_id_AST = (AST)returnAST;
+				c_id_AST = returnAST;
 			}
 			if(0 == inputState.guessing)
 			{
 				utilAST = astFactory.make( (new antlr.collections.impl.ASTArray(1)).add(astFactory.create(CASE_RANGE_ELEMENTS)));
 			}
-			caseListElements_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+			caseListElements_AST_in = (_t == ASTNULL) ? null : _t;
 			caseListElements(_t);
 			_t = retTree_;
 			if(0 == inputState.guessing)
 			{
-				c2_AST = (AST)returnAST;
+				c2_AST = returnAST;
 			}
-			defaultStatements_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+			defaultStatements_AST_in = (_t == ASTNULL) ? null : _t;
 			defaultStatements(_t);
 			_t = retTree_;
 			if(0 == inputState.guessing)
 			{
-				c_def_AST = (AST)returnAST;
+				c_def_AST = returnAST;
 			}
 			if(0 == inputState.guessing)
 			{
-				caseStatement_AST = (AST)currentAST.root;
+				caseStatement_AST = currentAST.root;
 				
 				caseStatement_AST = astFactory.make( (new antlr.collections.impl.ASTArray(5)).add(tmp96_AST).add(c_id_AST).add(c2_AST).add(utilAST).add(c_def_AST));
 				utilAST = null;

@@ -18,12 +18,12 @@ public void destructorDeclaration(AST _t) {
 		AST tmp231_AST = null;
 		
 		try {      // for error handling
-			tmp226_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+			tmp226_AST_in = (_t == ASTNULL) ? null : _t;
 			destructorDefinition(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing )
 			{
-				tmp227_AST = (AST)returnAST;
+				tmp227_AST = returnAST;
 				astFactory.addASTChild(currentAST, returnAST);
 			}
 			if (_t == null) _t = ASTNULL;
@@ -31,12 +31,12 @@ public void destructorDeclaration(AST _t) {
 			{
 			case INLINE_VARDECL:
 			{
-				tmp228_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				tmp228_AST_in = (_t == ASTNULL) ? null : _t;
 				procedureVariableDeclarationPart(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing )
 				{
-					tmp229_AST = (AST)returnAST;
+					tmp229_AST = returnAST;
 					astFactory.addASTChild(currentAST, returnAST);
 				}
 				break;
@@ -50,12 +50,12 @@ public void destructorDeclaration(AST _t) {
 				throw new NoViableAltException(_t);
 			}
 			 }
-			tmp230_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+			tmp230_AST_in = (_t == ASTNULL) ? null : _t;
 			block(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing )
 			{
-				tmp231_AST = (AST)returnAST;
+				tmp231_AST = returnAST;
 				astFactory.addASTChild(currentAST, returnAST);
 			}
 			if ( 0 == inputState.guessing )
@@ -95,8 +95,8 @@ public void destructorDeclaration(AST _t) {
 			AST __t233 = _t;
 			AST tmp233_AST = null;
 			AST tmp234_AST = null;
-			tmp233_AST = (AST)astFactory.create(_t);
-			tmp234_AST = (AST)_t;
+			tmp233_AST = astFactory.create(_t);
+			tmp234_AST = _t;
 			astFactory.addASTChild(currentAST, tmp233_AST);
 			ASTPair __currentAST233 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -171,8 +171,8 @@ public void destructorDeclaration(AST _t) {
 				AST __t271 = _t;
 				AST tmp241_AST = null;
 				AST tmp242_AST = null;
-				tmp241_AST = (AST)astFactory.create(_t);
-				tmp242_AST = (AST)_t;
+				tmp241_AST = astFactory.create(_t);
+				tmp242_AST = _t;
 				astFactory.addASTChild(currentAST, tmp241_AST);
 				ASTPair __currentAST271 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -196,8 +196,8 @@ public void destructorDeclaration(AST _t) {
 				AST __t272 = _t;
 				AST tmp243_AST = null;
 				AST tmp244_AST = null;
-				tmp243_AST = (AST)astFactory.create(_t);
-				tmp244_AST = (AST)_t;
+				tmp243_AST = astFactory.create(_t);
+				tmp244_AST = _t;
 				astFactory.addASTChild(currentAST, tmp243_AST);
 				ASTPair __currentAST272 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -221,8 +221,8 @@ public void destructorDeclaration(AST _t) {
 				AST __t273 = _t;
 				AST tmp245_AST = null;
 				AST tmp246_AST = null;
-				tmp245_AST = (AST)astFactory.create(_t);
-				tmp246_AST = (AST)_t;
+				tmp245_AST = astFactory.create(_t);
+				tmp246_AST = _t;
 				astFactory.addASTChild(currentAST, tmp245_AST);
 				ASTPair __currentAST273 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -314,31 +314,31 @@ inputState.guessing--;
 			}
 			if ( synPredMatched274 ) {
 AST __t276 = _t;
-				tmp249_AST_in = (_t == ASTNULL) ? null : (AST)_t;
-				tmp249_AST = (AST)astFactory.create(tmp249_AST_in);
+				tmp249_AST_in = (_t == ASTNULL) ? null : _t;
+				tmp249_AST = astFactory.create(tmp249_AST_in);
 				ASTPair __currentAST276 = currentAST.copy();
 				currentAST.root = currentAST.child;
 				currentAST.child = null;
 				match(_t,ARGDECL);
 				_t = _t.getFirstChild();
-				tmp250_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				tmp250_AST_in = (_t == ASTNULL) ? null : _t;
 				identifierList(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing )
 				{
-					tmp251_AST = (AST)returnAST;
+					tmp251_AST = returnAST;
 				}
-				tmp252_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				tmp252_AST_in = (_t == ASTNULL) ? null : _t;
 				typeIdentifier(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing )
 				{
-					tmp253_AST = (AST)returnAST;
+					tmp253_AST = returnAST;
 				}
 				if ( 0 == inputState.guessing )
 				{
 					parameterGroup_AST = currentAST.root;
-					parameterGroup_AST = (AST)astFactory.make( (new ASTArray(3)).add(tmp249_AST).add(tmp253_AST).add(tmp251_AST));
+					parameterGroup_AST = astFactory.make( (new ASTArray(3)).add(tmp249_AST).add(tmp253_AST).add(tmp251_AST));
 					currentAST.root = parameterGroup_AST;
 					if ( parameterGroup_AST!=null && parameterGroup_AST.getFirstChild()!=null )
 						currentAST.child = parameterGroup_AST.getFirstChild();
@@ -352,31 +352,31 @@ AST __t276 = _t;
 			}
 			else if ((_t.Type==ARGDECL)) {
 AST __t277 = _t;
-				tmp254_AST_in = (_t == ASTNULL) ? null : (AST)_t;
-				tmp254_AST = (AST)astFactory.create(tmp254_AST_in);
+				tmp254_AST_in = (_t == ASTNULL) ? null : _t;
+				tmp254_AST = astFactory.create(tmp254_AST_in);
 				ASTPair __currentAST277 = currentAST.copy();
 				currentAST.root = currentAST.child;
 				currentAST.child = null;
 				match(_t,ARGDECL);
 				_t = _t.getFirstChild();
-				tmp255_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				tmp255_AST_in = (_t == ASTNULL) ? null : _t;
 				identifierList(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing )
 				{
-					tmp256_AST = (AST)returnAST;
+					tmp256_AST = returnAST;
 				}
-				tmp257_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				tmp257_AST_in = (_t == ASTNULL) ? null : _t;
 				structuredType(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing )
 				{
-					tmp258_AST = (AST)returnAST;
+					tmp258_AST = returnAST;
 				}
 				if ( 0 == inputState.guessing )
 				{
 					parameterGroup_AST = currentAST.root;
-					parameterGroup_AST = (AST)astFactory.make( (new ASTArray(3)).add(tmp254_AST).add(tmp258_AST).add(tmp256_AST));
+					parameterGroup_AST = astFactory.make( (new ASTArray(3)).add(tmp254_AST).add(tmp258_AST).add(tmp256_AST));
 					currentAST.root = parameterGroup_AST;
 					if ( parameterGroup_AST!=null && parameterGroup_AST.getFirstChild()!=null )
 						currentAST.child = parameterGroup_AST.getFirstChild();
@@ -423,8 +423,8 @@ AST __t277 = _t;
 			AST __t259 = _t;
 			AST tmp264_AST = null;
 			AST tmp265_AST = null;
-			tmp264_AST = (AST)astFactory.create(_t);
-			tmp265_AST = (AST)_t;
+			tmp264_AST = astFactory.create(_t);
+			tmp265_AST = _t;
 			astFactory.addASTChild(currentAST, tmp264_AST);
 			ASTPair __currentAST259 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -438,8 +438,8 @@ AST __t277 = _t;
 			{
 				AST tmp266_AST = null;
 				AST tmp267_AST = null;
-				tmp266_AST = (AST)astFactory.create(_t);
-				tmp267_AST = (AST)_t;
+				tmp266_AST = astFactory.create(_t);
+				tmp267_AST = _t;
 				astFactory.addASTChild(currentAST, tmp266_AST);
 				match(_t,CLASS);
 				_t = _t.getNextSibling();
@@ -463,8 +463,8 @@ AST __t277 = _t;
 			{
 				AST tmp268_AST = null;
 				AST tmp269_AST = null;
-				tmp268_AST = (AST)astFactory.create(_t);
-				tmp269_AST = (AST)_t;
+				tmp268_AST = astFactory.create(_t);
+				tmp269_AST = _t;
 				astFactory.addASTChild(currentAST, tmp268_AST);
 				match(_t,VIRTUAL);
 				_t = _t.getNextSibling();
@@ -474,8 +474,8 @@ AST __t277 = _t;
 			{
 				AST tmp270_AST = null;
 				AST tmp271_AST = null;
-				tmp270_AST = (AST)astFactory.create(_t);
-				tmp271_AST = (AST)_t;
+				tmp270_AST = astFactory.create(_t);
+				tmp271_AST = _t;
 				astFactory.addASTChild(currentAST, tmp270_AST);
 				match(_t,OVERRIDE);
 				_t = _t.getNextSibling();
@@ -497,8 +497,8 @@ AST __t277 = _t;
 			{
 				AST tmp272_AST = null;
 				AST tmp273_AST = null;
-				tmp272_AST = (AST)astFactory.create(_t);
-				tmp273_AST = (AST)_t;
+				tmp272_AST = astFactory.create(_t);
+				tmp273_AST = _t;
 				astFactory.addASTChild(currentAST, tmp272_AST);
 				match(_t,VIRTUAL);
 				_t = _t.getNextSibling();
@@ -514,21 +514,21 @@ AST __t277 = _t;
 			}
 			 }
 			r_AST_in = _t;
-			s_AST = (AST)astFactory.create(r_AST_in);
+			s_AST = astFactory.create(r_AST_in);
 			astFactory.addASTChild(currentAST, s_AST);
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
 			AST tmp274_AST = null;
 			AST tmp275_AST = null;
-			tmp274_AST = (AST)astFactory.create(_t);
-			tmp275_AST = (AST)_t;
+			tmp274_AST = astFactory.create(_t);
+			tmp275_AST = _t;
 			astFactory.addASTChild(currentAST, tmp274_AST);
 			match(_t,DOT);
 			_t = _t.getNextSibling();
 			AST tmp276_AST = null;
 			AST tmp277_AST = null;
-			tmp276_AST = (AST)astFactory.create(_t);
-			tmp277_AST = (AST)_t;
+			tmp276_AST = astFactory.create(_t);
+			tmp277_AST = _t;
 			astFactory.addASTChild(currentAST, tmp276_AST);
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
@@ -593,8 +593,8 @@ AST __t277 = _t;
 			AST __t251 = _t;
 			AST tmp256_AST = null;
 			AST tmp257_AST = null;
-			tmp256_AST = (AST)astFactory.create(_t);
-			tmp257_AST = (AST)_t;
+			tmp256_AST = astFactory.create(_t);
+			tmp257_AST = _t;
 			astFactory.addASTChild(currentAST, tmp256_AST);
 			ASTPair __currentAST251 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -608,8 +608,8 @@ AST __t277 = _t;
 			{
 				AST tmp258_AST = null;
 				AST tmp259_AST = null;
-				tmp258_AST = (AST)astFactory.create(_t);
-				tmp259_AST = (AST)_t;
+				tmp258_AST = astFactory.create(_t);
+				tmp259_AST = _t;
 				astFactory.addASTChild(currentAST, tmp258_AST);
 				match(_t,CLASS);
 				_t = _t.getNextSibling();
@@ -633,8 +633,8 @@ AST __t277 = _t;
 			{
 				AST tmp260_AST = null;
 				AST tmp261_AST = null;
-				tmp260_AST = (AST)astFactory.create(_t);
-				tmp261_AST = (AST)_t;
+				tmp260_AST = astFactory.create(_t);
+				tmp261_AST = _t;
 				astFactory.addASTChild(currentAST, tmp260_AST);
 				match(_t,VIRTUAL);
 				_t = _t.getNextSibling();
@@ -644,8 +644,8 @@ AST __t277 = _t;
 			{
 				AST tmp262_AST = null;
 				AST tmp263_AST = null;
-				tmp262_AST = (AST)astFactory.create(_t);
-				tmp263_AST = (AST)_t;
+				tmp262_AST = astFactory.create(_t);
+				tmp263_AST = _t;
 				astFactory.addASTChild(currentAST, tmp262_AST);
 				match(_t,OVERRIDE);
 				_t = _t.getNextSibling();
@@ -667,8 +667,8 @@ AST __t277 = _t;
 			{
 				AST tmp264_AST = null;
 				AST tmp265_AST = null;
-				tmp264_AST = (AST)astFactory.create(_t);
-				tmp265_AST = (AST)_t;
+				tmp264_AST = astFactory.create(_t);
+				tmp265_AST = _t;
 				astFactory.addASTChild(currentAST, tmp264_AST);
 				match(_t,VIRTUAL);
 				_t = _t.getNextSibling();
@@ -684,21 +684,21 @@ AST __t277 = _t;
 			}
 			 }
 			r_AST_in = _t;
-			s_AST = (AST)astFactory.create(r_AST_in);
+			s_AST = astFactory.create(r_AST_in);
 			astFactory.addASTChild(currentAST, s_AST);
 			match(_t,IDENT);
 			_t = _t.getNextSibling();
 			AST tmp266_AST = null;
 			AST tmp267_AST = null;
-			tmp266_AST = (AST)astFactory.create(_t);
-			tmp267_AST = (AST)_t;
+			tmp266_AST = astFactory.create(_t);
+			tmp267_AST = _t;
 			astFactory.addASTChild(currentAST, tmp266_AST);
 			match(_t,DOT);
 			_t = _t.getNextSibling();
 			AST tmp268_AST = null;
 			AST tmp269_AST = null;
-			tmp268_AST = (AST)astFactory.create(_t);
-			tmp269_AST = (AST)_t;
+			tmp268_AST = astFactory.create(_t);
+			tmp269_AST = _t;
 			astFactory.addASTChild(currentAST, tmp268_AST);
 			match(_t,IDENT);
 			_t = _t.getNextSibling();

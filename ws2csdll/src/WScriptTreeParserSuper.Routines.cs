@@ -67,7 +67,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 			if ( synPredMatched220 ) {
 				AST __t223 = _t;
-				arrayVardecl_AST = (_t == ASTNULL) ? null : (AST)_t;
+				arrayVardecl_AST = (_t == ASTNULL) ? null : _t;
 				AST arrayVardecl_AST_in = null;
 				arrayVardecl_AST = astFactory.create(arrayVardecl_AST);
 				ASTPair __currentAST223 = currentAST.copy();
@@ -77,7 +77,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				if ( 0 == inputState.guessing ) {
 					addToClassVars = !inFunctionDeclaration;
 				}
-				arrayVarNames_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				arrayVarNames_AST_in = (_t == ASTNULL) ? null : _t;
 				identifierList(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
@@ -87,20 +87,20 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 					addToClassVars = false;
 				}
 				AST __t225 = _t;
-				array_AST = (_t == ASTNULL) ? null : (AST)_t;
+				array_AST = (_t == ASTNULL) ? null : _t;
 				AST array_AST_in = null;
 				array_AST = astFactory.create(array_AST);
 				ASTPair __currentAST225 = currentAST.copy();
 				currentAST.root = currentAST.child; currentAST.child = null;
 				match(_t,ARRAY);
 				_t = _t.getFirstChild();
-				indexTypes_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				indexTypes_AST_in = (_t == ASTNULL) ? null : _t;
 				typeList(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
 					indexTypes_AST = returnAST;
 				}
-				y_AST = (_t == ASTNULL) ? null : (AST)_t;
+				y_AST = (_t == ASTNULL) ? null : _t;
 				type(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
@@ -141,7 +141,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 			else if ((_t.Type == VARDECL)) {
 				AST __t226 = _t;
-				vardecl_AST = (_t == ASTNULL) ? null : (AST)_t;
+				vardecl_AST = (_t == ASTNULL) ? null : _t;
 				AST vardecl_AST_in = null;
 				vardecl_AST = astFactory.create(vardecl_AST);
 				ASTPair __currentAST226 = currentAST.copy();
@@ -151,7 +151,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				if ( 0 == inputState.guessing ) {
 					addToClassVars = !inFunctionDeclaration;
 				}
-				varNames_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				varNames_AST_in = (_t == ASTNULL) ? null : _t;
 				identifierList(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
@@ -160,7 +160,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				if ( 0 == inputState.guessing ) {
 					addToClassVars = false;
 				}
-				y_AST = (_t == ASTNULL) ? null : (AST)_t;
+				y_AST = (_t == ASTNULL) ? null : _t;
 				type(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
@@ -176,7 +176,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 					equal_AST = astFactory.create(equal_AST);
 					match(_t,EQUAL);
 					_t = _t.getNextSibling();
-					initValue_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+					initValue_AST_in = (_t == ASTNULL) ? null : _t;
 					expression(_t);
 					_t = retTree_;
 					if ( 0 == inputState.guessing ) {
@@ -214,12 +214,12 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 						if ( numVariables>1 ) {
 							AST varName_AST = ((AST) varNames_AST.getFirstChild());
 							utilAST = astFactory.make( (new ASTArray(1)).add(astFactory.create(VAR)));
-							AST varTypeCopy_AST = (AST) astFactory.dup(varType_AST);
+							AST varTypeCopy_AST = astFactory.dup(varType_AST);
 							utilAST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VARDECL,"vardecl")).add(varTypeCopy_AST));
 							while( varName_AST!=null ) {
 								setVarType(varName_AST.getText(),varType_AST.getText());
-								AST equalCopy_AST = (AST) astFactory.dupList(equal_AST);
-								AST initValueCopy_AST = (AST) astFactory.dupList(initValue_AST);
+								AST equalCopy_AST = astFactory.dupList(equal_AST);
+								AST initValueCopy_AST = astFactory.dupList(initValue_AST);
 								AST varNameList_AST = astFactory.make( (new ASTArray(2)).add(astFactory.create(IDLIST)).add(astFactory.create(IDENT,varName_AST.getText())));
 								utilAST.addChild(varNameList_AST);
 								utilAST.addChild(equalCopy_AST);
@@ -362,7 +362,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 			}
 			}
-			id_AST = (AST)_t;
+			id_AST = _t;
 			AST tmp40_AST = null;
 			AST tmp40_AST_in = null;
 			tmp40_AST = astFactory.create(id_AST);
@@ -401,7 +401,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 			}
 			}
-			id2_AST = (_t == ASTNULL) ? null : (AST)_t;
+			id2_AST = (_t == ASTNULL) ? null : _t;
 			resultType(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing ) {
@@ -533,7 +533,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 			}
 			}
-			id_AST = (AST)_t;
+			id_AST = _t;
 			AST tmp46_AST = null;
 			AST tmp46_AST_in = null;
 			tmp46_AST = astFactory.create(id_AST);
@@ -687,7 +687,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 			}
 			}
-			id_AST = (AST)_t;
+			id_AST = _t;
 			AST tmp52_AST = null;
 			AST tmp52_AST_in = null;
 			tmp52_AST = astFactory.create(id_AST);
@@ -861,7 +861,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 		
 		
 		try {      // for error handling
-			h_AST = (_t == ASTNULL) ? null : (AST)_t;
+			h_AST = (_t == ASTNULL) ? null : _t;
 			procedureDefinition(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing ) {
@@ -872,7 +872,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			switch ( _t.Type ) {
 			case INLINE_VARDECL:
 			{
-				vdp_AST = (_t == ASTNULL) ? null : (AST)_t;
+				vdp_AST = (_t == ASTNULL) ? null : _t;
 				procedureVariableDeclarationPart(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
@@ -894,7 +894,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 				inProcedureDeclaration = true;
 				utilStack.Push(functionProcedureClassName);
 			}
-			b_AST = (_t == ASTNULL) ? null : (AST)_t;
+			b_AST = (_t == ASTNULL) ? null : _t;
 			block(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing ) {
@@ -956,7 +956,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 		inFunctionDeclaration=true;
 		
 		try {      // for error handling
-			h_AST = (_t == ASTNULL) ? null : (AST)_t;
+			h_AST = (_t == ASTNULL) ? null : _t;
 			fnResultDecl_AST = functionDefinition(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing ) {
@@ -970,7 +970,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			switch ( _t.Type ) {
 			case INLINE_VARDECL:
 			{
-				vdp_AST = (_t == ASTNULL) ? null : (AST)_t;
+				vdp_AST = (_t == ASTNULL) ? null : _t;
 				procedureVariableDeclarationPart(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
@@ -988,7 +988,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 			}
 			}
-			b_AST = (_t == ASTNULL) ? null : (AST)_t;
+			b_AST = (_t == ASTNULL) ? null : _t;
 			block(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing ) {
@@ -1064,7 +1064,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 		AST b2_AST = null;
 		
 		try {      // for error handling
-			h_AST = (_t == ASTNULL) ? null : (AST)_t;
+			h_AST = (_t == ASTNULL) ? null : _t;
 			constructorDefinition(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing ) {
@@ -1079,7 +1079,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			switch ( _t.Type ) {
 			case INLINE_VARDECL:
 			{
-				vdp_AST = (_t == ASTNULL) ? null : (AST)_t;
+				vdp_AST = (_t == ASTNULL) ? null : _t;
 				procedureVariableDeclarationPart(_t);
 				_t = retTree_;
 				if ( 0 == inputState.guessing ) {
@@ -1098,7 +1098,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 			}
 			}
 			}
-			b_AST = (_t == ASTNULL) ? null : (AST)_t;
+			b_AST = (_t == ASTNULL) ? null : _t;
 			block(_t);
 			_t = retTree_;
 			if ( 0 == inputState.guessing ) {

@@ -9,7 +9,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 		{
 public void assignmentStatement(AST _t) {
 		
-		AST assignmentStatement_AST_in = (AST)_t;
+		AST assignmentStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST assignmentStatement_AST = null;
@@ -66,8 +66,8 @@ inputState.guessing--;
 			}
 			if ( synPredMatched115 ) {
 				AST __t115 = _t;
-				r = _t==ASTNULL ? null : (AST)_t;
-				s = (AST)astFactory.create(r);
+				r = _t==ASTNULL ? null : _t;
+				s = astFactory.create(r);
 				ASTPair currentAST2 = currentAST.copy();
 				currentAST.root = currentAST.child;
 				currentAST.child = null;
@@ -79,15 +79,15 @@ inputState.guessing--;
 				procedureStatement(_t);
 				_t = retTree_;
 				if ( 0==inputState.guessing ) {
-					t = (AST)returnAST;
+					t = returnAST;
 				}
 				expression(_t);
 				_t = retTree_;
 				if ( 0==inputState.guessing ) {
-					f = (AST)returnAST;
+					f = returnAST;
 				}
-				i = (AST)_t;
-				g_AST = (AST)astFactory.create(i);
+				i = _t;
+				g_AST = astFactory.create(i);
 				match(_t,AS);
 				_t = _t.getNextSibling();
 				identifier(_t);
@@ -96,8 +96,8 @@ inputState.guessing--;
 					h = returnAST;
 				}
 				if ( 0==inputState.guessing ) {
-					assignmentStatement_AST = (AST)currentAST.root;
-					assignmentStatement_AST = (AST)astFactory.make( new ASTArray(5).add(s).add(t).add(g_AST).add(h).add(f));
+					assignmentStatement_AST = currentAST.root;
+					assignmentStatement_AST = astFactory.make( new ASTArray(5).add(s).add(t).add(g_AST).add(h).add(f));
 					currentAST.root = assignmentStatement_AST;
 					currentAST.child = assignmentStatement_AST!=null &&assignmentStatement_AST.getFirstChild()!=null ?
 						assignmentStatement_AST.getFirstChild() : assignmentStatement_AST;
@@ -137,8 +137,8 @@ inputState.guessing--;
 				}
 				if ( synPredMatched120 ) {
 					AST __t120 = _t;
-					m = _t==ASTNULL ? null : (AST)_t;
-					n = (AST)astFactory.create(m);
+					m = _t==ASTNULL ? null : _t;
+					n = astFactory.create(m);
 					astFactory.addASTChild(currentAST,n);
 					ASTPair currentAST3 = currentAST.copy();
 					currentAST.root = currentAST.child;
@@ -161,7 +161,7 @@ inputState.guessing--;
 					currentAST = currentAST3;
 					_t = __t120;
 					_t = _t.getNextSibling();
-					assignmentStatement_AST = (AST)currentAST.root;
+					assignmentStatement_AST = currentAST.root;
 				}
 				else {
 					bool synPredMatched125 = false;
@@ -197,8 +197,8 @@ inputState.guessing--;
 					}
 					if ( synPredMatched125 ) {
 						AST __t125 = _t;
-						o = _t==ASTNULL ? null : (AST)_t;
-						p = (AST)astFactory.create(o);
+						o = _t==ASTNULL ? null : _t;
+						p = astFactory.create(o);
 						ASTPair currentAST4 = currentAST.copy();
 						currentAST.root = currentAST.child;
 						currentAST.child = null;
@@ -217,8 +217,8 @@ inputState.guessing--;
 						if ( 0==inputState.guessing ) {
 							b = returnAST;
 						}
-						c = (AST)_t;
-						c_AST = (AST)astFactory.create(c);
+						c = _t;
+						c_AST = astFactory.create(c);
 						match(_t,AS);
 						_t = _t.getNextSibling();
 						identifier(_t);
@@ -227,8 +227,8 @@ inputState.guessing--;
 							e = returnAST;
 						}
 						if ( 0==inputState.guessing ) {
-							assignmentStatement_AST = (AST)currentAST.root;
-							assignmentStatement_AST = (AST)astFactory.make( new ASTArray(5).add(p).add(d).add(c_AST).add(e).add(b));
+							assignmentStatement_AST = currentAST.root;
+							assignmentStatement_AST = astFactory.make( new ASTArray(5).add(p).add(d).add(c_AST).add(e).add(b));
 							currentAST.root = assignmentStatement_AST;
 							currentAST.child = assignmentStatement_AST!=null &&assignmentStatement_AST.getFirstChild()!=null ?
 								assignmentStatement_AST.getFirstChild() : assignmentStatement_AST;
@@ -268,8 +268,8 @@ inputState.guessing--;
 						}
 						if ( synPredMatched130 ) {
 							AST __t130 = _t;
-							d = _t==ASTNULL ? null : (AST)_t;
-							e = (AST)astFactory.create(d);
+							d = _t==ASTNULL ? null : _t;
+							e = astFactory.create(d);
 							astFactory.addASTChild(currentAST,e);
 							ASTPair currentAST5 = currentAST.copy();
 							currentAST.root = currentAST.child;
@@ -292,7 +292,7 @@ inputState.guessing--;
 							currentAST = currentAST5;
 							_t = __t130;
 							_t = _t.getNextSibling();
-							assignmentStatement_AST = (AST)currentAST.root;
+							assignmentStatement_AST = currentAST.root;
 						}
 						else {
 							bool synPredMatched135 = false;
@@ -324,8 +324,8 @@ inputState.guessing--;
 							}
 							if ( synPredMatched135 ) {
 								AST __t135 = _t;
-								g = _t==ASTNULL ? null : (AST)_t;
-								b_AST = (AST)astFactory.create(g);
+								g = _t==ASTNULL ? null : _t;
+								b_AST = astFactory.create(g);
 								ASTPair currentAST6 = currentAST.copy();
 								currentAST.root = currentAST.child;
 								currentAST.child = null;
@@ -337,12 +337,12 @@ inputState.guessing--;
 								identifierList(_t);
 								_t = retTree_;
 								if ( 0==inputState.guessing ) {
-									c = (AST)returnAST;
+									c = returnAST;
 								}
 								expression(_t);
 								_t = retTree_;
 								if ( 0==inputState.guessing ) {
-									e = (AST)returnAST;
+									e = returnAST;
 								}
 								currentAST = currentAST6;
 								_t = __t135;
@@ -352,18 +352,18 @@ inputState.guessing--;
 									int numTargets = c.getNumberOfChildren();
 									if (numTargets > 1) {
 										AST node = c.getFirstChild();
-										utilAST = (AST)astFactory.make( new ASTArray(1).add(astFactory.create(MULTIASSIGN)));
+										utilAST = astFactory.make( new ASTArray(1).add(astFactory.create(MULTIASSIGN)));
 										
 										for (; node != null; node = node.getNextSibling()) {
-								 			AST assign_AST = (AST)astFactory.dup( b_AST );
-											AST value_AST = (AST)astFactory.dupList( e );
-											AST target_AST = (AST)astFactory.dup( node );
-											AST targetAssign_AST = (AST)astFactory.make( new ASTArray(3).add(assign_AST).add(target_AST).add(value_AST));
+								 			AST assign_AST = astFactory.dup( b_AST );
+											AST value_AST = astFactory.dupList( e );
+											AST target_AST = astFactory.dup( node );
+											AST targetAssign_AST = astFactory.make( new ASTArray(3).add(assign_AST).add(target_AST).add(value_AST));
 											utilAST.addChild( targetAssign_AST );
 										}
 										assignmentStatement_AST = utilAST;
 									} else {
-									assignmentStatement_AST = (AST)astFactory.make( new ASTArray(3).add(b_AST).add(c).add(e));
+									assignmentStatement_AST = astFactory.make( new ASTArray(3).add(b_AST).add(c).add(e));
 									}
 									currentAST.root = assignmentStatement_AST;
 									currentAST.child = assignmentStatement_AST!=null &&assignmentStatement_AST.getFirstChild()!=null ?
@@ -395,7 +395,7 @@ inputState.guessing--;
 		
 	public void procedureStatement(AST _t) {
 		
-		AST procedureStatement_AST_in = (AST)_t;
+		AST procedureStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST procedureStatement_AST = null;
@@ -438,14 +438,14 @@ inputState.guessing--;
 			}
 			if ( synPredMatched173 ) {
 				AST __t173 = _t;
-				o = _t==ASTNULL ? null : (AST)_t;
-				s = (AST)astFactory.create(o);
+				o = _t==ASTNULL ? null : _t;
+				s = astFactory.create(o);
 				ASTPair currentAST2 = currentAST.copy();
 				currentAST.root = currentAST.child;
 				currentAST.child = null;
 				match(_t,PROC_CALL);
 				_t = _t.getFirstChild();
-				p_AST = (AST)astFactory.create((AST)_t);
+				p_AST = astFactory.create(_t);
 				match(_t,INHERITED);
 				_t = _t.getNextSibling();
 				procedureStatement(_t);
@@ -458,7 +458,7 @@ inputState.guessing--;
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing ) {
 					
-					v = (AST)astFactory.make(new ASTArray(3).add(s).add(p_AST).add(inheritedCall_AST));
+					v = astFactory.make(new ASTArray(3).add(s).add(p_AST).add(inheritedCall_AST));
 					
 					if (((AST)inheritedCall_AST.getFirstChild()).getText() != null && ((AST)inheritedCall_AST.getFirstChild()).getText().ToLower().StartsWith("create")) {
 						if (baseConstructorParams != null) {
@@ -467,7 +467,7 @@ inputState.guessing--;
 							} else
 								baseConstructorParams.addChild(inheritedCall_AST.getFirstChild().getNextSibling());
 							
-							v = (AST)astFactory.make(new ASTArray(1).add(astFactory.create(PLACEHOLDER, "base instantiation call")));
+							v = astFactory.make(new ASTArray(1).add(astFactory.create(PLACEHOLDER, "base instantiation call")));
 						}
 					}
 					currentAST.root = v;
@@ -475,7 +475,7 @@ inputState.guessing--;
 						v.getFirstChild() : v;
 					currentAST.advanceChildToEnd();
 				}
-				procedureStatement_AST = (AST)currentAST.root;
+				procedureStatement_AST = currentAST.root;
 			}
 			else {
 				bool synPredMatched179 = false;
@@ -505,8 +505,8 @@ inputState.guessing--;
 				}
 				if ( synPredMatched179 ) {
 					AST __t179 = _t;
-					w = _t==ASTNULL ? null : (AST)_t;
-					procCall_AST = (AST)astFactory.create(w);
+					w = _t==ASTNULL ? null : _t;
+					procCall_AST = astFactory.create(w);
 					astFactory.addASTChild(currentAST,procCall_AST);
 					ASTPair currentAST3 = currentAST.copy();
 					currentAST.root = currentAST.child;
@@ -616,12 +616,12 @@ inputState.guessing--;
 					currentAST = currentAST3;
 					_t = __t179;
 					_t = _t.getNextSibling();
-					procedureStatement_AST = (AST)currentAST.root;
+					procedureStatement_AST = currentAST.root;
 				}
 				else {
 					if ((_t.Type == PROC_CALL)) {
 						AST __t183 = _t;
-						h_AST = (AST)astFactory.create(_t);
+						h_AST = astFactory.create(_t);
 						astFactory.addASTChild(currentAST,h_AST);
 						ASTPair currentAST4 = currentAST.copy();
 						currentAST.root = currentAST.child;
@@ -636,7 +636,7 @@ inputState.guessing--;
 						currentAST = currentAST4;
 						_t = __t183;
 						_t = _t.getNextSibling();
-						procedureStatement_AST = (AST)currentAST.root;
+						procedureStatement_AST = currentAST.root;
 					}
 					else {
 						throw new NoViableAltException(_t);
@@ -659,7 +659,7 @@ inputState.guessing--;
 			
 	public void gotoStatement(AST _t) {
 		
-		AST gotoStatement_AST_in = (AST)_t;
+		AST gotoStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST gotoStatement_AST = null;
@@ -667,7 +667,7 @@ inputState.guessing--;
 				
 		try {      // for error handling
 			AST __t218 = _t;
-			d = (AST)astFactory.create((AST)_t);
+			d = astFactory.create(_t);
 			astFactory.addASTChild(currentAST,d);
 			ASTPair currentAST2 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -682,7 +682,7 @@ inputState.guessing--;
 			currentAST = currentAST2;
 			_t = __t218;
 			_t = _t.getNextSibling();
-			gotoStatement_AST = (AST)currentAST.root;
+			gotoStatement_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -700,7 +700,7 @@ inputState.guessing--;
 	
 	public void raiseStatement(AST _t) {
 		
-		AST raiseStatement_AST_in = (AST)_t;
+		AST raiseStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST raiseStatement_AST = null;
@@ -708,7 +708,7 @@ inputState.guessing--;
 				
 		try {      // for error handling
 			AST __t216 = _t;
-			m = (AST)astFactory.create((AST)_t);
+			m = astFactory.create(_t);
 			astFactory.addASTChild(currentAST,m);
 			ASTPair currentAST2 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -723,7 +723,7 @@ inputState.guessing--;
 			currentAST = currentAST2;
 			_t = __t216;
 			_t = _t.getNextSibling();
-			raiseStatement_AST = (AST)currentAST.root;
+			raiseStatement_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -741,7 +741,7 @@ inputState.guessing--;
 
 		public void initStatement(AST _t) {
 		
-		AST initStatement_AST_in = (AST)_t;
+		AST initStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST initStatement_AST = null;
@@ -751,12 +751,12 @@ inputState.guessing--;
 			initStatement2(_t);
 			_t = retTree_;
 			if ( 0==inputState.guessing ) {
-				j = (AST)returnAST;
+				j = returnAST;
 			}
 			if ( 0==inputState.guessing ) {
 				astFactory.addASTChild(currentAST, returnAST);
 			}
-			initStatement_AST = (AST)currentAST.root;
+			initStatement_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -774,18 +774,18 @@ inputState.guessing--;
 	
 	public void setoptvar(AST _t) {
 		
-		AST setoptvar_AST_in = (AST)_t;
+		AST setoptvar_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST setoptvar_AST = null;
 		AST i = null;
 				
 		try {      // for error handling
-			i = (AST)astFactory.create((AST)_t);
+			i = astFactory.create(_t);
 			astFactory.addASTChild(currentAST,i);
 			match(_t,SET_OPTVAR);
 			_t = _t.getNextSibling();
-			setoptvar_AST = (AST)currentAST.root;
+			setoptvar_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {
@@ -803,7 +803,7 @@ inputState.guessing--;
 	
 	public void returnStatement(AST _t) {
 		
-		AST returnStatement_AST_in = (AST)_t;
+		AST returnStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST returnStatement_AST = null;
@@ -820,16 +820,16 @@ inputState.guessing--;
 			case RETURNSTATEMENT:
 			{
 				a = _t;
-				a_AST = (AST)astFactory.create(a);
+				a_AST = astFactory.create(a);
 				match(_t,RETURNSTATEMENT);
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing ) {
-					returnStatement_AST = (AST)currentAST.root;
+					returnStatement_AST = currentAST.root;
 					
 					if (inFunctionDeclaration && !inProcedureDeclaration)
-						returnStatement_AST = (AST)astFactory.make( new ASTArray(1).add(astFactory.create(RETURNSTATEMENT, "result"))) ;
+						returnStatement_AST = astFactory.make( new ASTArray(1).add(astFactory.create(RETURNSTATEMENT, "result"))) ;
 					else
-						returnStatement_AST = (AST)astFactory.make( new ASTArray(1).add(astFactory.create(RETURNSTATEMENT, ""))) ;
+						returnStatement_AST = astFactory.make( new ASTArray(1).add(astFactory.create(RETURNSTATEMENT, ""))) ;
 						
 					currentAST.root = returnStatement_AST;
 					currentAST.child = returnStatement_AST!=null &&returnStatement_AST.getFirstChild()!=null ?
@@ -841,16 +841,16 @@ inputState.guessing--;
 			case ABORTSTATEMENT:
 			{
 				b = _t;
-				b_AST = (AST)astFactory.create(b);
+				b_AST = astFactory.create(b);
 				match(_t,ABORTSTATEMENT);
 				_t = _t.getNextSibling();
 				if ( 0==inputState.guessing ) {
-					returnStatement_AST = (AST)currentAST.root;
+					returnStatement_AST = currentAST.root;
 					
 					if (inFunctionDeclaration && !inProcedureDeclaration)
-						returnStatement_AST = (AST)astFactory.make( new ASTArray(1).add(astFactory.create(RETURNSTATEMENT, "result"))) ;
+						returnStatement_AST = astFactory.make( new ASTArray(1).add(astFactory.create(RETURNSTATEMENT, "result"))) ;
 					else
-						returnStatement_AST = (AST)astFactory.make( new ASTArray(1).add(astFactory.create(RETURNSTATEMENT, ""))) ;
+						returnStatement_AST = astFactory.make( new ASTArray(1).add(astFactory.create(RETURNSTATEMENT, ""))) ;
 						
 					currentAST.root = returnStatement_AST;
 					currentAST.child = returnStatement_AST!=null &&returnStatement_AST.getFirstChild()!=null ?
@@ -881,18 +881,18 @@ inputState.guessing--;
 	
 	public void emptyStatement(AST _t) {
 		
-		AST emptyStatement_AST_in = (AST)_t;
+		AST emptyStatement_AST_in = _t;
 		returnAST = null;
 		ASTPair currentAST = new ASTPair();
 		AST emptyStatement_AST = null;
 		AST k = null;
 				
 		try {      // for error handling
-			k = (AST)astFactory.create((AST)_t);
+			k = astFactory.create(_t);
 			astFactory.addASTChild(currentAST,k);
 			match(_t,EMPTYSTATEMENT);
 			_t = _t.getNextSibling();
-			emptyStatement_AST = (AST)currentAST.root;
+			emptyStatement_AST = currentAST.root;
 		}
 		catch (RecognitionException ex) {
 			if (0 == inputState.guessing) {

@@ -561,9 +561,9 @@
 			try {
 				AST __t3=_t;
 				AST tmp1_AST_in=null;
-				tmp1_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				tmp1_AST_in = (_t == ASTNULL) ? null : _t;
 				AST tmp1_AST = null;
-				tmp1_AST = (AST)astFactory.create(tmp1_AST_in);
+				tmp1_AST = astFactory.create(tmp1_AST_in);
 				astFactory.addASTChild(currentAST, tmp1_AST);
 				ASTPair __t4 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -575,9 +575,9 @@
 					comment(tmp1_AST);
 				}
 				AST tmp2_AST_in=null;
-				tmp2_AST_in = (AST)_t;
+				tmp2_AST_in = _t;
 				AST tmp2_AST = null;
-				tmp2_AST = (AST)astFactory.create(tmp2_AST_in);
+				tmp2_AST = astFactory.create(tmp2_AST_in);
 				astFactory.addASTChild(currentAST, tmp2_AST);
 				match(_t,CLASSDECLS);
 				_t = _t.getNextSibling();
@@ -647,7 +647,7 @@
 				currentAST = __t4;
 				_t = __t3;
 				_t = _t.getNextSibling();
-				program_AST = (AST)currentAST.root;
+				program_AST = currentAST.root;
 			}
 			catch (RecognitionException ex) {
 				if (0 == inputState.guessing) {
@@ -672,9 +672,9 @@
 			try {
 				AST __t36=_t;
 				AST tmp3_AST_in=null;
-				tmp3_AST_in = (_t == ASTNULL) ? null : (AST)_t;
+				tmp3_AST_in = (_t == ASTNULL) ? null : _t;
 				AST tmp3_AST = null;
-				tmp3_AST = (AST)astFactory.create(tmp3_AST_in);
+				tmp3_AST = astFactory.create(tmp3_AST_in);
 				astFactory.addASTChild(currentAST, tmp3_AST);
 				ASTPair __t37 = currentAST.copy();
 				currentAST.root = currentAST.child;
@@ -733,7 +733,7 @@
 				currentAST = __t37;
 				_t = __t36;
 				_t = _t.getNextSibling();
-				classMemberDeclarations_AST = (AST)currentAST.root;
+				classMemberDeclarations_AST = currentAST.root;
 			}
 			catch (RecognitionException ex) {
 				if (0 == inputState.guessing) {
@@ -789,7 +789,7 @@
 				currentAST = __t74;
 				_t = __t73;
 				_t = _t.getNextSibling();
-				statements_AST = (AST)currentAST.root;
+				statements_AST = currentAST.root;
 			}
 			catch (RecognitionException ex) {
 				if (0 == inputState.guessing) {
@@ -816,9 +816,9 @@
 					if (_t == null) _t = ASTNULL;
 					if (_t.Type==CS_INCLUDE)
 					{
-						AST tmp46_AST_in = (AST)_t;
+						AST tmp46_AST_in = _t;
 						AST tmp46_AST = null;
-						tmp46_AST = (AST)astFactory.create(tmp46_AST_in);
+						tmp46_AST = astFactory.create(tmp46_AST_in);
 						match(_t,CS_INCLUDE);
 						_t = _t.getNextSibling();
 						if (0 == inputState.guessing) {
@@ -904,7 +904,7 @@
 
 					inFunctionDeclaration = false;
 				}
-				procedureOrFunctionDeclaration_AST = (AST)currentAST.root;
+				procedureOrFunctionDeclaration_AST = currentAST.root;
 			}
 			catch (RecognitionException ex) {
 				if (0 == inputState.guessing) {
