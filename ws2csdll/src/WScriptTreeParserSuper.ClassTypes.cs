@@ -831,9 +831,9 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser
 				
 				//Get the class member
 				antlr.collections.AST member = getClassMemberAST(currentClassName.ToLower());
-				classTypeParts_AST = (antlr.collections.AST)temp_AST;
+				classTypeParts_AST = temp_AST;
 				member.addChild(classTypeParts_AST);
-				classTypeParts_AST = (antlr.collections.AST)member;
+				classTypeParts_AST = member;
 				currentAST.root = classTypeParts_AST;
 				if ((null != classTypeParts_AST) && (null != classTypeParts_AST.getFirstChild()))
 					currentAST.child = classTypeParts_AST.getFirstChild();

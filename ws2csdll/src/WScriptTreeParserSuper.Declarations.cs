@@ -427,7 +427,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			AST __t83 = _t;
 			tmp53_AST = _t;
 			tmp53_AST_in = (_t == ASTNULL) ? null : _t;
-			tmp53_AST = astFactory.create((AST)tmp53_AST_in);
+			tmp53_AST = astFactory.create(tmp53_AST_in);
 			AST tmp56_AST = null;
 			ASTPair __currentAST83 = currentAST.copy();
 			currentAST.root = currentAST.child;
@@ -623,7 +623,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 					AST __t113 = _t;
 					tmp82_AST = _t;
 					tmp82_AST_in = _t;
-					tmp82_AST = astFactory.create((AST)tmp82_AST_in);
+					tmp82_AST = astFactory.create(tmp82_AST_in);
 					AST tmp87_AST = null;
 					ASTPair __currentAST113 = currentAST.copy();
 					currentAST.root = currentAST.child;
@@ -714,7 +714,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 						AST __t125 = _t;
 						tmp93_AST = _t;
 						tmp93_AST_in = _t;
-						tmp93_AST = astFactory.create((AST)tmp93_AST_in);
+						tmp93_AST = astFactory.create(tmp93_AST_in);
 						AST tmp98_AST = null;
 						ASTPair __currentAST125 = currentAST.copy();
 						currentAST.root = currentAST.child;
@@ -768,7 +768,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 						AST __t131 = _t;
 						tmp100_AST = _t;
 						tmp100_AST_in = _t;
-						tmp100_AST = astFactory.create((AST)tmp100_AST_in);
+						tmp100_AST = astFactory.create(tmp100_AST_in);
 						astFactory.addASTChild(currentAST, tmp100_AST);
 						ASTPair __currentAST131 = currentAST.copy();
 						currentAST.root = currentAST.child;
@@ -879,7 +879,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			AST __t117 = _t;
 			tmp104_AST = _t;
 			tmp104_AST_in = _t;
-			tmp104_AST = astFactory.create((AST)tmp104_AST_in);
+			tmp104_AST = astFactory.create(tmp104_AST_in);
 			astFactory.addASTChild(currentAST, tmp104_AST);
 			AST tmp110_AST = null;
 			ASTPair __currentAST117 = currentAST.copy();
@@ -898,7 +898,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			}
 			tmp106_AST = _t;
 			tmp106_AST_in = _t;
-			tmp106_AST = astFactory.create((AST)tmp106_AST_in);
+			tmp106_AST = astFactory.create(tmp106_AST_in);
 			astFactory.addASTChild(currentAST, tmp106_AST);
 			match(_t,CLASS);
 			_t = _t.getNextSibling();
@@ -995,7 +995,7 @@ public partial class WScriptTreeParserSuper : TreeParser
 			}    // ( ... )*
 			tmp109_AST = _t;
 			tmp109_AST_in = _t;
-			tmp109_AST = astFactory.create((AST)tmp109_AST_in);
+			tmp109_AST = astFactory.create(tmp109_AST_in);
 			astFactory.addASTChild(currentAST, tmp109_AST);
 			match(_t,END);
 			_t = _t.getNextSibling();

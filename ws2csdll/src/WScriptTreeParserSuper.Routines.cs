@@ -114,20 +114,20 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 					variableDeclaration_AST=astFactory.make( (new ASTArray(2)).add(arrayVardecl_AST).add(astFactory.make( (new ASTArray(4)).add(array_AST).add(elementType_AST).add(arrayVarNames_AST).add(indexTypes_AST))));
 					{
 						int lowerBound = 0;
-						AST rangeSpec = ((AST) indexTypes_AST_in.getFirstChild());
+						AST rangeSpec = indexTypes_AST_in.getFirstChild();
 						if (rangeSpec != null) {
-							AST rangeSpecLower = ((AST) rangeSpec.getFirstChild());
+							AST rangeSpecLower = rangeSpec.getFirstChild();
 							if (rangeSpecLower != null) {
 								int.TryParse(rangeSpecLower.getText(), out lowerBound);
 							}
 						}
-						AST varName_AST = ((AST) arrayVarNames_AST.getFirstChild());
+						AST varName_AST = arrayVarNames_AST.getFirstChild();
 						while (varName_AST != null) {
 							if ( lowerBound!=0 ) {
 								WScriptParser.baseIndexers[varName_AST.getText()] = ""+lowerBound;
 							}
 							setVarType(varName_AST.getText(),elementType_AST.getText());
-							varName_AST = ((AST) varName_AST.getNextSibling());
+							varName_AST = varName_AST.getNextSibling();
 						}
 					}
 					currentAST.root = variableDeclaration_AST;
@@ -202,17 +202,17 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 					if ( equal_AST == null ) {   
 						variableDeclaration_AST=astFactory.make( (new ASTArray(3)).add(vardecl_AST).add(varType_AST).add(varNames_AST));
 						{
-						AST varName_AST = ((AST) varNames_AST.getFirstChild());
+						AST varName_AST = varNames_AST.getFirstChild();
 						while (varName_AST != null) {
 							setVarType(varName_AST.getText(),varType_AST.getText());
-							varName_AST = ((AST) varName_AST.getNextSibling());
+							varName_AST = varName_AST.getNextSibling();
 						}
 						}
 					}
 					else {   
 						int numVariables = varNames_AST.getNumberOfChildren();
 						if ( numVariables>1 ) {
-							AST varName_AST = ((AST) varNames_AST.getFirstChild());
+							AST varName_AST = varNames_AST.getFirstChild();
 							utilAST = astFactory.make( (new ASTArray(1)).add(astFactory.create(VAR)));
 							AST varTypeCopy_AST = astFactory.dup(varType_AST);
 							utilAST = astFactory.make( (new ASTArray(2)).add(astFactory.create(VARDECL,"vardecl")).add(varTypeCopy_AST));
@@ -225,7 +225,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 								utilAST.addChild(equalCopy_AST);
 								utilAST.addChild(initValueCopy_AST);
 								WScriptParser.varAccessTypes[(currentClassName+"."+varName_AST.getText()).ToUpper()] = WScriptParser.currentAccessType;
-								varName_AST = (AST)varName_AST.getNextSibling();
+								varName_AST = varName_AST.getNextSibling();
 							}
 							variableDeclaration_AST = utilAST;
 						}
@@ -1019,7 +1019,7 @@ public partial class WScriptTreeParserSuper : antlr.TreeParser       {
 					utilAST = functionDefinition_AST;
 					while( utilAST!=null ) {
 						functionDeclName += " "+utilAST.getFirstChild().getText();
-						utilAST = (AST)utilAST.getNextSibling();
+						utilAST = utilAST.getNextSibling();
 					}
 					functionDeclaration_AST=astFactory.make( (new ASTArray(1)).add(astFactory.create(PLACEHOLDER,functionDeclName)));
 				}

@@ -460,9 +460,9 @@ inputState.guessing--;
 					
 					v = astFactory.make(new ASTArray(3).add(s).add(p_AST).add(inheritedCall_AST));
 					
-					if (((AST)inheritedCall_AST.getFirstChild()).getText() != null && ((AST)inheritedCall_AST.getFirstChild()).getText().ToLower().StartsWith("create")) {
+					if (inheritedCall_AST.getFirstChild().getText() != null && inheritedCall_AST.getFirstChild().getText().ToLower().StartsWith("create")) {
 						if (baseConstructorParams != null) {
-							if (((AST)inheritedCall_AST.getFirstChild().getNextSibling()) != null) {
+							if (inheritedCall_AST.getFirstChild().getNextSibling() != null) {
 								baseConstructorParams.addChild(inheritedCall_AST.getFirstChild().getNextSibling().getFirstChild());
 							} else
 								baseConstructorParams.addChild(inheritedCall_AST.getFirstChild().getNextSibling());
