@@ -1,4 +1,4 @@
-// $ANTLR : "Walker.g" -> "WScriptEmitter.cs"$
+// $ANTLR : "WScriptEmitter.g" -> "WScriptEmitter.cs"$
 using System;
 using TreeParser = antlr.TreeParser;
 using Token = antlr.Token;
