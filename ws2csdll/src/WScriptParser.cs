@@ -758,9 +758,7 @@ public partial class WScriptParser : antlr.LLkParser {
         if(str == null){return null;}
         if("".Equals(str)){return "";}
 		
-		StringBuilder sb = new StringBuilder("");
-		sb.Append(str.Replace(replaceThis, withThis));
-		return sb.ToString();
+		return str.Replace(replaceThis, withThis);
 	}
 
 	#endregion Parsing utility methods.

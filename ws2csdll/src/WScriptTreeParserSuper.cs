@@ -540,11 +540,7 @@
 			if (str == null) return null;
 			if ("".Equals(str)) return "";
 			
-			System.Text.StringBuilder sb = new System.Text.StringBuilder("");
-			
-			
-			sb.Append(str.Replace(replaceThis,withThis));
-			return sb.ToString();
+			return str.Replace(replaceThis,withThis);
 		}
 		
 		public WScriptTreeParserSuper() {
